@@ -1,0 +1,4 @@
+/// <summary>
+/// Non-generic subclass so Unity can serialize and attach the view.
+/// </summary>
+public class AccountConnectionInfoPopupViewWrapper : AccountConnectionInfoPopupView<AccountConnectionInfoPopupViewModel> { }

@@ -1,0 +1,4 @@
+/// <summary>
+/// Closed generic type so the popup can be attached as a Unity component.
+/// </summary>
+public class CheferyMaxedPopupViewWrapper : CheferyMaxedPopupView<CheferyMaxedPopupViewModel> { }

@@ -1,0 +1,39 @@
+using UnityEngine;
+using UniRx;
+using ALRITRA;
+
+/// <summary>
+/// Forwards every call to the wrapped instance; its own SynchronizationInProgress is never set
+/// here, so it always reads false.
+/// </summary>
+public class CloudSaveSynchronizationAdapter : ICloudSaveSynchronization
+{
+    private CloudSaveSynchronization cloudSaveSynchronization;
+
+    public bool SynchronizationInProgress { get; private set; }
+
+    public CloudSaveSynchronizationAdapter(CloudSaveSynchronization cloudSaveSynchronization)
+    {
+        this.cloudSaveSynchronization = cloudSaveSynchronization;
+    }
+
+    public IObservable<FirebaseAccountState> CheckFirebaseAccountState()
+    {
+        return cloudSaveSynchronization.CheckFirebaseAccountState();
+    }
+
+    public IObservable<Unit> SyncSavesInCloud()
+    {
+        return cloudSaveSynchronization.SyncSavesInCloud();
+    }
+
+    public IObservable<Unit> SyncSavesOnDevice(bool forceSceneReload)
+    {
+        return cloudSaveSynchronization.SyncSavesOnDevice(forceSceneReload);
+    }
+
+    public void HandleLogOut()
+    {
+        cloudSaveSynchronization.HandleLogOut();
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Non-generic subclass that closes the generic type so Unity can attach it as a component.
+/// </summary>
+public class CoffeeTimePopupViewWrapper : CoffeeTimePopupView<CoffeeTimePopupViewModel>
+{
+
+}

@@ -1,0 +1,53 @@
+using System.Linq;
+using JetBrains.Annotations;
+
+/// <summary>
+/// Section of gloves that are bought, the counterpart of the achievable glove section.
+/// </summary>
+public class GlovesPurchasableSectionView : CkgSectionView
+{
+    private ITransactionHandler transactionHandler;
+    private ICKGManager ckgManager;
+    private IBank bank;
+    private IPopupsManager popupsManager;
+    private FocusingCenter focusingCenter;
+    private IResourcesLoader resourcesLoader;
+    private ScriptLocalizationAdapter scriptLocalizationAdapter;
+    private IAudioManager audioManager;
+    
+    [Zenject.Inject]
+    public void ConstructWithInjection(ITransactionHandler transactionHandler, ICKGManager ckgManager, IBank bank, IPopupsManager popupsManager, FocusingCenter focusingCenter, IResourcesLoader resourcesLoader, ScriptLocalizationAdapter scriptLocalizationAdapter, IAudioManager audioManager)
+    {
+        this.transactionHandler = transactionHandler;
+        this.ckgManager = ckgManager;
+        this.bank = bank;
+        this.popupsManager = popupsManager;
+        this.focusingCenter = focusingCenter;
+        this.resourcesLoader = resourcesLoader;
+        this.scriptLocalizationAdapter = scriptLocalizationAdapter;
+        this.audioManager = audioManager;
+    }
+    
+    public override void SetViewModel(OneTypeElementSectionViewModel viewModel)
+    {
+        // Flattens all glove groups and keeps only purchasables; unlockables go to the achievable
+        // section.
+        var gloves = ckgManager.Gloves.SelectMany(x => x).Where(x => x is CkgObjectPurchasable).ToList();
+		
+        ViewModel = new CkgSectionViewModel(viewModel, 
+                                                gloves,
+                                                transactionHandler,
+                                                ckgManager,
+                                                bank,
+                                                popupsManager,
+                                                focusingCenter,
+                                                resourcesLoader,
+                                                scriptLocalizationAdapter, 
+                                                audioManager);
+		
+        // Base setup runs after ViewModel is assigned, since cell creation reads it.
+        base.SetViewModel(ViewModel);
+    }
+
+    protected override string GetNamePrefix(){ return "GlovesPurchasableCell"; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Decides per tracker and event type whether that tracker receives the event.
+/// </summary>
+public interface IEventManagerDelegate
+{
+    bool ShouldHandleEvent(IEventTracker tracker, InternalEventType eventType);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// One analytics destination receiving internal events.
+/// </summary>
+public interface IEventTracker
+{
+    void ReportEvent(InternalEvent _event);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Persists the current game state.
+/// </summary>
+public interface IGameSaving
+{
+    void Save();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Recomputes the icon size.
+/// </summary>
+public interface IHUDCurrencyIcon
+{
+    void Resize();
+}

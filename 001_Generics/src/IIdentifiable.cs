@@ -1,0 +1,7 @@
+/// <summary>
+/// Exposes an integer identifier.
+/// </summary>
+public interface IIdentifiable
+{
+    int Identifier { get; }
+}

@@ -1,0 +1,9 @@
+using UniRx;
+
+/// <summary>
+/// Emits each time the player is considered idle.
+/// </summary>
+public interface IIdleDetector
+{
+    IObservable<Unit> IdleTriggerStream { get; }
+}

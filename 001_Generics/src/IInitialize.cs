@@ -1,0 +1,7 @@
+/// <summary>
+/// Objects needing explicit setup after construction.
+/// </summary>
+public interface IInitialize
+{
+    void Initialize();
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Closed generic type so Unity can attach it as a component.
+/// </summary>
+public class PhoneCallPopupViewWrapper : PhoneCallPopupView<PhoneCallPopupViewModel> { }

@@ -1,0 +1,8 @@
+using Utils;
+
+/// <summary>
+/// Concrete, non-generic type, so Unity can attach it as a component.
+/// </summary>
+public class ResetPasswordPopupViewWrapper : ResetPasswordPopupView<ResetPasswordPopupViewModel>
+{
+}

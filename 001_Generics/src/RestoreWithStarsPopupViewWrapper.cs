@@ -1,0 +1,4 @@
+/// <summary>
+/// Concrete non-generic subclass so Unity can attach the view as a component.
+/// </summary>
+public class RestoreWithStarsPopupViewWrapper : RestoreWithStarsPopupView<RestoreWithStarsPopupViewModel> { }

@@ -1,0 +1,9 @@
+using System;
+
+public class SignatureInvalidException : Exception {
+    public SignatureInvalidException() { }
+}
+
+public class SignatureNotPresentException : Exception {
+    public SignatureNotPresentException() { }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Tutorial step condition processor.
+/// </summary>
+public class TutorialStepConditionProcessor : TutorialConcatProcessor<ITutorialStepCondition, ITutorialStepConditionCreator>
+{
+}

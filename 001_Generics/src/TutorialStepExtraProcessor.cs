@@ -1,0 +1,6 @@
+/// <summary>
+/// Tutorial step extra processor.
+/// </summary>
+public class TutorialStepExtraProcessor : TutorialPrioritizedProcessor<ITutorialStepExtra, ITutorialStepExtraCreator>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Tutorial step requirement processor.
+/// </summary>
+public class TutorialStepRequirementProcessor : TutorialConcatProcessor<ITutorialStepRequirement, ITutorialStepRequirementCreator>
+{
+}

@@ -1,0 +1,30 @@
+using Source.ServerCommunication.AnalyticsSender.GameAnalyticsSender.DesignEventsData;
+using UnityEngine;
+
+/// <summary>
+/// Design event for unlocking a hat, with the path split by country and item id and the rounded
+/// unlock time as value.
+/// </summary>
+public struct UnlockHatAnalyticsEvent : IGameAnalyticsDesignEvent, IGameAnalyticsEvent, IAnalyticsEvent
+{
+    public string EventName { get; private set; }
+    public float? Value { get; private set; }
+
+    public UnlockHatAnalyticsEvent(Country country, string id, float unlockTime)
+    {
+        EventName = DesignEventPathCombiner.CombinePathForGameAnalyticsEvent(
+            "Unlock",
+            "Hat",
+            country.ToString(),
+            id
+        );
+
+        Value = Mathf.Round(unlockTime);
+    }
+
+    public void ReportEvent(IGameAnalyticsEventReporter eventReporter)
+    {
+        var analyticsEventData = new DesignAnalyticsEventData(EventName, Value);
+        eventReporter.ReportDesignEvent(analyticsEventData);
+    }
+}

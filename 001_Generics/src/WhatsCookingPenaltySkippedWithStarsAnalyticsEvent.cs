@@ -1,0 +1,27 @@
+using Source.ServerCommunication.AnalyticsSender.GameAnalyticsSender.DesignEventsData;
+
+/// <summary>
+/// Design event for skipping a penalty by paying stars, keyed by the modifier type name and sent
+/// with no value.
+/// </summary>
+public struct WhatsCookingPenaltySkippedWithStarsAnalyticsEvent : IGameAnalyticsDesignEvent, IGameAnalyticsEvent, IAnalyticsEvent
+{
+    public string EventName { get; private set; }
+    public float? Value { get; private set; }
+
+    public WhatsCookingPenaltySkippedWithStarsAnalyticsEvent(ModifierType modifierType)
+    {
+        EventName = DesignEventPathCombiner.CombinePathForGameAnalyticsEvent(
+            "WhatsCooking",
+            "SkipWithStars",
+            modifierType.ToString()
+        );
+        Value = default;
+    }
+
+    public void ReportEvent(IGameAnalyticsEventReporter eventReporter)
+    {
+        var analyticsEventData = new DesignAnalyticsEventData(EventName, Value);
+        eventReporter.ReportDesignEvent(analyticsEventData);
+    }
+}
