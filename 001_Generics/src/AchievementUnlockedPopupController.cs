@@ -7,6 +7,7 @@ using TMPro;
 using UniRx.Triggers;
 using Zenject;
 using System.Linq;
+using System;
 
 /// <summary>
 /// Queues achievement banners and shows them one at a time, holding them back while any blocker,

@@ -1,5 +1,6 @@
 using I2.Loc;
 using UniRx;
+using System;
 
 /// <summary>
 /// Mission popup view model for the stage where skipping is available; forwards skip taps from its

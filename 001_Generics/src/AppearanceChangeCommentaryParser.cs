@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Comments only when customization closes with Apply. Other exit results say nothing.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Callers only push requests into the observer properties; each is handled by the method

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Base for mission popups: relays mission start and progress from the missions manager.

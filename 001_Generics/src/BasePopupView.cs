@@ -1,6 +1,7 @@
 using System.Collections;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Popup view that follows its view model's active state and reports when its animations finish.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Adds a percentage channel that the popup view model pushes values into.

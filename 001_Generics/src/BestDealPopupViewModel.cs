@@ -83,8 +83,8 @@ public class BestDealPopupViewModel : BasePopupViewModel, ITransactionPopup
         var bestDealPriceDecimal = bestDealPriceData.PriceValue.Value;
         
         // Price per star; a pack with zero stars would throw DivideByZeroException.
-        var worseDealSinglePrice = worseDealPriceDecimal / worseDeal.StarsAmount;
-        var bestDealSinglePrice = bestDealPriceDecimal / bestDeal.StarsAmount;
+        var worseDealSinglePrice = worseDealPriceDecimal / (decimal)worseDeal.StarsAmount;
+        var bestDealSinglePrice = bestDealPriceDecimal / (decimal)bestDeal.StarsAmount;
 
         // For example, 100 stars for 10 costs 0.10 each and 500 for 40 costs 0.08 each; 0.10 /
         // 0.08 - 1 = 0.25, shown as 25.
@@ -126,7 +126,7 @@ public class BestDealPopupViewModel : BasePopupViewModel, ITransactionPopup
     public bool DoesWorkForTransaction(ITransactionState transactionState, TransactionSource transactionSource, Currency currency)
     {
         // An exact type check, so subclasses of TransactionFailedState do not match.
-        return typeof(TransactionFailedState) == transactionState.GetType() && ((TransactionFailedState)transactionState).FailReason == TransactionFailReason.NotEnoughCurrency && transactionSource == TransactionSource.Wc && currency == Currency.stars;
+        return typeof(TransactionFailedState) == transactionState.GetType() && ((TransactionFailedState)transactionState).FailReason == TransactionFailReason.NotEnoughFunds && transactionSource == TransactionSource.Wc && currency == Currency.stars;
     }
 
     public void OpenTransactionPopup(ITransactionState transactionState, ITransactionItemData transactionItemData, Action onPopupClose)

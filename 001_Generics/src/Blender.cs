@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Two tick counters added together. Each activation stream fires only when its counter crosses

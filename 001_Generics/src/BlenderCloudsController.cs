@@ -1,6 +1,7 @@
 using System.Collections;
 using UniRx;
 using Spine.Unity;
+using System;
 
 /// <summary>
 /// Hides the blender behind a cloud animation so that skin and visibility changes are not seen

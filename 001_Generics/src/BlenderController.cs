@@ -1,6 +1,7 @@
 using UniRx;
 using UnityEngine;
 using Spine.Unity;
+using System;
 
 /// <summary>
 /// Shows the regular or power blender, chooses its skin and moves the chopping point to match.

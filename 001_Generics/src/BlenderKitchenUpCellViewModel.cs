@@ -27,7 +27,7 @@ public class BlenderKitchenUpCellViewModel : UpgradeableKitchenUpCellViewModel
     protected override void CreateSoundCreator()
     {
         // Overrides the base purchase sound so a blender upgrade plays its own clip.
-        onPurchaseFinilizeSfxCreator = new OnActionSfxCreator(wt, "Audio/SFXMedium/blender_upgrade");
+        onPurchaseFinilizeSfxCreator = new OnActionSfxCreator(audioManager, "Audio/SFXMedium/blender_upgrade");
     }
 
     public MultiStateButtonViewModel CreateSwitchButtonViewModel()

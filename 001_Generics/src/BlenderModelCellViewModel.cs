@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Holds one blender level and derives its state from the next level to buy.

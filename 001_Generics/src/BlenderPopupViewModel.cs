@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Owns the blender's on/off state and feeds the matching taps into or out of the blend rate.

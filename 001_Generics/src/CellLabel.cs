@@ -1,6 +1,7 @@
 using UnityEngine;
 using TMPro;
 using UniRx;
+using System;
 
 /// <summary>
 /// Reports every text change, so layout that depends on the text can update.

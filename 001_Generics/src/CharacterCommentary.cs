@@ -333,7 +333,7 @@ public class CharacterCommentary
     /// </summary>
     bool IsNegativeBankStatement(Modifier modifier)
     {
-        return modifier.Duration == 0f && modifier.ModifierType == ModifierType.InstantStoreCurrency &&
+        return modifier.Duration == 0f && modifier.ModifierType == ModifierType.BankStatement &&
                modifier.IsNegative;
     }
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Zenject;
 using UniRx;
+using System;
 
 /// <summary>
 /// Central chef behaviour: taps chop when no blender is active, holds blend when one is, and both
@@ -190,7 +191,7 @@ public class Chef : MonoBehaviour, IChef
         choppingStatsProcessor = gameObject.GetComponent<ChoppingStatsProcessor>();
         // Fast-chop events fire around a chops-per-second threshold of 12, reported as true on
         // start and false on end.
-        chopFastHandler = new ChopFastHandler(12, onChopFastStart: () => chopFastStartSubject.OnNext(true), onChopFastEnd: () => chopFastStartSubject.OnNext(false));
+        chopFastHandler = new ChopFastHandler(12, onStart: () => chopFastStartSubject.OnNext(true), onEnd: () => chopFastStartSubject.OnNext(false));
         choppingStatsProcessor.ChopsPerSecondStream.Subscribe(chopFastHandler.SetChopSpeed);
     }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Boolean options persisted in PlayerPrefs as 0/1 ints, keyed by the option asset's name.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 public class CheferyCellLoadingViewModel : CellLoadingElementViewModel {
 	private readonly BehaviorSubject<bool> maxedSubject;

@@ -1,6 +1,7 @@
 using UniRx;
 using System.Collections.Generic;
 using I2.Loc;
+using System;
 
 public class CheferyCellViewModel : SectionElementViewModel {
 	private readonly CheferyManager cheferyManager;
@@ -25,7 +26,7 @@ public class CheferyCellViewModel : SectionElementViewModel {
 		this.cheferyManager = cheferyManager;
 		this.kitchenUpsManager = kitchenUpsManager;
 		this.focusingCenter = focusingCenter;
-		this.wt = audioManager;
+		this.audioManager = audioManager;
 
 		// Multiplier and restoration-decoration changes affect per-tap income, so all three
 		// sources feed the same refresh.

@@ -1,5 +1,6 @@
 using UniRx;
 using I2.Loc;
+using System;
 
 public class CheferyEarningsViewModel {
 	private readonly BehaviorSubject<string> currentIncomeSubject;

@@ -66,7 +66,7 @@ public class ChopCoinsSpawner : MonoBehaviour, IChopCoinsSpawner
         collectableComponent.InitializeCollectableMovement(GetSplinePoints(spawnPositionObject.transform.position, GetEndPosition()), movementDuration, () => OnCoinDestinationReached(coin, onCoinDestinationReached));
         collectableComponent.InitializeCollectableScaleUp(scaleStartValue, scaleDuration);
         // The label fades over half the movement time by default, for example 1.0 * 0.5 = 0.5 s.
-        collectableComponent.InitializeCollectableLook(coinSprite, coinsAmount, fadeDelay, movementDuration * labelFadeDurationBasedOnMovementDuration);
+        collectableComponent.InitializeCollectableLook(coinSprite, coinsAmount, movementDuration * labelFadeDurationBasedOnMovementDuration, fadeDelay);
     }
 
     /// <summary>

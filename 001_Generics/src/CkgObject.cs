@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Base collectible that holds unlock, display and availability flags, reports their changes on

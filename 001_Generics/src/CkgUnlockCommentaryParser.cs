@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 public class CkgUnlockCommentaryParser : ICommentaryParser
 {

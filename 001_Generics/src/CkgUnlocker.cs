@@ -34,15 +34,15 @@ public class CkgUnlocker {
         this.timeManager = timeManager;
     }
 
-    public UniRx.IObservable<CkgObjectUnlockable> UnlockedCkgFromAchievementStream => unlockedCkgFromAchievementSubject.AsObservable();
+    public IObservable<CkgObjectUnlockable> UnlockedCkgFromAchievementStream => unlockedCkgFromAchievementSubject.AsObservable();
 
-    public UniRx.IObservable<CkgObjectUnlockable> UnlockedCkgFromCheferyStream => unlockedCkgFromCheferySubject.AsObservable();
+    public IObservable<CkgObjectUnlockable> UnlockedCkgFromCheferyStream => unlockedCkgFromCheferySubject.AsObservable();
 
-    public UniRx.IObservable<CkgObjectUnlockable> UnlockedCkgFromDecorationStream => unlockedCkgFromDecorationSubject.AsObservable();
+    public IObservable<CkgObjectUnlockable> UnlockedCkgFromDecorationStream => unlockedCkgFromDecorationSubject.AsObservable();
 
-    public UniRx.IObservable<CkgObjectUnlockable> UnlockedCkgFromBestDealStream => unlockedCkgFromBestDealSubject.AsObservable();
+    public IObservable<CkgObjectUnlockable> UnlockedCkgFromBestDealStream => unlockedCkgFromBestDealSubject.AsObservable();
 
-    public UniRx.IObservable<CkgObjectUnlockable> UnlockedCkgFromCookiesStream => unlockedCkgFromCookiesSubject.AsObservable();
+    public IObservable<CkgObjectUnlockable> UnlockedCkgFromCookiesStream => unlockedCkgFromCookiesSubject.AsObservable();
 
     /// <summary>
     /// Sources not listed in the switch are silently ignored, so the unlockable never unlocks. The

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UniRx;
 using ALRITRA;
+using System;
 
 /// <summary>
 /// Forwards every call to the wrapped instance; its own SynchronizationInProgress is never set

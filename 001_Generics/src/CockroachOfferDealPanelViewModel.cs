@@ -28,9 +28,9 @@ public class CockroachOfferDealPanelViewModel {
         this.currentDealModel = dealModel;
     }
 
-    public UniRx.IObservable<Unit> PanelTappedStream => panelTappedSubject.AsObservable();
-    public UniRx.IObservable<Unit> DataFetchedStream => dataFetchedSubject.AsObservable();
-    public UniRx.IObservable<bool> BonusObtainedStream => store.BonusObtainedStream;
+    public IObservable<Unit> PanelTappedStream => panelTappedSubject.AsObservable();
+    public IObservable<Unit> DataFetchedStream => dataFetchedSubject.AsObservable();
+    public IObservable<bool> BonusObtainedStream => store.BonusObtainedStream;
     public string DealName => currentDealModel.Name;
     public double DealStarsAmount => currentDealModel.StarsAmount;
     public string DealPrice { get; private set; }

@@ -36,7 +36,7 @@ public class CockroachOfferPopupViewModel : BasePopupViewModel, ITransactionPopu
     }
 
     public int AmountOfMissingStars { get; private set; }
-    public UniRx.IObservable<List<CockroachOfferDealPanelViewModel>> DealsUpdateStream => dealsUpdateSubject.AsObservable();
+    public IObservable<List<CockroachOfferDealPanelViewModel>> DealsUpdateStream => dealsUpdateSubject.AsObservable();
 
     private void CalculateStarsMissing(int starsNeeded) {
         // Can be zero or negative if the bank already holds enough stars.
@@ -95,7 +95,7 @@ public class CockroachOfferPopupViewModel : BasePopupViewModel, ITransactionPopu
 
     public bool DoesWorkForTransaction(ITransactionState transactionState, TransactionSource transactionSource, Currency currency) {
         // Handles only Cof star purchases that failed for not enough resources.
-        return typeof(TransactionFailedState) == transactionState.GetType() && ((TransactionFailedState)transactionState).FailReason == TransactionFailReason.NotEnoughResources
+        return typeof(TransactionFailedState) == transactionState.GetType() && ((TransactionFailedState)transactionState).FailReason == TransactionFailReason.NotEnoughFunds
                && transactionSource == TransactionSource.Cof && currency == Currency.stars;
     }
 

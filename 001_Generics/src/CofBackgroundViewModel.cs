@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Initial values are replayed to new subscribers because both streams are behavior subjects.

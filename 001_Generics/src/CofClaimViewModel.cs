@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Steps through a list of bonus items; the reward getters need a non-empty list.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Reports its Index on tap, so one handler can serve every small cookie.

@@ -3,6 +3,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using UniRx;
+using System;
 
 /// <summary>
 /// Opened cookie: zooms the closed cookie to center, plays the open animation, then shows the

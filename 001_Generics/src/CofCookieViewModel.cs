@@ -1,6 +1,7 @@
 using Castle.Core.Internal;
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Holds one cookie reward; tapping the dismiss button sets it inactive.

@@ -35,15 +35,15 @@ public class CofManager : MonoBehaviour, ICofManager {
     private CofGameStateSynchronizer synchronizer;
     private IDisposable timerDisposable;
     
-    public UniRx.IObservable<bool> CofManagerInitializedStream => cofManagerInitializedSubject.AsObservable();
+    public IObservable<bool> CofManagerInitializedStream => cofManagerInitializedSubject.AsObservable();
 
-    public UniRx.IObservable<bool> CookiesOfFortunePopupActiveStream => cookiesOfFortunePopupActiveSubject.AsObservable();
+    public IObservable<bool> CookiesOfFortunePopupActiveStream => cookiesOfFortunePopupActiveSubject.AsObservable();
 
-    public UniRx.IObservable<CofPuzzle> PuzzleUnlockStream => puzzleUnlockSubject.AsObservable();
+    public IObservable<CofPuzzle> PuzzleUnlockStream => puzzleUnlockSubject.AsObservable();
 
-    public UniRx.IObservable<int> CofLevelReachedStream => cofLevelReachedSubject.AsObservable();
+    public IObservable<int> CofLevelReachedStream => cofLevelReachedSubject.AsObservable();
 
-    public UniRx.IObservable<int> RoachesKilledStream => roachesKilledSubject.AsObservable();
+    public IObservable<int> RoachesKilledStream => roachesKilledSubject.AsObservable();
 
     public bool IsCookiesOfFortunePopupActive { get; private set; }
 
@@ -56,7 +56,7 @@ public class CofManager : MonoBehaviour, ICofManager {
     public double TimeToCof => realtimeTimeTracker.TimeLeft;
 
     /// <summary>
-    /// Locked until unlocked. While the cooldown is still running the status is "possible"; once it
+    /// Locked until unlocked. While the cooldown is still running the status is "pending"; once it
     /// reaches zero it reads "active". The server status is separate and can differ.
     /// </summary>
     public CofStatus Status {
@@ -65,7 +65,7 @@ public class CofManager : MonoBehaviour, ICofManager {
                 return CofStatus.locked;
             }
 
-            return TimeToCof > 0 ? CofStatus.possible : CofStatus.active;
+            return TimeToCof > 0 ? CofStatus.pending : CofStatus.active;
         }
     }
 

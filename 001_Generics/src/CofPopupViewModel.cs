@@ -3,6 +3,7 @@ using Castle.Core.Internal;
 using I2.Loc;
 using UniRx;
 using Action = System.Action;
+using System;
 
 
 /// <summary>
@@ -186,7 +187,7 @@ public class CofPopupViewModel: BasePopupWithDisablingLayerViewModel
     {
         cookiesViewDisposeBag.ClearDisposables();
         
-        return new CofCookiesViewModel(state, OnStateChanged);
+        return new CofCookiesViewModel(state, audioManager);
     }
 
     private CofCookieViewModel CreateCookieViewModel(bool visible)
@@ -202,7 +203,7 @@ public class CofPopupViewModel: BasePopupWithDisablingLayerViewModel
         var model = new CofCookieModel(itemIcon, item.IsPuzzle,
             itemDescription, itemAdditionalDescription);
         
-        return new CofCookieViewModel(visible, model, OnStateChanged);
+        return new CofCookieViewModel(visible, model, audioManager);
     }
 
     private CofBigReceiptViewModel CreateBigReceiptViewModel(
@@ -581,7 +582,7 @@ public class CofPopupViewModel: BasePopupWithDisablingLayerViewModel
         if (!bank.CanSpendStars(priceForRoach))
         {
             popupsManager.CockroachOfferPopupViewModel.OpenTransactionPopup(
-                new TransactionFailedState(TransactionFailReason.NotEnoughResource),
+                new TransactionFailedState(TransactionFailReason.NotEnoughFunds),
                 new TransactionItemData(priceForRoach, string.Empty, null, TransactionSource.Cof), () => { });
             return;
         }
@@ -660,10 +661,10 @@ public class CofPopupViewModel: BasePopupWithDisablingLayerViewModel
 
         // The monster outranks a killed roach; both outrank the regular chef.
         var chefLevel = shouldShowCookieMonster
-            ? CofMiniChefClaimLevel.MonsterSuperCool
+            ? CofMiniChefClaimLevel.Rambo
             : RoachWasKilled
-                ? CofMiniChefClaimLevel.RoachSuperCool
-                : CofMiniChefClaimLevel.Regular;
+                ? CofMiniChefClaimLevel.SemiRambo
+                : CofMiniChefClaimLevel.Standard;
         
         claimChefSubject.OnNext(chefLevel);
         

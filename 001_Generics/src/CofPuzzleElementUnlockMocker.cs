@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Test helper that emits puzzle unlock events on demand for scenes without the real unlock flow.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using I2.Loc;
 using UniRx;
+using System;
 
 /// <summary>
 /// Data and exit events for the small receipt; visibility is a BehaviorSubject, so a new subscriber

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// View model for the welcome screen; it starts active and goes inactive once its button is

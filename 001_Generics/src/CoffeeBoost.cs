@@ -1,5 +1,6 @@
 using System;
 using I2.Loc;
+using UniRx;
 
 /// <summary>
 /// Buying it adds coins right away and it can be bought without limit. The amount follows online

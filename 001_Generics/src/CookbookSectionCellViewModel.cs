@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Mediates between the summary cell view and its model, and exposes tap, update and

@@ -14,7 +14,7 @@ public static class CredentialsValidator
         {
             return false;
         }
-        var match = Regex.Match(email, emailRegex);
+        var match = Regex.Match(email, emailRegex, RegexOptions.IgnoreCase);
         return match.Success;
     }
 

@@ -4,6 +4,7 @@ using UniRx.Triggers;
 using UnityEngine;
 using UnityEngine.UI;
 using Zenject;
+using System;
 
 /// <summary>
 /// Customization screen: binds personal info, palettes and buttons to one view model, and while

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UniRx;
 using Zenject;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Drives the customization screen: holds the in-progress preview separately from the manager's

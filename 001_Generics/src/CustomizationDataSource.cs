@@ -3,6 +3,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using UnityEngine;
 using UniRx;
+using System;
 
 public class CustomizationDataSource {
 
@@ -103,9 +104,8 @@ public class CustomizationDataSource {
         PlayerName = "Player";
         Gender = Gender.Female;
         IsDefault = true;
-        // ActiveElementsData becomes the cached dictionary instance itself, not a copy, so changes
-        // made through either one show in the other.
-        ActiveElementsData = cachedElementsData[Gender];
+        // A copy: Apply clears and refills ActiveElementsData, which must not rewrite the defaults.
+        ActiveElementsData = new Dictionary<CustomizablePart, CustomizableElementSaveLoadData>(cachedElementsData[Gender]);
     }
 
     public void LoadUsingData(CustomizationSaveLoadDataV1 customizationData) {

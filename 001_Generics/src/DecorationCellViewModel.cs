@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 public class DecorationCellViewModel : SectionElementViewModel
 {
@@ -22,8 +23,8 @@ public class DecorationCellViewModel : SectionElementViewModel
         this.popupsManager = popupsManager;
         this.decorationManager = decorationManager;
 
-        ws.AddDisposable(decorationManager.DecorationDisableStream.Where(x => x == Id).Subscribe((_) => OnDecorationDisable()));
-        ws.AddDisposable(decorationManager.DecorationEnableStream.Where(x => x == Id).Subscribe((_) => OnDecorationEnable()));
+        disposeBag.AddDisposable(decorationManager.DecorationDisableStream.Where(x => x == Id).Subscribe((_) => OnDecorationDisable()));
+        disposeBag.AddDisposable(decorationManager.DecorationEnableStream.Where(x => x == Id).Subscribe((_) => OnDecorationEnable()));
         // This subscription is not added to the disposal bag, so it lives as long as the model's
         // stream.
         model.WantsFocusStream.Subscribe(_ => OnCellFocusFromOutside());
@@ -87,7 +88,7 @@ public class DecorationCellViewModel : SectionElementViewModel
     public virtual ReactiveButtonViewModel CreateViewModelForDecorationButton()
     {
         ReactiveButtonViewModel viewModel = new ReactiveButtonViewModel();
-        ws.AddDisposable(viewModel.ButtonTapStream.Subscribe(x => HandleEventOnButtonTap()));
+        disposeBag.AddDisposable(viewModel.ButtonTapStream.Subscribe(x => HandleEventOnButtonTap()));
         return viewModel;
     }
 
@@ -98,14 +99,14 @@ public class DecorationCellViewModel : SectionElementViewModel
     public virtual ReactiveGameObjectViewModel CreateGlowViewModel()
     {
         var viewModel = new ReactiveGameObjectViewModel(IsClaimable(CurrentState));
-        ws.AddDisposable(DecorationStateChangeStream.Subscribe(x => viewModel.SetActive(IsClaimable(x))));
+        disposeBag.AddDisposable(DecorationStateChangeStream.Subscribe(x => viewModel.SetActive(IsClaimable(x))));
         return viewModel;
     }
 
     public virtual ParticleSingleViewModel CreateParticleSingleViewModel()
     {
         var viewModel = new ParticleSingleViewModel();
-        ws.AddDisposable(DecorationClaimStream.Subscribe(_ => viewModel.Play()));
+        disposeBag.AddDisposable(DecorationClaimStream.Subscribe(_ => viewModel.Play()));
         return viewModel;
     }
 

@@ -49,7 +49,7 @@ public class DecorationContainer : MonoBehaviour
 
 	public DecorationPlacement DecorationPlacement => decorationPlacement;
 	public bool SharedBetweenCountires => sharedBetweenCountries;
-	public UniRx.IObservable<int> DecorationDisableStream => decorationDisableSubject.AsObservable();
+	public IObservable<int> DecorationDisableStream => decorationDisableSubject.AsObservable();
 
 	[Inject]
 	public void ConstructWithInjection(DiContainer diContainer, TravelAgency travelAgency,

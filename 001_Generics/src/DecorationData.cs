@@ -37,7 +37,7 @@ public abstract class DecorationData
     public string Name => scriptLocalization.Get(nameTag);
     public string NameTag => nameTag;
     public DecorationPlacement Placement { get; protected set; }
-    public UniRx.IObservable<Unit> WantsFocusStream => wantsFocusSubject.AsObservable();
+    public IObservable<Unit> WantsFocusStream => wantsFocusSubject.AsObservable();
     public Sprite Icon => GetIcon();
 
     public GameObject DecorationPrefab

@@ -4,6 +4,7 @@ using Stores;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Holds the scene's decoration slots and the three catalogue data sources. Slots are split into

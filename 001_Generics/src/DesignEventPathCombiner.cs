@@ -13,7 +13,7 @@ public static class DesignEventPathCombiner
     /// </summary>
     /// <param name="parts">Event path parts.</param>
     /// <returns>Combined event name.</returns>
-    public static string CombinePathForGameAnalyticsEvent(string[] parts)
+    public static string CombinePathForGameAnalyticsEvent(params string[] parts)
     {
         // Parts are joined in order, for example {"Cloche","Open"} gives "Cloche:Open"; a part
         // that contains ":" adds extra levels.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Turns a backdrop press into an event the owning popup subscribes to.

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// The hinge keeps the whisk swinging around its anchor while gravity pulls it.

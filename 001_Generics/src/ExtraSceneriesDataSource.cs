@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UniRx;
+using System;
 
 /// <summary>
 /// Catalogue of extra sceneries for the current country, plus the list of unlocked, claimable ids

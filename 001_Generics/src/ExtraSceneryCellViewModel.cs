@@ -32,13 +32,13 @@ public class ExtraSceneryCellViewModel : DecorationCellViewModel
 
         // Subscribed before the initial state is chosen, since isUnlocked is only set by this
         // stream's callback.
-        ws.AddDisposable(puzzle.UnlockedPuzzlesElementCountStream.Subscribe(OnPuzzleUnlock));
+        disposeBag.AddDisposable(puzzle.UnlockedPuzzlesElementCountStream.Subscribe(OnPuzzleUnlock));
 
         SetInitialState();
 
         // Subscribed after the initial state so a completed puzzle can move an unclaimed cell to
         // Claimable.
-        ws.AddDisposable(puzzle.Completed.Where(x => x && !Claimed).Subscribe(_ => SetClaimState()));
+        disposeBag.AddDisposable(puzzle.Completed.Where(x => x && !Claimed).Subscribe(_ => SetClaimState()));
     }
 
     public override ParticleSingleViewModel CreateParticleSingleViewModel()
@@ -46,7 +46,7 @@ public class ExtraSceneryCellViewModel : DecorationCellViewModel
         ParticleSingleViewModel viewModel = base.CreateParticleSingleViewModel();
         // After the claim particles end, the puzzle popup opens and places the decoration when it
         // finishes.
-        ws.AddDisposable(viewModel.PlayEndStream.Subscribe(_ => popupsManager.PuzzlePopupViewModel.OpenPuzzlePopup(puzzle, SetActiveStateJustAfterUnlock)));
+        disposeBag.AddDisposable(viewModel.PlayEndStream.Subscribe(_ => popupsManager.PuzzlePopupViewModel.OpenPuzzlePopup(puzzle, SetActiveStateJustAfterUnlock)));
         return viewModel;
     }
 

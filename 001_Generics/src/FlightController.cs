@@ -89,15 +89,15 @@ public class FlightController : MonoBehaviour
     public void SetAllFlightControllerValues(
         FlightDirection direction,
         float speed,
-        int distances,
-        float lowerBound,
-        float upperBound
+        int speedMultiplier,
+        float minHeight,
+        float maxHeight
     )
     {
         SetStartDirection(direction);
         SetSpeed(speed);
-        SetNumberOfFlightDistances(distances);
-        SetFlightBounds(lowerBound, upperBound);
+        SetNumberOfFlightDistances(speedMultiplier);
+        SetFlightBounds(minHeight, maxHeight);
     }
 
     /// <summary>

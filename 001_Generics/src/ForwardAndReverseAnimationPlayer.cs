@@ -19,7 +19,7 @@ public class ForwardAndReverseAnimationPlayer : IAnimationPlayer {
         this.animationName = animationName;
     }
 
-    public UniRx.IObservable<Unit> AnimationFinishedStream => animationFinishedSubject.AsObservable();
+    public IObservable<Unit> AnimationFinishedStream => animationFinishedSubject.AsObservable();
 
     public void RunPlayer() {
         Animate(1);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Drives startup: user validation first, then either the first scene, a save wipe, or migration of

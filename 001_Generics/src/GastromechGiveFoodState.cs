@@ -72,7 +72,7 @@ public class GastromechGiveFoodState : BaseState<PetController>
         foodParentObject.transform.SetParent(GameObject.Find("Dynamics" + parent.gameObject.scene.name).transform);
         foodParentObject.transform.position = parent.transform.position + FoodOffset();
 
-        food = (GameObject)Instantiate(Resources.Load("Decorations/Prefabs/Pets/GastroMechDroid/Cake"), foodParentObject.transform);
+        food = (GameObject)Object.Instantiate(Resources.Load("Decorations/Prefabs/Pets/GastroMechDroid/Cake"), foodParentObject.transform);
         food.AddComponent<GastromechFoodController>();
     }
 

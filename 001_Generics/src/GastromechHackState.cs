@@ -88,7 +88,7 @@ public class GastromechHackState : BaseState<PetController>
         var offset = gastromechMovementController.MoveDirection == MovementDirection.Left
                 ? new Vector3(-50, 0, 0)
                 : new Vector3(0, 0, 0);
-        hologram = (GameObject)Instantiate(Resources.Load("Decorations/Prefabs/Pets/GastroMechDroid/Hologram"), parent.transform.position + offset, Quaternion.identity);
+        hologram = (GameObject)Object.Instantiate(Resources.Load("Decorations/Prefabs/Pets/GastroMechDroid/Hologram"), parent.transform.position + offset, Quaternion.identity);
         hologram.AddComponent<GastromechHologramController>();
         // Parented under the object named GastroMechDroid found by name; the lookup fails if that
         // object is renamed or absent.
@@ -150,6 +150,6 @@ public class GastromechHackState : BaseState<PetController>
         CoroutineRunner.Stop(coroutineHack);
         // Hologram is removed on exit, which also stops its animation coroutine through its
         // OnDestroy.
-        Destroy(hologram);
+        Object.Destroy(hologram);
     }
 }

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Holds the gender shown on the switch; SetGender reports the stored gender on every show,

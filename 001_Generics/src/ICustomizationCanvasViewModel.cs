@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Contract for the customization screen; current selections are exposed as plain values and their

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Tracks how many stars were earned today against a fixed daily cap.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Shows, hides and restores decorations; streams carry decoration ids.

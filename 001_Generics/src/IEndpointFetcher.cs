@@ -8,9 +8,9 @@ public interface IEndpointFetcher
 {
     #region Streams
 
-    UniRx.IObservable<Unit> SuccessStream { get; }
+    IObservable<Unit> SuccessStream { get; }
 
-    UniRx.IObservable<Exception> ErrorStream { get; }
+    IObservable<Exception> ErrorStream { get; }
 
     #endregion
 

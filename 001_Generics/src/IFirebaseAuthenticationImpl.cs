@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Email and password sign-in; results arrive as streams that complete or error.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Groups Firebase authentication and storage behind one initialization.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Moves files between the device and cloud storage, completing on success.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Signals that saved data has finished loading.

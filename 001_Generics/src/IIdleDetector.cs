@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Emits each time the player is considered idle.

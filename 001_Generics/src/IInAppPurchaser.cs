@@ -11,7 +11,7 @@ public interface IInAppPurchaser
 
     InAppPurchaserInitializationStatus InAppPurchaserInitializationStatus { get; }
 
-    UniRx.IObservable<string> ProductRestoredStream { get; }
+    IObservable<string> ProductRestoredStream { get; }
 
     #endregion
 
@@ -24,7 +24,7 @@ public interface IInAppPurchaser
     /// </summary>
     void RegisterProduct(string productId, ProductType productType);
 
-    UniRx.IObservable<StorePriceData> GetPriceDataForProduct(string productId);
+    IObservable<StorePriceData> GetPriceDataForProduct(string productId);
 
     /// <summary>
     /// Exactly one of the two callbacks is expected per purchase attempt.
@@ -36,7 +36,7 @@ public interface IInAppPurchaser
     /// <summary>
     /// Emits whether the restore succeeded.
     /// </summary>
-    UniRx.IObservable<bool> RestorePurchases();
+    IObservable<bool> RestorePurchases();
 
     #endregion
 }

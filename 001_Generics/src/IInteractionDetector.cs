@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 // this is meant for detecting user's activity
 public interface IInteractionDetector

@@ -16,5 +16,5 @@ public interface IInternalTimer
     /// <summary>
     /// Fetches the current time from a server over the Unity web request.
     /// </summary>
-    UniRx.IObservable<WWW> FetchDateTimeFromServer();
+    IObservable<WWW> FetchDateTimeFromServer();
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UniRx;
+using System;
 
 /// <summary>
 /// Platform operations the scheduler relies on for cancelling, permission and scheduling.

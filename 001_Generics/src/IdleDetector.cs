@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Raises an idle trigger after 25 timer units with no popup, click or touch.

@@ -2,6 +2,7 @@ using System.Collections;
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
+using System;
 
 /// <summary>
 /// This component dynamically recycle scrollview items when it goes out of scroll viewport borders to give illusion that

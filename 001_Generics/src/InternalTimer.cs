@@ -43,7 +43,7 @@ public class InternalTimer : IInternalTimer
         return GameLoadDate.AddSeconds(KernelTime - cachedKernelTimeOnGameStart);
     }
 
-    public UniRx.IObservable<WWW> FetchDateTimeFromServer()
+    public IObservable<WWW> FetchDateTimeFromServer()
     {
         return ObservableWWW.GetWWW(ConfigData.BaseUrl)
             .CatchIgnore<UnityEngine.WWW, UniRx.WWWErrorException>((UniRx.WWWErrorException ex) =>

@@ -25,6 +25,6 @@ public class InvestmentCountModifier : Modifier
     }
 
     public override ModifierSaveLoadData Save()
-        => new InvestmentsCountModifierSaveLoadData(name, nameWithValues, description, IconPath, Value,
+        => new InvestmentsCountModifierSaveLoadData(name, nameWithValues, description, IconPath, InvestmentCount,
             BonusMultiplier, ModifierType, IsNegative, InvestmentId);
 }

@@ -52,12 +52,12 @@ public class InvestmentsCsvReader : IInvestmentsCsvReader
                     new Investment(
                         investmentParameters[0],
                         investmentParameters[1],
-                        double.Parse(investmentParameters[2], NumberStyles.Float),
+                        double.Parse(investmentParameters[2], NumberStyles.Float, CultureInfo.InvariantCulture),
                         GetOnlineInvestmentPrice(i, investmentParameters[3]),
                         GetOnlineInvestmentPrice(i, investmentParameters[3]),
                         0,
-                        double.Parse(investmentParameters[4], NumberStyles.Float),
-                        double.Parse(investmentParameters[5], NumberStyles.Float),
+                        double.Parse(investmentParameters[4], NumberStyles.Float, CultureInfo.InvariantCulture),
+                        double.Parse(investmentParameters[5], NumberStyles.Float, CultureInfo.InvariantCulture),
                         GetOfflineInvestmentPrice(i, investmentParameters[6]),
                         0,
                         new InvestmentOfflineIncomeData(0, 0),
@@ -71,8 +71,8 @@ public class InvestmentsCsvReader : IInvestmentsCsvReader
     }
 
     /// <summary>
-    /// Save arrays are indexed by line position, so a blank line in the middle shifts the data
-    /// relative to the investments and needs a matching slot in each array.
+    /// Save arrays are indexed by investment position, as SaveInvestments writes them; blank lines
+    /// take no slot.
     /// </summary>
     private List<Investment> CreateInvestmentsFromData(string[] investmentsData, InvestmentsSaveLoadDataV1 investmentsSaveLoadData)
     {
@@ -87,17 +87,17 @@ public class InvestmentsCsvReader : IInvestmentsCsvReader
                 new Investment(
                     investmentParameters[0],
                     investmentParameters[1],
-                    double.Parse(investmentParameters[2], NumberStyles.Float),
-                    GetOnlineInvestmentPrice(i, investmentsSaveLoadData.BaseOnlineInvestmentsPrices[i]),
-                    GetOnlineInvestmentPrice(i, investmentsSaveLoadData.OnlineInvestmentsPrices[i]),
-                    investmentsSaveLoadData.OnlineInvestmentsCount[i],
-                    double.Parse(investmentParameters[4], NumberStyles.Float),
-                    double.Parse(investmentParameters[5], NumberStyles.Float),
+                    double.Parse(investmentParameters[2], NumberStyles.Float, CultureInfo.InvariantCulture),
+                    GetOnlineInvestmentPrice(i, investmentsSaveLoadData.BaseOnlineInvestmentsPrices[investments.Count]),
+                    GetOnlineInvestmentPrice(i, investmentsSaveLoadData.OnlineInvestmentsPrices[investments.Count]),
+                    investmentsSaveLoadData.OnlineInvestmentsCount[investments.Count],
+                    double.Parse(investmentParameters[4], NumberStyles.Float, CultureInfo.InvariantCulture),
+                    double.Parse(investmentParameters[5], NumberStyles.Float, CultureInfo.InvariantCulture),
                     GetOfflineInvestmentPrice(i, investmentParameters[6]),
-                    investmentsSaveLoadData.OfflineInvestmentsCount[i],
+                    investmentsSaveLoadData.OfflineInvestmentsCount[investments.Count],
                     new InvestmentOfflineIncomeData(
-                        investmentsSaveLoadData.OfflineIncomeData[i].AccumulatedOfflineIncome,
-                        investmentsSaveLoadData.OfflineIncomeData[i].TimeSpentOnAccumulation),
+                        investmentsSaveLoadData.OfflineIncomeData[investments.Count].AccumulatedOfflineIncome,
+                        investmentsSaveLoadData.OfflineIncomeData[investments.Count].TimeSpentOnAccumulation),
                     resourcesLoader,
                     cheferyManager,
                     scriptLocalizationAdapter
@@ -113,11 +113,11 @@ public class InvestmentsCsvReader : IInvestmentsCsvReader
 
     private InGamePrice GetOnlineInvestmentPrice(int investmentId, string priceInString)
     {
-        return new InGamePrice("OnlineInvestment" + investmentId, Currency.coins, double.Parse(priceInString, NumberStyles.Float));
+        return new InGamePrice("OnlineInvestment" + investmentId, Currency.coins, double.Parse(priceInString, NumberStyles.Float, CultureInfo.InvariantCulture));
     }
 
     private InGamePrice GetOfflineInvestmentPrice(int investmentId, string priceInString)
     {
-        return new InGamePrice("OfflineInvestment" + investmentId, Currency.stars, double.Parse(priceInString, NumberStyles.Float));
+        return new InGamePrice("OfflineInvestment" + investmentId, Currency.stars, double.Parse(priceInString, NumberStyles.Float, CultureInfo.InvariantCulture));
     }
 }

@@ -95,13 +95,13 @@ public class InvestmentsDataSource : IInvestmentsDataSource
 	public bool ConstantOfflineInvestmentsPurchased { get; private set; }
 	public double TimeToDoubleOfflineInvestmentsIncome => realtimeTimeTracker.TimeLeft;
 
-	public UniRx.IObservable<int> OnlinePurchaseStream => onlinePurchaseSubject.AsObservable();
-	public UniRx.IObservable<int> OfflinePurchaseStream => offlinePurchaseSubject.AsObservable();
-	public UniRx.IObservable<int> OnlineRemovalStream => onlineRemovalSubject.AsObservable();
-	public UniRx.IObservable<int> OnlineLossStream => onlineLossSubject.AsObservable();
-	public UniRx.IObservable<Unit> RecalculateOnlineValueStream => recalculateOnlineValueSubject.AsObservable();
-	public UniRx.IObservable<double> OfflineIncomeStream => offlineIncomeSubject.AsObservable();
-	public UniRx.IObservable<Unit> InvestmentOfflineDataChangeStream => investmentOfflineDataChangeSubject.AsObservable();
+	public IObservable<int> OnlinePurchaseStream => onlinePurchaseSubject.AsObservable();
+	public IObservable<int> OfflinePurchaseStream => offlinePurchaseSubject.AsObservable();
+	public IObservable<int> OnlineRemovalStream => onlineRemovalSubject.AsObservable();
+	public IObservable<int> OnlineLossStream => onlineLossSubject.AsObservable();
+	public IObservable<Unit> RecalculateOnlineValueStream => recalculateOnlineValueSubject.AsObservable();
+	public IObservable<double> OfflineIncomeStream => offlineIncomeSubject.AsObservable();
+	public IObservable<Unit> InvestmentOfflineDataChangeStream => investmentOfflineDataChangeSubject.AsObservable();
 
 	private void OnTransactionSuccess(ITransactionOutput transactionOutput)
 	{

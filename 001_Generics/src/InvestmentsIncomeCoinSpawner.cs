@@ -80,8 +80,8 @@ public class InvestmentsIncomeCoinSpawner : MonoBehaviour
         collectableCoin.InitializeCollectableLook(
             coinSprite,
             coinsAmount,
-            fadeDelay,
-            movementDuration * labelFadeDurationBasedOnMovementDuration);
+            movementDuration * labelFadeDurationBasedOnMovementDuration,
+            fadeDelay);
     }
 
     /// <summary>

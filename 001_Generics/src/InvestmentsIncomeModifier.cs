@@ -81,9 +81,9 @@ public class InvestmentsIncomeModifier : Modifier
         }
         else
         {
-            // The multiplier is only rebuilt here, never passed to
-            // multiplicationManager.AddMultiplier, while EndUsingModifier does remove it.
+            // Added here and removed in EndUsingModifier, so both use the same ValueWithBonus.
             MultiplyingValue = new Multiplicator(ValueWithBonus, multiplicationSource, MultiplicationTarget.InvestmentsOnline, MultiplicatorType.Periodical);
+            multiplicationManager.AddMultiplier(MultiplyingValue);
         }
     }
 

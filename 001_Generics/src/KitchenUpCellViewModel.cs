@@ -27,8 +27,8 @@ public class KitchenUpCellViewModel : SectionElementViewModel
         model.ModifierActiveStream.Subscribe(_ => { UpdateCellState(); });
         this.transactionHandler = transactionHandler;
         RegisterAsFocusable(FocusableMenuSection.KitchenUps, (int)model.KitchenUpType);
-        // Must be set before CreateSoundCreator, which passes wt on to the sound creator.
-        wt = audioManager;
+        // Must be set before CreateSoundCreator, which passes audioManager on to the sound creator.
+        this.audioManager = audioManager;
         UpdateCellState();
         CreateSoundCreator();
     }
@@ -88,7 +88,7 @@ public class KitchenUpCellViewModel : SectionElementViewModel
 
     protected virtual void CreateSoundCreator()
     {
-        onPurchaseFinilizeSfxCreator = new OnActionSfxCreator(wt, "Audio/SFXMedium/purchase_stars");
+        onPurchaseFinilizeSfxCreator = new OnActionSfxCreator(audioManager, "Audio/SFXMedium/purchase_stars");
     }
 
     protected void UpdateCellState()

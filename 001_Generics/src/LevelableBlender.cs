@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Blender kitchen up whose price and level come from BlenderModel; it counts as purchased only
@@ -14,7 +15,7 @@ public class LevelableBlender : KitchenUp
     /// The base model is a placeholder with an empty price and a Forever duration; Value, Price,
     /// name and icon are all overridden from blenderModel.
     /// </summary>
-    public LevelableBlender(BlenderModel blenderModel, bool isActive, IResourcesLoader resourcesLoader, ITransactionHandler transactionHandler, IKitchenUpsManager kitchenUpsManager) : base(new KitchenUpModel(KitchenUpType.blender, string.Empty, string.Empty, string.Empty, new InGamePrice(string.Empty, Currency.real, 0), new ModifierRules(new Duration(DurationType.Forever.ToString(), 0)), true), resourcesLoader, transactionHandler)
+    public LevelableBlender(BlenderModel blenderModel, bool isActive, IResourcesLoader resourcesLoader, ITransactionHandler transactionHandler, IKitchenUpsManager kitchenUpsManager) : base(new KitchenUpModel(KitchenUpType.blender, string.Empty, string.Empty, string.Empty, new InGamePrice(string.Empty, Currency.real, 0), new ModifierRules(new Duration(DurationType.Forever.ToString(), 0), 0), true), resourcesLoader, transactionHandler)
     {
         this.blenderModel = blenderModel;
         IsActive = isActive;
@@ -41,7 +42,7 @@ public class LevelableBlender : KitchenUp
             // Copies j so each closure holds its own level index rather than the shared loop
             // variable.
             int level = j;
-            transactionHandler.TransactionSucceed(blenderModel.Levels[level].Price.Id).Take(1).Subscribe(_ =>
+            TransactionOutputListener.TransactionSucceed(transactionHandler, blenderModel.Levels[level].Price.Id).Take(1).Subscribe(_ =>
             {
                 UpgradeBlender();
             });

@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 using Zenject;
 using UniRx;
 using UnityEngine;
+using System;
 
 public class LoadingScreenAdministrator: MonoBehaviour, ILoadable, ILoader
 {

@@ -3,6 +3,7 @@ using Assets.SimpleAndroidNotifications;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Delays are measured from this internal timer, which is the same clock providers use to set

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 public class LoopedSoundPlayer : IAudioPlayer {
     private Subject<ISound> soundPlayedSubject = new Subject<ISound>();

@@ -2,6 +2,7 @@ using System.Collections;
 using UnityEngine;
 using Zenject;
 using UniRx;
+using System;
 
 public class MainSceneAdministrator: MonoBehaviour, ILoadable, ILoader
 {

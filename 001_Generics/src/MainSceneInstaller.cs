@@ -3,6 +3,7 @@ using Generics.Advertisements;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using ServingPlatter;
 
 /// <summary>
 /// Scene-level Zenject installer. Objects built with "new" here are bound as instances and queued

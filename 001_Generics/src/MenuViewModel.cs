@@ -1,5 +1,6 @@
 using UniRx;
 using Zenject;
+using System;
 
 /// <summary>
 /// Coordinates the menu cards so that at most one is open at a time; EnabledCardTabBarItemPairId is
@@ -42,7 +43,7 @@ public class MenuViewModel : BasePopupViewModel
 
 	public MenuCardViewModel CreateMenuCardViewModel(int cardId)
 	{
-		var viewModel = new MenuCardViewModel(cardId, modifiersManager, guiController, focusingCenter, AudioManager);
+		var viewModel = new MenuCardViewModel(cardId, modifiersManager, guiController, focusingCenter, audioManager);
 
 		// Any card turning active toggles through OnCardStateChange; a card closing is only routed
 		// there when it is the tracked open card, so closing a non-tracked card changes nothing.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Congratulations state: claiming hides the view first and then emits the claim.

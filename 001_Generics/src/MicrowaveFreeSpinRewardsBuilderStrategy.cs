@@ -76,7 +76,7 @@ public class MicrowaveFreeSpinRewardsBuilderStrategy : IMicrowaveRewardsBuilderS
                                                   false,
                                                   20f,
                                                   20f,
-                                                  MultiplicationSource.Phone);
+                                                  MultiplicationSource.Microwave);
     }
 
     /// <summary>

@@ -195,7 +195,7 @@ public class MicrowavePopupViewModel : BasePopupWithDisablingLayerViewModel, IAu
     public MicrowaveOddsViewModel CreateViewModelForMicrowaveOdds()
     {
         oddsDisposeBag.ClearDisposables();
-        var viewModel = new MicrowaveOddsViewModel(microwaveManager);
+        var viewModel = new MicrowaveOddsViewModel(audioManager);
 
         oddsDisposeBag.AddDisposable(ShowOddsStream.Subscribe(_ => viewModel.OpenPopup()));
         oddsDisposeBag.AddDisposable(

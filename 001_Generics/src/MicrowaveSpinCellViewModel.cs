@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Base for spin cells: tap gating, the lock flag set by the popup, and the spin event the popup

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Asks the backend whether this install may move its progress onto a cloud account.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Signals that a mission target was reached and reports collect taps after hiding itself.

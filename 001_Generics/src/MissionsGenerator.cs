@@ -114,7 +114,7 @@ public class MissionsGenerator : IMissionsGenerationStrategy, IMissionGenerator
         // cleared instead.
         if (cheferyManager.CheferyLevelMaxed)
         {
-            previousMission.SetNewMissionHistory();
+            previousMission?.SetNewMissionHistory();
             return GenerateNextMission(previousMission);
         }
 

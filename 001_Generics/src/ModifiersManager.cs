@@ -186,15 +186,12 @@ public class ModifiersManager : MonoBehaviour, IModifiersManager
             // The old multiplier is removed before the merged one is added, so the two are never
             // both applied.
             activeInvestmentIncomeModifier.EndUsingModifier();
-            multiplicationManager.RemoveMultiplier(activeInvestmentIncomeModifier.MultiplyingValue);
 
             modifiers.Remove(activeInvestmentIncomeModifier);
             modifierRemoveSubject.OnNext(activeInvestmentIncomeModifier);
             investmentIncomeBonusTimeExtendedSubject.OnNext(Unit.Default);
         }
 
-        // The cast assumes the merged result is an InvestmentsIncomeModifier.
-        multiplicationManager.AddMultiplier(((InvestmentsIncomeModifier)target).MultiplyingValue);
         AddModifierToTheList(target, InGameEvent.None, true);
     }
 

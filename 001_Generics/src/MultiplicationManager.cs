@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UniRx;
+using System;
 
 /// <summary>
 /// Sends each Multiplicator to all four target multipliers, which presumably keep only the ones

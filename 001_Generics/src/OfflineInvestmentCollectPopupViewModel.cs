@@ -1,5 +1,6 @@
 using Generics.Advertisements.Placements;
 using UniRx;
+using System;
 
 /// <summary>
 /// Offers offline earnings as a single amount or, after a successful ad, doubled; the choice is

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Ties one sack to its hide signal. The value says whether a progress reset caused the hide.

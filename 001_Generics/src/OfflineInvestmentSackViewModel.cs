@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Turns raw taps into a stream the collect view model listens to.

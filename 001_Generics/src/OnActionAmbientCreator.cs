@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Serves as both ambient and SFX creator, but always drives the ambient observers, so one instance

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UniRx;
+using System;
 
 public class OnActionMultipleSfxCreator : IOnActionSFXCreator<Unit>
 {

@@ -1,6 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using UniRx;
+using System;
 
 public class OneShotAudioPlayer : IAudioPlayer
 {

@@ -1,6 +1,7 @@
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
+using System;
 
 /// <summary>
 /// Section built from one element prefab. When its id is activated it moves above its siblings and
@@ -22,11 +23,11 @@ public abstract class OneTypeElementSectionView : UIElement
 	protected readonly Subject<SectionElementView> elementToFocusSubject = new Subject<SectionElementView>();
 
 
-	public UniRx.IObservable<int> SectionActivation => SectionActivationStream.AsObservable();
+	public IObservable<int> SectionActivation => SectionActivationStream.AsObservable();
 
-	public UniRx.IObservable<SectionElementView> ElementToShowFullyIfPartiallyHiddenStream => elementToShowFullyIfPartiallyHiddenSubject.AsObservable();
+	public IObservable<SectionElementView> ElementToShowFullyIfPartiallyHiddenStream => elementToShowFullyIfPartiallyHiddenSubject.AsObservable();
 
-	public UniRx.IObservable<SectionElementView> ElementToFocusStream => elementToFocusSubject.AsObservable();
+	public IObservable<SectionElementView> ElementToFocusStream => elementToFocusSubject.AsObservable();
 
 	public virtual void SetViewModel(OneTypeElementSectionViewModel viewModel)
 	{

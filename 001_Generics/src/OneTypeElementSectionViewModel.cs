@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Section-level activation state. The copy constructor links a child to a parent: the child's

@@ -5,6 +5,7 @@ using System.IO;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using ServingPlatter;
 
 /// <summary>
 /// Loads shared and per-country progress at startup, then saves every two minutes and on key game

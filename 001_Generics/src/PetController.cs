@@ -2,6 +2,7 @@ using MovementActions;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Base for pet behaviour: runs the state manager every frame, publishes taps and answers whether

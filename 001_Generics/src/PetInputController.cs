@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Counts taps until a timer of tapCaptureTimeThreshold seconds ends, then publishes the total and

@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Publishes a value only when the pet enters or leaves the fully-on-screen state.

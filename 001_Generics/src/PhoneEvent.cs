@@ -45,7 +45,7 @@ public abstract class PhoneEvent
     /// Order matters: the reward must exist before the popup shows its name, and the task index
     /// must be reset before the first task runs.
     /// </summary>
-    public UniRx.IObservable<bool> InitializeEvent()
+    public IObservable<bool> InitializeEvent()
     {
         eventCompletion = new Subject<bool>();
         SetupReward();

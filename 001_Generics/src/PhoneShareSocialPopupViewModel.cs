@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Emits true on share and false on cancel or automatic dismissal.

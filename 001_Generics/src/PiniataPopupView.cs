@@ -3,6 +3,7 @@ using UnityEngine;
 using UniRx;
 using System;
 using Zenject;
+using Lorlerex.Game.Client.Views.UI;
 
 /// <summary>
 /// Thank-you piñata popup. The sequence is fade-in, spawn the piñata, show the tap hint, break the

@@ -1,5 +1,6 @@
 using UniRx;
 using Zenject;
+using System;
 
 /// <summary>
 /// Raises PlayerInactivityDurationElapsedStream once the inactivity timer runs out; the timer only

@@ -6,6 +6,7 @@ using UnityEngine.U2D;
 using UniRx;
 using Peg.Stores.PurchasableItems;
 using Peg.AnalyticsSystem;
+using System;
 
 /// <summary>
 /// Central owner of all popup view models. It exposes each as a property for other systems, routes

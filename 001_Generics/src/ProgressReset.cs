@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Relays reset requests to subscribers of ProgressResetTriggerStream; it holds no state of its

@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Starts audio, error reporting and analytics synchronously, then signals readiness once the

@@ -1,5 +1,6 @@
 using I2.Loc;
 using UniRx;
+using System;
 
 /// <summary>
 /// View model for the password-reset popup. It prechecks the email, then asks Firebase to send a

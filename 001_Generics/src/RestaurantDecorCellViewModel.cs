@@ -32,11 +32,11 @@ public class RestaurantDecorCellViewModel : DecorationCellViewModel
     {
         this.cheferyManager = cheferyManager;
         // A level rise makes an unclaimed, now-unlocked decoration claimable.
-        ws.AddDisposable(cheferyManager.CheferyLevelChangedStream.Subscribe(_ => OnCheferyLevelChange()));
+        disposeBag.AddDisposable(cheferyManager.CheferyLevelChangedStream.Subscribe(_ => OnCheferyLevelChange()));
 
         this.restorationManager = restorationManager;
         // A progress reset relocks the cell and drops it from the saved claimable list.
-        ws.AddDisposable(progressResetTrigger.ProgressResetTriggerStream.Subscribe(_ => SetLockedState()));
+        disposeBag.AddDisposable(progressResetTrigger.ProgressResetTriggerStream.Subscribe(_ => SetLockedState()));
 
         cheferyDecorationData = (RestaurantDecorData)model;
         cheferyDecorationDataSource = decorationManager.RestaurantDecorsDataSource;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UniRx;
+using System;
 
 /// <summary>
 /// Holds every decoration for the current country and the ids the player has unlocked but not yet

@@ -1,6 +1,7 @@
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Exposes restoration state to the cell and builds the child view models, each wired to the

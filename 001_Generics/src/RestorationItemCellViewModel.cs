@@ -30,7 +30,7 @@ public class RestorationItemCellViewModel : DecorationCellViewModel
     public RestorationItemCellViewModel(DecorationData model, int elementId, PopupsManager popupsManager, DecorationManager decorationManager, FocusingCenter focusingCenter, IAudioManager audioManager) : base(model, elementId, popupsManager, decorationManager, focusingCenter, audioManager)
     {
         // Once the drawing animation ends, a cell waiting for claim becomes Claimable.
-        ws.AddDisposable(popupsManager.RestorationItemDrawingPopupViewModel.DrawingAnimationFinishedStream.Subscribe(_ => OnRestorationItemDrawingFinish()));
+        disposeBag.AddDisposable(popupsManager.RestorationItemDrawingPopupViewModel.DrawingAnimationFinishedStream.Subscribe(_ => OnRestorationItemDrawingFinish()));
 
         restorationDecorationData = (RestorationItemData)model;
         restorationDecorDataSource = decorationManager.RestorationItemsDataSource;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UniRx;
 using System.Linq;
+using System;
 
 /// <summary>
 /// Closes by forwarding dismissal to the nested unlocked-item popup, which then hides this popup

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using UniRx;
 using UnityEngine;
+using System;
+using Random = UnityEngine.Random;
 
 /// <summary>
 /// Holds the restoration decorations and pets for the current country, the count of draws the

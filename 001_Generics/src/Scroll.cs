@@ -20,7 +20,7 @@ public class Scroll : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 	
 	private float minScrollPositionChangeToTriggerSubject = 0.01f;
 
-	public UniRx.IObservable<Unit> ScrollMoveStream => scrollMoveSubject.AsObservable();
+	public IObservable<Unit> ScrollMoveStream => scrollMoveSubject.AsObservable();
 
 	public void Initialize()
 	{

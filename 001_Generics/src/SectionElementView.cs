@@ -1,6 +1,7 @@
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
+using System;
 
 /// <summary>
 /// Cell inside a section. When selected it rises above its siblings and leaves the layout, with a
@@ -22,9 +23,9 @@ public abstract class SectionElementView : UIElement
 	private readonly Subject<SectionElementView> elementToShowFullyIfPartiallyHiddenSubject = new Subject<SectionElementView>();
 	private readonly Subject<SectionElementView> elementToFocusSubject = new Subject<SectionElementView>();
 
-	public UniRx.IObservable<int> ElementActivation => elementActivationSubject.AsObservable();
-	public UniRx.IObservable<SectionElementView> ElementToShowFullyIfPartiallyHiddenStream => elementToShowFullyIfPartiallyHiddenSubject.AsObservable();
-	public UniRx.IObservable<SectionElementView> ElementToFocusStream => elementToFocusSubject.AsObservable();
+	public IObservable<int> ElementActivation => elementActivationSubject.AsObservable();
+	public IObservable<SectionElementView> ElementToShowFullyIfPartiallyHiddenStream => elementToShowFullyIfPartiallyHiddenSubject.AsObservable();
+	public IObservable<SectionElementView> ElementToFocusStream => elementToFocusSubject.AsObservable();
 
 	public virtual void SetViewModel(SectionElementViewModel viewModel)
 	{

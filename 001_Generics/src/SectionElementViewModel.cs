@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Per-cell selection state. The copy constructor creates a mirror: selecting the mirror toggles

@@ -3,6 +3,7 @@ using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
 using Zenject;
+using System;
 
 /// <summary>
 /// A whole menu section: optional header, container of elements, and optional footer. Connects

@@ -1,5 +1,6 @@
 using UniRx;
 using I2.Loc;
+using System;
 
 /// <summary>
 /// Keeps the on/off state of one option and writes every toggle through to the settings under the

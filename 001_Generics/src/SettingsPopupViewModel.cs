@@ -1,5 +1,6 @@
 using UniRx;
 using System.Linq;
+using System;
 
 /// <summary>
 /// Forwards the tab selection to the popup view and goes back to the first tab each time the popup

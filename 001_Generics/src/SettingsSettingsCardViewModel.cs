@@ -25,7 +25,7 @@ public class SettingsSettingsCardViewModel
     BehaviorSubject<bool> resetCountryButtonActivitySubject = new BehaviorSubject<bool>(false);
     IDisposable resetCountryButtonTapSubscription = Disposable.Empty;
 
-    public UniRx.IObservable<bool> ResetCountryButtonActivityStream => resetCountryButtonActivitySubject;
+    public IObservable<bool> ResetCountryButtonActivityStream => resetCountryButtonActivitySubject;
     public string CardName { get; private set; }
     public SocialService[] SocialServices => socialServiceProvider.SocialServices;
 

@@ -19,7 +19,7 @@ public class SettingsSettingsConnectViewModel
     private ReplaySubject<bool> connectionStateSubject = new ReplaySubject<bool>(1);
     CompositeDisposable connectionButtonSubscriptions = new CompositeDisposable();
 
-    public UniRx.IObservable<bool> ConnectionStateStream => connectionStateSubject.AsObservable();
+    public IObservable<bool> ConnectionStateStream => connectionStateSubject.AsObservable();
 
     public string UserEmail { get; private set; }
 

@@ -1,5 +1,6 @@
 using I2.Loc;
 using UniRx;
+using System;
 
 /// <summary>
 /// Carries the connection state plus a localized label matching it.

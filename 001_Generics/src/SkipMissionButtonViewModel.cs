@@ -1,5 +1,6 @@
 using I2.Loc;
 using UniRx;
+using System;
 
 /// <summary>
 /// Maps the remaining mission skips to a button state and only passes taps through while skips

@@ -1,5 +1,6 @@
 using UniRx;
 using Zenject;
+using System;
 
 /// <summary>
 /// Opens itself whenever the sleep mode system reports true; false values are ignored.

@@ -5,6 +5,7 @@ using UniRx;
 using UnityEngine;
 using UnityEngine.Events;
 using Zenject;
+using ServingPlatter;
 
 /// <summary>
 /// Serving-dish cover with two phases: a tap drops the platter, then a hold lifts the lid of the
@@ -175,7 +176,7 @@ public class SmallVessel : MonoBehaviour
     private void FallDown()
     {
         isOnTheGround = true;
-        GetComponentInParent<ServingPlatter>().FallDown();
+        GetComponentInParent<Lorlerex.Game.Client.Views.UI.ServingPlatter>().FallDown();
         platterLabels.HideAll();
     }
 

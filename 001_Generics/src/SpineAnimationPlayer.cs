@@ -19,7 +19,7 @@ public class SpineAnimationPlayer {
     SkeletonAnimation skeletonAnimation;
     private Coroutine animationCoroutine;
     private Subject<Unit> animationFinishedSubject = new Subject<Unit>();
-    public UniRx.IObservable<Unit> AnimationFinishedStream => animationFinishedSubject.AsObservable();
+    public IObservable<Unit> AnimationFinishedStream => animationFinishedSubject.AsObservable();
 
     public SpineAnimationPlayer(SkeletonAnimation skeletonAnimation) {
         this.skeletonAnimation = skeletonAnimation;

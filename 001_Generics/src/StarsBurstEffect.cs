@@ -62,8 +62,6 @@ public class StarsBurstEffect : MonoBehaviour
             GetSplinePoints(startingPosition, GetTargetPosition()),
             movementDuration,
             () => OnCollectableDestinationReached(collectableStar.gameObject, onStarDestinationReached));
-        // Here fadeDuration and fadeDelay are passed in the opposite order to the income coin
-        // call; with the 0.5 defaults they come out equal.
         collectableStar.InitializeCollectableLook(
             starSprite,
             modifier.ValueWithBonus,

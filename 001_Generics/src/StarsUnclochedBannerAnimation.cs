@@ -4,6 +4,7 @@ using TMPro;
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
+using System;
 
 /// <summary>
 /// Moves the banner through anchor waypoints, fading in over the first leg and out over the last.

@@ -1,6 +1,7 @@
 using TMPro;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Builds the banner text once with a placeholder, then fills in the star count each time it is

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Relays show requests to its banner view and exposes the daily stars limit for the label.

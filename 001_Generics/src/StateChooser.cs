@@ -17,7 +17,7 @@ public class StateChooser {
     /// <summary>
     /// Uniform pick; an empty array throws because Random.Range(0, 0) returns 0.
     /// </summary>
-    public static BaseState<PetController> ChooseState(BaseState<PetController>[] states) {
+    public static BaseState<PetController> ChooseState(params BaseState<PetController>[] states) {
         return (states[Random.Range(0, (states.Length))]);
     }
 

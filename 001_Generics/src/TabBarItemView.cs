@@ -1,5 +1,6 @@
 using UnityEngine;
 using UniRx;
+using System;
 
 /// <summary>
 /// Plays the show animation forward or in reverse and reports the resulting active state.

@@ -22,8 +22,8 @@ public class TimeManager : MonoBehaviour, ITimeManager, IUpdateBroadcaster
     /// <summary>
     /// Emits seconds between losing and regaining focus.
     /// </summary>
-    public    UniRx.IObservable<double>  TimeSpentInBackgroundStream  => timeSpentInBackgroundSubject.AsObservable();
-    public    UniRx.IObservable<Unit>    UpdateStream                 => updateSubject.AsObservable();
+    public    IObservable<double>  TimeSpentInBackgroundStream  => timeSpentInBackgroundSubject.AsObservable();
+    public    IObservable<Unit>    UpdateStream                 => updateSubject.AsObservable();
 
     private           DateTime                           loadDate;
     private           float                              pausedDeltaTimeFactor;

@@ -2,6 +2,7 @@ using System.Collections;
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
+using System;
 
 /// <summary>
 /// Flies the plane from left off screen to the middle, then off to the right.

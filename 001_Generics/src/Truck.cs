@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// UI truck that drives in from the right to the centre, spinning its wheels, and signals when it

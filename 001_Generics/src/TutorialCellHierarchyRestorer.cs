@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 public class TutorialCellHierarchyRestorer : ITutorialHierarchyRestorer
 {

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Builds handlers that show the chef chopping or hide it, each using the step's matching priority.

@@ -4,6 +4,7 @@ using Spine.Unity;
 using UniRx;
 using UnityEngine;
 using Observable = UniRx.Observable;
+using System;
 
 /// <summary>
 /// Drives the tutorial chef through a small state machine; each public Show/Point/Hide call returns

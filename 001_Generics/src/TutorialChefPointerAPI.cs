@@ -1,6 +1,7 @@
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Thin facade that turns a named UI object into a screen point and hands it to the chef

@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// Turns a scene or UI object into a screen-space point for the chef to aim at.

@@ -50,7 +50,7 @@ public class TutorialPopupView : BasePopupView<TutorialPopupViewModel>
 		reactiveButtonView.gameObject.SetActive(ViewModel.IsButtonVisible());
 	}
 
-	public UniRx.IObservable<Unit> ButtonTap
+	public IObservable<Unit> ButtonTap
 	{
 		get
 		{

@@ -1,5 +1,6 @@
 using Zenject;
 using UniRx;
+using System;
 
 public interface ITutorialProgressManager {
     IObservable<Unit> TutorialCompletedStream { get; }

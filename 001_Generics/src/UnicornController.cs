@@ -179,7 +179,7 @@ public class UnicornController : PetController
         idleFlickHairState = new PetPlayAnimationTapActiveState
         (
             parent: this,
-            goToNextState: () => GoToState(idleMovementState),
+            endOfAnimationAction: () => GoToState(idleMovementState),
             animationPlayer: unicornAnimationPlayer,
             animationName: "idle_hair_flick",
             petInputHandler: petInputHandler,
@@ -189,7 +189,7 @@ public class UnicornController : PetController
         rearState = new PetPlayAnimationState
         (
             parent: this,
-            goToNextState: () => GoToState(idleMovementState),
+            endOfAnimationAction: () => GoToState(idleMovementState),
             animationPlayer: unicornAnimationPlayer,
             animationName: "tap_1_rear"
         );
@@ -231,7 +231,7 @@ public class UnicornController : PetController
             animationPlayer: unicornAnimationPlayer,
             unicornMovementController: unicornMovementController,
             unicornSpineEventListener: unicornSpineEventListener,
-            trailRenderer: nyanRushTrailRenderer
+            unicornTrailRenderer: nyanRushTrailRenderer
         );
 
         jumpOnCloudState = new UnicornJumpOnCloudState
@@ -274,7 +274,7 @@ public class UnicornController : PetController
         endFallingFromCloudState = new PetPlayAnimationState
         (
             parent: this,
-            goToNextState: () => GoToState(idleMovementState),
+            endOfAnimationAction: () => GoToState(idleMovementState),
             animationPlayer: unicornAnimationPlayer,
             animationName: "sleep_unicorn_fall_end"
         );

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Net;
 using UniRx;
 using Utils.Observable;
+using System;
 
 /// <summary>
 /// Calls the server security check, sending the installation token and device info as headers.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Drives WhatsCookingAppearView: SetEnabled shows or hides it, and the two Unit streams report the

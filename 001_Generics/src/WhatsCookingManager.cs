@@ -3,6 +3,7 @@ using JetBrains.Annotations;
 using UniRx;
 using UnityEngine;
 using Zenject;
+using System;
 
 /// <summary>
 /// Holds one round at a time: the modifiers drawn for the pots, the chosen pot and the purchases,

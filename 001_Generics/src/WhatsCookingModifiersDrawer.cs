@@ -45,9 +45,9 @@ public class WhatsCookingModifiersDrawer : IWhatsCookingModifiersDrawer {
     }
 
     private Modifier ChosenReward() {
-        // A penalty is chosen when Random.value is at or below chanceForReward, so that value acts
-        // as the penalty probability. For example, 0.3 gives about a 70% chance of a reward.
-        return Random.value > chanceForReward ? (NextRewardIfPossible()) : (NextPenaltyIfPossible());
+        // A reward is chosen when Random.value is below chanceForReward. For example, 0.3 gives
+        // about a 30% chance of a reward.
+        return Random.value < chanceForReward ? (NextRewardIfPossible()) : (NextPenaltyIfPossible());
     }
 
     private Modifier NextRewardIfPossible() {
@@ -96,7 +96,7 @@ public class WhatsCookingModifiersDrawer : IWhatsCookingModifiersDrawer {
         // opposite one and count minus 2 random ones. When the count is 2 or less, only the first
         // two are produced.
         for (var i = 0; i < modifiersToGenerateCount - 2; i++) {
-            generatedModifiers.Add(Random.value > chanceForReward ? GenerateReward() : GeneratePenalty());
+            generatedModifiers.Add(Random.value < chanceForReward ? GenerateReward() : GeneratePenalty());
         }
 
         return generatedModifiers;

@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// One pot's view model, which turns swipe and tap input into events tagged with this pot's index

@@ -2,6 +2,7 @@ using System.Linq;
 using JetBrains.Annotations;
 using UniRx;
 using UnityEngine;
+using System;
 
 /// <summary>
 /// View model for the pot stage of one round: it builds one view model per pot, takes the reveal
@@ -9,6 +10,7 @@ using UnityEngine;
 /// </summary>
 public class WhatsCookingPotsViewModel
 {
+    public static class PotIndex { public const int Left = 0, Middle = 1, Right = 2; }
 
     public readonly SpriteFountainViewModel StarsFountainViewModel = new SpriteFountainViewModel();
 

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Links the steam animation to its owner: Animate starts it and DidCoverWholeScreen reports when

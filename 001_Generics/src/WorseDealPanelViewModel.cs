@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Exposes one store product to a deal panel and turns taps on its button into PanelTappedStream.

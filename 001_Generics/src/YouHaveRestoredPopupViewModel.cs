@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Result popup after a restore. Yay and share are exposed as streams for callers.

@@ -1,4 +1,5 @@
 using UniRx;
+using System;
 
 /// <summary>
 /// Each Create call builds a new button model, unlike the level variant, which caches its button.

@@ -12,6 +12,8 @@ using UnityEngine.Events;
 
 namespace ServingPlatter
 {
+    using Lorlerex.Game.Client.Time;
+    using Lorlerex.Game.Client.Views.UI;
     /// <summary>
     /// Owns the single live platter: schedules it, spawns it, hides it around popups and modifiers,
     /// grants its reward and runs the automatic breakfast sequence. At most one platter exists at a

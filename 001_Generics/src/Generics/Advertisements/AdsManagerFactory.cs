@@ -1,12 +1,12 @@
 namespace Generics.Advertisements {
-    public static class AdsManagerFactory {
+    static class AdsManagerFactory {
 
         /// <summary>
         /// Only Android gets real Unity Ads. Any other platform gets the fake manager.
         /// </summary>
-        public static IAdsManager CreateAdsManager() => PlatformSourcing.OnPlatform(
+        public static IAdsManager CreateAdsManager() => PlatformSourcing.OnPlatform<IAdsManager>(
             android: () => new AdsManager(),
-            otherwise: () => new EditorAdsManager()
+            ios: () => new EditorAdsManager(), editor: () => new EditorAdsManager()
         );
     }
 }

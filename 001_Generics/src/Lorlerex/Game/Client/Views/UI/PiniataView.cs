@@ -117,7 +117,7 @@ namespace Lorlerex.Game.Client.Views.UI
             while (lineHandleRigidbody.transform.position != targetPosition)
             {
                 lineHandleRigidbody.MovePosition(Vector3.MoveTowards(lineHandleRigidbody.transform.position, targetPosition,
-                    piniataShowHideSpeed * Time.deltaTime));
+                    piniataShowHideSpeed * UnityEngine.Time.deltaTime));
                 yield return null;
             }
         }

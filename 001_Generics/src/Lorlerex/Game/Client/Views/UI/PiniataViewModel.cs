@@ -1,5 +1,6 @@
 using UniRx;
 using UnityEngine;
+using System;
 namespace Lorlerex.Game.Client.Views.UI
 {
     /// <summary>

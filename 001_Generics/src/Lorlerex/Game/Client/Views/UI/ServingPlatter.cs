@@ -3,6 +3,9 @@ using UniRx;
 using UnityEngine;
 using UnityEngine.Events;
 using Zenject;
+using System;
+using Random = UnityEngine.Random;
+using ServingPlatter;
 namespace Lorlerex.Game.Client.Views.UI
 {
     /// <summary>

@@ -1,0 +1,5 @@
+public enum AppEnvironment
+{
+    Production,
+    Staging
+}

@@ -1,0 +1,7 @@
+public enum BlenderModelState
+{
+    Active,
+    Locked,
+    Owned,
+    Purchasable
+}

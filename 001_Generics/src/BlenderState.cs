@@ -1,0 +1,5 @@
+public enum BlenderState
+{
+    Off,
+    On
+}

@@ -1,0 +1,9 @@
+public enum CkgState
+{
+    LockedAchievable,
+    LockedPuzzleInProgress,
+    ToPurchase,
+    ToClaim,
+    Owned,
+    Selected
+}

@@ -1,0 +1,10 @@
+public enum CkgType
+{
+    Hat,
+    Knife,
+    Glove,
+    Pet,
+    RecipeOnline,
+    RecipeOffline,
+    RecipeOnlineTotal
+}

@@ -1,0 +1,5 @@
+public enum CofBigReceiptState
+{
+    First,
+    Second
+}

@@ -1,0 +1,7 @@
+public enum CofBigReceiptViewState
+{
+    Show,
+    Visible,
+    Hide,
+    HideKillRoach
+}

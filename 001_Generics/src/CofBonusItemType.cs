@@ -1,0 +1,6 @@
+public enum CofBonusItemType
+{
+    Other,
+    Investment,
+    Puzzle
+}

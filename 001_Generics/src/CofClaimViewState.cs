@@ -1,0 +1,5 @@
+public enum CofClaimViewState
+{
+    Visible,
+    Hidden
+}

@@ -1,0 +1,6 @@
+public enum CofCookieSmallViewState
+{
+    Active,
+    Disabled,
+    Hidden
+}

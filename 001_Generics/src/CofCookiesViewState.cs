@@ -1,0 +1,6 @@
+public enum CofCookiesViewState
+{
+    Show,
+    Hide,
+    Hidden
+}

@@ -1,0 +1,7 @@
+public enum CofLevelCardState
+{
+    General,
+    Special,
+    Final,
+    Beyond
+}

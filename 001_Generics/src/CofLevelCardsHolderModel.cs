@@ -1,0 +1,9 @@
+public class CofLevelCardsHolderModel
+{
+    public CofLevelCardsHolderModel(int currentLevel)
+    {
+        CurrentLevel = currentLevel;
+    }
+
+    public int CurrentLevel { get; private set; }
+}

@@ -1,0 +1,6 @@
+public enum CofLevelCardsHolderViewState
+{
+    Visible,
+    Increment,
+    Hidden
+}

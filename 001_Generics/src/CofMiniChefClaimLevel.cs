@@ -1,0 +1,6 @@
+public enum CofMiniChefClaimLevel
+{
+    Standard,
+    SemiRambo,
+    Rambo
+}

@@ -1,0 +1,5 @@
+public enum CofPuzzleType
+{
+    Pet,
+    Region
+}

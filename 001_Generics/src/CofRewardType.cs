@@ -1,0 +1,9 @@
+public enum CofRewardType
+{
+    boiling_coins,
+    investment_income,
+    investment,
+    pet_puzzle,
+    city_puzzle,
+    cockroach
+}

@@ -1,0 +1,8 @@
+public enum CofStatus
+{
+    locked,
+    possible,
+    active,
+    pending,
+    Uninitialized
+}

@@ -1,0 +1,6 @@
+public enum CofSummaryViewState
+{
+    VisibleNormal,
+    VisibleMonster,
+    Hidden
+}

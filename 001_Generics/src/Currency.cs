@@ -1,0 +1,7 @@
+public enum Currency
+{
+    coins,
+    stars,
+    real,
+    advertisment
+}

@@ -1,0 +1,28 @@
+public enum CustomizablePart
+{
+    None,
+    HairTop,
+    HairMiddle,
+    HairSides,
+    HairBottom,
+    SkinBody,
+    SkinFace,
+    SkinArmLeft,
+    SkinArmRight,
+    SkinForearmLeft,
+    SkinForearmRight,
+    Mouth,
+    Eyes,
+    Beard,
+    Moustache,
+    ClothBody,
+    ClothSleeveLeft,
+    ClothSleeveRight,
+    Glasses,
+    Earrings,
+    Legs,
+    BodyShadow,
+    Hat,
+    Knife,
+    Glove
+}

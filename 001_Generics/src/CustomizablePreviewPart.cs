@@ -1,0 +1,11 @@
+public enum CustomizablePreviewPart
+{
+    Hair,
+    Skin,
+    Cloth,
+    Hat,
+    Glasses,
+    FacialHair,
+    Earrings,
+    Undefined
+}

@@ -1,0 +1,6 @@
+public enum CustomizationExitResult
+{
+    Initial,
+    Apply,
+    Restore
+}

@@ -1,0 +1,5 @@
+public enum CustomizationType
+{
+    Initial,
+    Subsequent
+}

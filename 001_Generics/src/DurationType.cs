@@ -1,0 +1,4 @@
+public enum DurationType
+{
+    Forever
+}

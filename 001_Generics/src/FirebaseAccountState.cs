@@ -1,0 +1,7 @@
+public enum FirebaseAccountState
+{
+    NewAccount,
+    MigrationCooldown,
+    MigrationPossible,
+    ConnectionProblem
+}

@@ -1,0 +1,5 @@
+public enum FocusableElementType
+{
+    Section,
+    Cell
+}

@@ -1,0 +1,5 @@
+public enum FrameImageState
+{
+    Special,
+    Disabled
+}

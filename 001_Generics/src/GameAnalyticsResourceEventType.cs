@@ -1,0 +1,6 @@
+public enum GameAnalyticsResourceEventType
+{
+    store,
+    gameplay,
+    kitchen_ups
+}

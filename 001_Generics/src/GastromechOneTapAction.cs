@@ -1,0 +1,7 @@
+public enum GastromechOneTapAction
+{
+    HologramAction,
+    HackAction,
+    ZapAction,
+    GiveFoodAction
+}

@@ -1,0 +1,11 @@
+public enum GastromechStateName
+{
+    IdleLightUp,
+    IdleJumpFromFootToFoot,
+    Zap,
+    Hologram,
+    Hack,
+    GiveFood,
+    FlyOutStart,
+    FlyUpStart
+}

@@ -1,0 +1,5 @@
+public enum GastromechTwoTapAction
+{
+    FlyOut,
+    FlyUp
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Marker for events passed to AnalyticsEventReportingSystem.
+/// </summary>
+public interface IAnalyticsEvent
+{
+}

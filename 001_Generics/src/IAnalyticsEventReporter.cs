@@ -1,0 +1,6 @@
+public interface IAnalyticsEventReporter
+{
+    void Initialize();
+
+    void ReportEvent(IAnalyticsEvent analyticsEvent);
+}

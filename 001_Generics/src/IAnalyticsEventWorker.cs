@@ -1,0 +1,4 @@
+public interface IAnalyticsEventWorker<EventData> where EventData : IAnalyticsEventData
+{
+    void RegisterEventData(EventData eventData);
+}

@@ -1,0 +1,8 @@
+using System;
+using UniRx;
+
+public interface IAnimationPlayer
+{
+    IObservable<Unit> AnimationFinishedStream { get; }
+    void RunPlayer();
+}

@@ -1,0 +1,7 @@
+using System;
+using UniRx;
+
+public interface IApplicationEventsManager {
+    IObservable<bool> ApplicationFocusStream { get; }
+    IObservable<Unit> ApplicationQuitStream { get; }
+}

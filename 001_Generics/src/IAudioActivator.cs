@@ -1,0 +1,7 @@
+using System;
+
+public interface IAudioActivator
+{
+	IObserver<bool> MusicActivationObserver { get; }
+	IObserver<bool> SFXActivationObserver { get; }
+}

@@ -1,0 +1,4 @@
+public interface IAutomaticallyClosing
+{
+    void DismissAutomatically();
+}

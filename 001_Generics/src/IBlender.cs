@@ -1,0 +1,4 @@
+public interface IBlender
+{
+    int TicksPerSecond { get; }
+}

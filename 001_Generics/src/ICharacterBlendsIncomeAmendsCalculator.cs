@@ -1,0 +1,5 @@
+public interface ICharacterBlendsIncomeAmendsCalculator
+{
+    double GetAmendsValue(float checkTime, double incomeFromCurrentBlend, double incomePerTap, int blenderTicksPerSecond);
+    void ResetCheck(float initialTime);
+}

@@ -1,0 +1,5 @@
+public interface ICharacterChopIncome
+{
+    double GetCoinsAmountOnChop();
+    void OnChopIncome(double income);
+}

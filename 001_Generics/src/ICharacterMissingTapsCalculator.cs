@@ -1,0 +1,5 @@
+public interface ICharacterMissingTapsCalculator
+{
+    int GetMissingBlends(float checkTime, int tapsPefromedOnCurrentCheck, int blenderTicksPerSecond);
+    void ResetCheck(float initialTime);
+}

@@ -1,0 +1,6 @@
+using System;
+
+public interface IChopCoinsSpawner
+{
+    void SpawnCoin(double coinsAmount, Action onCoinDestinationReached = null);
+}

@@ -1,0 +1,5 @@
+public interface ICkgObject
+{
+    CkgType Type { get; }
+    string NameTag { get; }
+}

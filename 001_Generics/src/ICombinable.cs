@@ -1,0 +1,6 @@
+public interface ICombinable
+{
+    bool IsCombinePossible(ICombinable other);
+
+    ICombinable CombineWith(ICombinable other);
+}

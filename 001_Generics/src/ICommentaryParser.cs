@@ -1,0 +1,6 @@
+using System;
+
+public interface ICommentaryParser
+{
+    IObservable<string> ParsedCommentaryStream { get; }
+}

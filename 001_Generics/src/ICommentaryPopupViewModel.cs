@@ -1,0 +1,7 @@
+using System;
+
+public interface ICommentaryPopupViewModel
+{
+    IObservable<bool> PopupActiveStream { get; }
+    void SetNewModel(string commentary);
+}

@@ -1,0 +1,5 @@
+public interface ICountryBasedAsset<T>
+{
+    T Assets { get; }
+    Country Country { get; }
+}

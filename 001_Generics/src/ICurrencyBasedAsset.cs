@@ -1,0 +1,5 @@
+public interface ICurrencyBasedAsset<T>
+{
+    T Assets { get; }
+    Currency Currency { get; }
+}

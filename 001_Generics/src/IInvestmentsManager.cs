@@ -1,0 +1,7 @@
+public interface IInvestmentsManager
+{
+    IInvestmentsDataSource InvestmentsDataSource { get; }
+    bool InvestmentsIncomeStopped { get; }
+    void StopInvestmentsIncome();
+    void ResumeInvestmentsIncome();
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections;
+
+public interface ILoadable
+{
+    IObservable<float> LoadingProgressStream { get; }
+
+    IEnumerator Load();
+}

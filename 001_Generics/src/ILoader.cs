@@ -1,0 +1,7 @@
+using System;
+
+public interface ILoader
+{
+    IObservable<float> LoadingProgressStream { get; }
+    IObservable<SceneLoadingState> LoadingStateStream { get; }
+}

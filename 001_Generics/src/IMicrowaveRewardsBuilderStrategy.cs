@@ -1,0 +1,4 @@
+public interface IMicrowaveRewardsBuilderStrategy : IModifiersBuilderStrategy
+{
+    bool DoesMatchSpin(MicrowaveSpinType spinType);
+}

@@ -1,0 +1,5 @@
+public interface IMissionGenerator
+{
+    Mission GetNextMission(Mission previousMission);
+    void ResetMissionsHistory();
+}

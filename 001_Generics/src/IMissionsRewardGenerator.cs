@@ -1,0 +1,4 @@
+public interface IMissionsRewardGenerator
+{
+    Modifier GetReward(MissionType missionType);
+}

@@ -1,0 +1,4 @@
+public interface IModifiersBuilder
+{
+    Modifier GetRandomModifierForEvent(RewardsBuilderStrategyData strategyData);
+}

@@ -1,0 +1,5 @@
+public interface IModifiersBuilderStrategy
+{
+    bool DoesMatchEvent(InGameEvent inGameEvent);
+    Modifier GetRandomModifier(RewardsBuilderStrategyData strategyData);
+}

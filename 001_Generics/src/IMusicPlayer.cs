@@ -1,0 +1,6 @@
+public interface IMusicPlayer
+{
+	void PlayMusic(ISound music);
+
+	void SetSoundVolume(float soundVolume);
+}

@@ -1,0 +1,7 @@
+using System;
+
+public interface IOnActionAmbientCreator<T>
+{
+    IDisposable SetActivationStream(IObservable<T> activationStream);
+    IDisposable SetDesactivationStream(IObservable<T> desactivationStream);
+}

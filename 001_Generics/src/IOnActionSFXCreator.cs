@@ -1,0 +1,7 @@
+using System;
+
+public interface IOnActionSFXCreator<T>
+{
+    IDisposable SetActivationStream(IObservable<T> activationStream);
+    void CreateSoundWithoutStream(T emitedValueSusbstitute);
+}

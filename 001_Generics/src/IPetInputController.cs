@@ -1,0 +1,6 @@
+using System;
+
+public interface IPetInputController
+{
+    IObservable<int> TapsCountStream { get; }
+}

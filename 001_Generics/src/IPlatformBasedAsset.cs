@@ -1,0 +1,5 @@
+public interface IPlatformBasedAsset<T>
+{
+    T Value { get; }
+    Platform Platform { get; }
+}

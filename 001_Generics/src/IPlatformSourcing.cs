@@ -1,0 +1,4 @@
+public interface IPlatformSourcing
+{
+    Platform Platform { get; }
+}

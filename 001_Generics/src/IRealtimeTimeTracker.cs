@@ -1,0 +1,7 @@
+using System;
+
+public interface IRealtimeTimeTracker
+{
+    double TimeLeft { get; }
+    IObservable<double> StartCountdown(double seconds);
+}

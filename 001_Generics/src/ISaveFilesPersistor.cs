@@ -1,0 +1,4 @@
+public interface ISaveFilesPersistor
+{
+    SaveFilesData CreateSavesData(string path, bool doesFileExist);
+}

@@ -1,0 +1,8 @@
+using System;
+using UniRx;
+
+public interface IScreenBlocker
+{
+    IObservable<Unit> InputOnScreenBlockerStream { get; }
+    IObservable<Unit> SetUiBlocking(bool uiBlocking);
+}

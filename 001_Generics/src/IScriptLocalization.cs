@@ -1,0 +1,6 @@
+public interface IScriptLocalization
+{
+	string Get(string tag);
+
+	string GetCountryString(Country country);
+}

@@ -1,0 +1,6 @@
+public interface ISettingsCard
+{
+    string CardName { get; }
+
+    void Initialize();
+}

@@ -1,0 +1,4 @@
+public interface ISocialServicesProvider
+{
+    SocialService[] SocialServices { get; }
+}

@@ -1,0 +1,6 @@
+public interface ITableViewDataSource
+{
+    int NumberOfSections();
+    int NumberOfRowsInSection(int sectionIndex);
+    string TitleForHeaderInSection(int sectionIndex);
+}

@@ -1,0 +1,4 @@
+public interface ITimeToolsTimeAdapter
+{
+    ulong KernelTime { get; }
+}

@@ -1,0 +1,6 @@
+public interface ITransactionOutput
+{
+    string TransactionId { get; }
+
+    bool Succeed { get; }
+}

@@ -1,0 +1,4 @@
+public interface ITransactionProcessorsFactory
+{
+    ITransactionProcessor GetProcessor(Currency currency);
+}

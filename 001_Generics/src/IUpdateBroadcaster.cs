@@ -1,0 +1,7 @@
+using System;
+using UniRx;
+
+public interface IUpdateBroadcaster
+{
+    IObservable<Unit> UpdateStream { get; }
+}

@@ -1,0 +1,6 @@
+using System;
+
+public interface IVegetableSliceSpawner
+{
+    void SpawnVegetableSlice(Action onDestinationReached = null);
+}

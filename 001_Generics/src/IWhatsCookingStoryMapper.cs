@@ -1,0 +1,4 @@
+public interface IWhatsCookingStoryMapper
+{
+    string StoryForModifier(Modifier modifier);
+}

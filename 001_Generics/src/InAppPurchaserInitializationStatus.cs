@@ -1,0 +1,7 @@
+public enum InAppPurchaserInitializationStatus
+{
+    NotInitialized,
+    Initializing,
+    Initialized,
+    Failed
+}

@@ -1,0 +1,12 @@
+public enum InGameEvent
+{
+    None,
+    ServingPlatter,
+    Missions,
+    KitchenUps,
+    WhatsCooking,
+    WhatsCookingTutorial,
+    Phone,
+    Microwave,
+    CookiesOfFortune
+}

@@ -1,0 +1,6 @@
+public enum InvestmentPurchaseWithStarsButtonState
+{
+    Purchase,
+    CanNotBeAfforded,
+    MaximumReached
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Online investments income. Also takes the factors for all income and for online income and cut
+/// value. Restoration and collection bonuses are fractions that add up (1 + sum).
+/// </summary>
+public class InvestmentsIncomeOnlineMultiplier : Multiplier
+{
+    public InvestmentsIncomeOnlineMultiplier() : base(MultiplicationTarget.InvestmentsOnline)
+    {
+        cumulativeFactorsSources = new List<MultiplicationSource>
+        {
+            MultiplicationSource.Restoration, MultiplicationSource.Animal, MultiplicationSource.Glove,
+            MultiplicationSource.Hat, MultiplicationSource.Knife, MultiplicationSource.Recipe
+        };
+    }
+
+    protected override bool IsMultiplierInvalid(Multiplicator multiplyingValue)
+    {
+        return base.IsMultiplierInvalid(multiplyingValue)
+               && multiplyingValue.MultiplicationTarget != MultiplicationTarget.AllIncome
+               && multiplyingValue.MultiplicationTarget != MultiplicationTarget.OnlineIncomeAndCutValue;
+    }
+}

@@ -1,0 +1,8 @@
+public enum KitchenUpBehaviourType
+{
+    Eternal,
+    InstantUnlimited,
+    Periodical,
+    PeriodicalExtendable,
+    Upgradable
+}

@@ -1,0 +1,6 @@
+public enum KitchenUpState
+{
+    PurchasableWithRealCurrency,
+    PurchasableWithStars,
+    Purchased
+}

@@ -1,0 +1,6 @@
+public enum MicrowaveSpinType
+{
+    Free,
+    Chef,
+    Royale
+}

@@ -1,0 +1,12 @@
+public enum MissionType
+{
+    Chop,
+    Tap,
+    BuyInvestments,
+    OwnInvestments,
+    OwnOfflineInvestment,
+    OpenPlatters,
+    RaiseCheferyLevel,
+    Restore,
+    UnclocheStars
+}

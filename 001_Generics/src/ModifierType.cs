@@ -1,0 +1,13 @@
+public enum ModifierType
+{
+    BankStatement,
+    BoilingCoins,
+    CutValue,
+    Investment,
+    InvestmentLoss,
+    InvestmentsIncome,
+    PowerBlender,
+    Price,
+    Puzzle,
+    StarsReward
+}

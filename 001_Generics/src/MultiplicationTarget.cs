@@ -1,0 +1,9 @@
+public enum MultiplicationTarget
+{
+    CutValue,
+    InvestmentsOnline,
+    InvestmentsOffline,
+    CoinsFromCloches,
+    AllIncome,
+    OnlineIncomeAndCutValue
+}

@@ -1,0 +1,5 @@
+public enum MultiplicatorType
+{
+    Permanent,
+    Periodical
+}

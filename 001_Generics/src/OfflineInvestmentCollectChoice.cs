@@ -1,0 +1,5 @@
+public enum OfflineInvestmentCollectChoice
+{
+    Single,
+    Double
+}

@@ -1,0 +1,7 @@
+public enum OfflineLockHandlerViewState
+{
+    HasOnlineHasOffline,
+    HasOnlineNoOffline,
+    NoOnlineHasOffline,
+    NoOnlineNoOffline
+}

@@ -1,0 +1,10 @@
+public enum OfflineMaxedHandlerViewState
+{
+    Hidden,
+    Show,
+    NoMaxed,
+    MaxedHasConstant,
+    MaxedNoConstant,
+    MaxedNoConstantActive,
+    MaxedNoConstantInactive
+}

@@ -1,0 +1,5 @@
+public enum PhoneEventType
+{
+    AdBanner,
+    Video
+}

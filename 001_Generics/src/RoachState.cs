@@ -1,0 +1,6 @@
+// The server's "alive" flag: 0 dead, 1 alive.
+public enum RoachState
+{
+    Dead,
+    Alive
+}

@@ -1,0 +1,7 @@
+public enum SceneLoadingState
+{
+    Initialized,
+    InProgress,
+    Finished,
+    Unloaded
+}

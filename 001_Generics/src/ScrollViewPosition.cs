@@ -1,0 +1,6 @@
+public enum ScrollViewPosition
+{
+    Top,
+    Middle,
+    Bottom
+}

@@ -1,0 +1,6 @@
+public enum SkipMissionButtonState
+{
+    Fresh,
+    Used,
+    Overused
+}

@@ -1,0 +1,6 @@
+public enum TransactionFailReason
+{
+    NotEnoughFunds,
+    PurchaseFail,
+    NoInternetConnection
+}

@@ -1,0 +1,6 @@
+public enum TransactionSource
+{
+    Menu,
+    Wc,
+    Cof
+}

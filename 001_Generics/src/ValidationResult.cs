@@ -1,0 +1,7 @@
+public enum ValidationResult
+{
+    Ok,
+    SaveCorrupted,
+    Unauthorized,
+    UnhandledStatusCode
+}

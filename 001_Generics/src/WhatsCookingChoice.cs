@@ -1,0 +1,7 @@
+public enum WhatsCookingChoice
+{
+    Free,
+    Stars,
+    Accept,
+    KitchenNinja
+}

@@ -1,0 +1,2 @@
+// Stand-in for DOTween (DG.Tweening): the game names the namespace but calls nothing in it.
+namespace DG.Tweening { internal static class NamespaceAnchor { } }
