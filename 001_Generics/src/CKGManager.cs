@@ -179,6 +179,8 @@ public class CKGManager : ICKGManager {
         // LoadCkgProgressData must run before Initialize, or the defaults are applied instead of
         // the saved progress.
         LoadCkg();
+        // MultiplicationManager is not saved, so loaded unlocked objects regain their bonus here.
+        foreach (var obj in ckgObjects.Where(x => x.IsUnlocked)) UnlockCkgObject(obj, true);
         RegisterUnlockables();
         DisplayActiveCkgObjects();
         var defaultKnife = ckgObjects.Find(x => x.Index == 100);
@@ -282,11 +284,10 @@ public class CKGManager : ICKGManager {
     {
         foreach (var info in data)
         {
-            // Each saved entry must carry CkgObjectIndexTag, and that index must match a built
-            // object. Otherwise Find returns null and Load throws. Objects with no saved entry
-            // keep their defaults.
+            // Each saved entry must carry CkgObjectIndexTag; an index no longer in ckg.dat is
+            // skipped. Objects with no saved entry keep their defaults.
             CkgObject obj = ckgObjects.Find(x => x.Index == info["CkgObjectIndexTag"]);
-            obj.Load(info);
+            obj?.Load(info);
         }
     }
 
@@ -295,7 +296,7 @@ public class CKGManager : ICKGManager {
         ckgSaveLoadData = data;
     }
 
-    private void UnlockCkgObject(CkgObject obj)
+    private void UnlockCkgObject(CkgObject obj, bool restored = false)
     {
         MultiplicationSource source;
         MultiplicationTarget target;
@@ -305,37 +306,37 @@ public class CKGManager : ICKGManager {
             case CkgType.Hat:
                 source = MultiplicationSource.Hat;
                 target = MultiplicationTarget.CoinsFromCloches;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockHatAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockHatAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.Knife:
                 source = MultiplicationSource.Knife;
                 target = MultiplicationTarget.InvestmentsOnline;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockKnifeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockKnifeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.Glove:
                 source = MultiplicationSource.Glove;
                 target = MultiplicationTarget.InvestmentsOffline;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockGloveAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockGloveAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.Pet:
                 source = MultiplicationSource.Animal;
                 target = MultiplicationTarget.OnlineIncomeAndCutValue;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockPetAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockPetAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.RecipeOnline:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.InvestmentsOnline;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.RecipeOffline:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.InvestmentsOffline;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             case CkgType.RecipeOnlineTotal:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.OnlineIncomeAndCutValue;
-                AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
                 break;
             // Any type not listed above throws, so a new CkgType needs a case here, in
             // DisplayActiveCkgObjects, and in DisplayCkgObject.
@@ -346,7 +347,7 @@ public class CKGManager : ICKGManager {
         // three recipe kinds share one source but have different targets.
         multiplicationManager.AddMultiplier(new Multiplicator(obj.Bonus, source, target, MultiplicatorType.Permanent));
         ckgModelUpdateSubject.OnNext(true);
-        ckgObjectUnlockSubject.OnNext(obj);
+        if (!restored) ckgObjectUnlockSubject.OnNext(obj);
     }
 
     private void DisplayActiveCkgObjects()

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-public static class Constants
+public static partial class Constants
 {
     /// <summary>
     /// These strings are TextMeshPro inline sprite tags, so each name must match a sprite in the

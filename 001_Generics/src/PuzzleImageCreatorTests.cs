@@ -11,13 +11,13 @@ public class PuzzleImageCreatorTests : PuzzleImageCreator
     {
         puzzle = new CofPuzzle(
             id: 0,
-            type: CofPuzzleType.Pet,
+            puzzleType: CofPuzzleType.Pet,
             country: Country.none,
-            reward: new CofPuzzleRewardData(
-                rewardSlotId: "CKG/PETS/GASTRO-MECH_DROID",
-                loresheetId: "Puzzles/Sprites/Pets/GastroMechDroid/puzzle_pet_gastro_mech_droid"),
-            loresheetPath: "Puzzles/Sprites/Pets/GastroMechDroid/puzzle_pet_gastro_mech_droid",
-            size: new Vector2(x: 5, y: 9)
+            rewardData: new CofPuzzleRewardData(
+                nameTag: "CKG/PETS/GASTRO-MECH_DROID",
+                iconPath: "Puzzles/Sprites/Pets/GastroMechDroid/puzzle_pet_gastro_mech_droid"),
+            basePuzzleElementSpritePath: "Puzzles/Sprites/Pets/GastroMechDroid/puzzle_pet_gastro_mech_droid",
+            dimension: new Vector2(x: 5, y: 9)
         );
         // Defaults are loaded before the first render, so ReloadPuzzle works on a filled puzzle.
         puzzle.LoadDefault();

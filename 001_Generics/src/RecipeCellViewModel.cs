@@ -27,10 +27,6 @@ public class RecipeCellViewModel : SectionElementViewModel
         model.AvailableStream.Subscribe(_ => UpdateCell());
         model.WantsFocusStream.Subscribe(_=> OnCellFocusFromOutside());
 
-        // Runs before the travel agency and localization are stored; SetUnlocked only sets flags
-        // and notifies.
-        if (model.IsUnlocked) UnlockObject();
-
         this.travelAgency = travelAgency;
         this.scriptLocalization = scriptLocalization;
 

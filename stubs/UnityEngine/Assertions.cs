@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Assertions: Assert methods that throw AssertionException on failure.
+// Stand-in for Unity's UnityEngine.Assertions: Assert methods that log a failed assertion (throw AssertionException when raiseExceptions).
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for Unity's audio (UnityEngine): AudioClip and AudioSource hold their values and play nothing.
+// Stand-in for Unity's audio (UnityEngine): AudioClip, AudioSource and AudioListener hold their values and play nothing.
 namespace UnityEngine
 {
     public class AudioClip : Object { public float length { get; internal set; } }
@@ -17,4 +17,6 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() => playing = false;
     }
+
+    public sealed class AudioListener : Behaviour { public static float volume { get; set; } = 1f; public static bool pause { get; set; } }
 }

@@ -23,7 +23,7 @@ namespace UnityEngine
         public static void LogError(object message) => Write(LogType.Error, message?.ToString() ?? "Null", null);
         public static void LogError(object message, Object context) => LogError(message);
         public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
-        public static void LogException(Exception exception) => Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace);
+        public static void LogException(Exception exception) => Write(LogType.Exception, exception.ToString(), exception.StackTrace);
         public static void LogException(Exception exception, Object context) => LogException(exception);
         public static void LogAssertion(object message) => Write(LogType.Assert, message?.ToString() ?? "Null", null);
         public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }

@@ -95,15 +95,16 @@ namespace UnityEngine
         public float y { get => my; set => my = value; }
         public float width { get => mw; set => mw = value; }
         public float height { get => mh; set => mh = value; }
-        public Vector2 position => new Vector2(mx, my);
-        public Vector2 size => new Vector2(mw, mh);
-        public Vector2 center => new Vector2(mx + mw / 2, my + mh / 2);
+        public Rect(Rect source) : this(source.mx, source.my, source.mw, source.mh) { }
+        public Vector2 position { get => new Vector2(mx, my); set { mx = value.x; my = value.y; } }
+        public Vector2 size { get => new Vector2(mw, mh); set { mw = value.x; mh = value.y; } }
+        public Vector2 center { get => new Vector2(mx + mw / 2, my + mh / 2); set { mx = value.x - mw / 2; my = value.y - mh / 2; } }
         public Vector2 min => new Vector2(xMin, yMin);
         public Vector2 max => new Vector2(xMax, yMax);
-        public float xMin => Math.Min(mx, mx + mw);
-        public float yMin => Math.Min(my, my + mh);
-        public float xMax => Math.Max(mx, mx + mw);
-        public float yMax => Math.Max(my, my + mh);
+        public float xMin { get => Math.Min(mx, mx + mw); set { var r = xMax; mx = value; mw = r - value; } }
+        public float yMin { get => Math.Min(my, my + mh); set { var t = yMax; my = value; mh = t - value; } }
+        public float xMax { get => Math.Max(mx, mx + mw); set => mw = value - mx; }
+        public float yMax { get => Math.Max(my, my + mh); set => mh = value - my; }
         public bool Contains(Vector2 p) => p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
         public bool Overlaps(Rect o) => o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax;
         public static bool operator ==(Rect a, Rect b) => a.Equals(b);
