@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Zenject;
@@ -14,11 +17,18 @@ public static class GameStart
     {
         Engine.Reset();
         Engine.PersistentDataPath = persistentDataPath;
+        Engine.ResourcesRoot = Path.GetFullPath(Path.Combine(SourceFolder(), "..", "001_Generics", "Resources"));
         Directory.CreateDirectory(persistentDataPath);
         string server = GameServerStandIn.GameServer.Start(Path.Combine(Engine.ResourcesRoot, "..", "Rules"));
         Engine.HostRedirects[new Uri(ConfigData.BaseUrl).Host] = server;
 
-        Engine.RegisterPrefab("ProjectContext", go => { go.AddComponent<ProjectContext>(); go.AddComponent<ProjectInstaller>(); });
+        Engine.RegisterPrefab("ProjectContext", go =>
+        {
+            go.AddComponent<ProjectContext>();
+            var installer = go.AddComponent<ProjectInstaller>();
+            var settings = Get<GameObject>(installer, "settingsPrefab").AddComponent<ChefRoyaleSettings>();
+            Set(settings, "settingsOptions", new[] { "MusicOptions", "SoundOptions", "NotificationsOptions" }.Select(Option).ToArray());
+        });
         Engine.RegisterPrefab("Tutorial/Tutorial", go => { go.AddComponent<GameObjectContext>(); go.AddComponent<TutorialFacadeInstaller>(); });
         Engine.RegisterScene("LoadingScene", () => SceneContextWith<LoadingSceneInstaller>());
         Engine.RegisterScene("MainScene", () =>
@@ -34,6 +44,22 @@ public static class GameStart
     {
         GameServerStandIn.GameServer.Stop();
     }
+
+    // This file's folder when it was compiled: the game's data is found from there wherever the build is.
+    static string SourceFolder([CallerFilePath] string file = "") => Path.GetDirectoryName(file);
+
+    // A settings option asset, on by default on Android.
+    static SettingsOption Option(string name)
+    {
+        var o = ScriptableObject.CreateInstance<SettingsOption>();
+        o.name = name;
+        JsonUtility.FromJsonOverwrite("{\"options\":[{\"value\":true,\"platform\":0}]}", o.EnabledOnDefault);
+        return o;
+    }
+
+    static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+    static T Get<T>(object o, string name) => (T)Field(o, name).GetValue(o);
+    static void Set(object o, string name, object value) => Field(o, name).SetValue(o, value);
 
     // The installer's scene objects (its serialized fields) are the engine's placeholders below it.
     static void SceneContextWith<T>() where T : MonoInstaller

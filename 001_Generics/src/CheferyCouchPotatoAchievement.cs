@@ -11,6 +11,12 @@ public class CheferyCouchPotatoAchievement : VisibleAchievement, IResetable
 
     private const string CanAchieveKey = "canAchieve";
 
+    public CheferyCouchPotatoAchievement(int identifier, int cheferyLevel, string name, Country country, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.CheferyLevelUpgrade, InternalEventType.WillTravelToAnotherCountry, InternalEventType.RegionChange },
+            new List<int> { identifier }, new List<double> { cheferyLevel }, new List<string> { name }, I2.Loc.ScriptLocalization.ACHIEVEMENTS_ALL_UNLOCKS.CHEFERY_LEVEL_73_LAZY, iconPath, country)
+    {
+    }
+
     public void HandleTravel()
     {
         canAchieve = false;

@@ -12,6 +12,13 @@ public class CheferyWithoutChopsAchievement : VisibleAchievement, IResetable
 
     private const string TappedKey = "tapped";
 
+    public CheferyWithoutChopsAchievement(int identifier, int cheferyLevel, int tapsMax, string name, Country country, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.Tap, InternalEventType.CheferyLevelUpgrade }, new List<int> { identifier },
+            new List<double> { cheferyLevel }, new List<string> { name }, I2.Loc.ScriptLocalization.ACHIEVEMENTS_ALL_UNLOCKS.CHEFERY_LEVEL_73_CHOPS, iconPath, country)
+    {
+        this.tapsMax = tapsMax;
+    }
+
     public void HandleTap()
     {
         tapCount++;

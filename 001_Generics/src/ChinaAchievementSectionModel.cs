@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using I2.Loc;
-using InternalEvent;
 
 /// <summary>
 /// Builds the China region's achievement list. Every entry is tagged Country.china and uses icons

@@ -10,6 +10,15 @@ public class InvestmentOfflineAchievement : VisibleAchievement
     private readonly int investmentCount;
     private readonly Dictionary<int, int> investments;
 
+    public InvestmentOfflineAchievement(int identifier, int offlineLevel, int investmentCount, string name, Country country, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.InvestmentOfflineLevelUpgrade }, new List<int> { identifier },
+            new List<double> { offlineLevel * investmentCount }, new List<string> { name }, I2.Loc.ScriptLocalization.ACHIEVEMENTS_ITALY_UNLOCKS.ONE_HASH_COM, iconPath, country)
+    {
+        this.investmentCount = investmentCount;
+        investments = new Dictionary<int, int>();
+        InitializeInvestmentsDictionary();
+    }
+
     protected sealed override void FormatDescription()
     {
         base.FormatDescription();

@@ -1,4 +1,3 @@
-using Country = global::Country;
 
 /// <summary>
 /// Secret goal driven by MoneyStatement events, optionally tied to a country.

@@ -1,5 +1,4 @@
 using I2.Loc;
-using Country = global::Country;
 
 /// <summary>
 /// Secret goal driven by MoneyLoss events. The name and descriptions always come from the USA

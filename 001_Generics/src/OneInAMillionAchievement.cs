@@ -6,6 +6,14 @@ public class OneInAMillionAchievement : VisibleAchievement
     private readonly int chance;
     private readonly int numberToChoose;
 
+    public OneInAMillionAchievement(int identifier, int chance, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.Update }, new List<int> { identifier }, new List<double> { 1 },
+            new List<string> { I2.Loc.ScriptLocalization.ACHIEVEMENTS_GENERAL_NAMES.MILION_TO_ONE }, I2.Loc.ScriptLocalization.ACHIEVEMENTS_GENERAL_UNLOCKS.MILION_TO_ONE_CHANCE, iconPath)
+    {
+        this.chance = chance;
+        numberToChoose = Random.Range(0, chance);
+    }
+
     /// <summary>
     /// Progress comes only from HandleUpdate, so events are ignored.
     /// </summary>

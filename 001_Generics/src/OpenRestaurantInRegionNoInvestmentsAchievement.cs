@@ -11,6 +11,13 @@ public class OpenRestaurantInRegionNoInvestmentsAchievement : VisibleAchievement
 
     private readonly int regionId;
 
+    public OpenRestaurantInRegionNoInvestmentsAchievement(int identifier, int regionId, string name, string unlockDescription, Country country, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.RegionChange, InternalEventType.InvestmentPurchase }, new List<int> { identifier },
+            new List<double> { 1 }, new List<string> { name }, unlockDescription, iconPath, country)
+    {
+        this.regionId = regionId;
+    }
+
     public void HandleInvestmentPurchase()
     {
         canAchieve = false;

@@ -1,4 +1,3 @@
-using Country = global::Country;
 
 /// <summary>
 /// Secret goal on CkgOwn events, never tied to a country. CkgType records which type this goal

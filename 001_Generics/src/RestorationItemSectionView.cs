@@ -80,7 +80,7 @@ public class RestorationItemSectionView : OneTypeElementSectionView
         List<int> unlocks = decorationManager.RestorationItemsDataSource.UnlockedRestorationDecorationsIds;
         for (int i = 0; i < unlocks.Count; i++)
         {
-            RestorationItemCellView cellToSort = cells.Find(x => x.ViewModel.Id == unlocks[i]);
+            RestorationItemCellView cellToSort = cells.Find(x => ((DecorationCellViewModel)x.ViewModel).Id == unlocks[i]);
             if (cellToSort != null)
             {
                 SetCellSiblingIndex(cellToSort.gameObject, i);

@@ -171,13 +171,13 @@ public class RestorationItemsDataSource : IRestorationItemsDataSource
 	/// </summary>
 	private void AddPetsFromCkg()
 	{
-		for (int i = 0; i < ckgCollectionData.Pets.Unlockables.Length; i++)
+		for (int i = 0; i < ckgCollectionData.Pets.Unlockables.Count; i++)
 		{
 			RestorationItemData restorationItemData = ckgCollectionData.Pets.Unlockables[i].GetPetRestorationItemData(travelAgency.CurrentCountry, resourcesLoader, scriptLocalization);
 			restorationDecorationsData.Add(restorationItemData);
 		}
 
-		for (int i = 0; i < ckgCollectionData.Pets.Purchasables.Length; i++)
+		for (int i = 0; i < ckgCollectionData.Pets.Purchasables.Count; i++)
 		{
 			RestorationItemData restorationItemData = ckgCollectionData.Pets.Purchasables[i].GetPetRestorationItemData(resourcesLoader, scriptLocalization);
 			restorationDecorationsData.Add(restorationItemData);

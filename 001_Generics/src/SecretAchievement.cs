@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Country = global::Country;
 
 /// <summary>
 /// Base for hidden goals: it sets IsSecret, keeps the secret description and shows the generic

@@ -8,6 +8,12 @@ public class TapFastTimeAchievement : VisibleAchievement
 {
     private float startTime;
 
+    public TapFastTimeAchievement(int identifier, double target, string name, string unlockDescription, string iconPath)
+        : base(new List<InternalEventType> { InternalEventType.TapFastStart, InternalEventType.TapFastEnd }, new List<int> { identifier },
+            new List<double> { target }, new List<string> { name }, unlockDescription, iconPath)
+    {
+    }
+
     public override void HandleProgress(Dictionary<EventInfoKey, object> progress, bool shouldIncrement = true)
     {
        

@@ -2,7 +2,7 @@ using System;
 using UniRx;
 
 /// <summary>
-/// Emits once when the chefery level equals the unlock level, then shows the unlocked popup once no
+/// Emits once when the chefery level reaches the unlock level, then shows the unlocked popup once no
 /// other popups are open.
 /// </summary>
 public class TravelingUnlocker
@@ -35,8 +35,8 @@ public class TravelingUnlocker
 
     void CheferyLevelUpdated (int level) 
     {
-        // Requires an exact match, so a level change that skips this value never unlocks.
-        if (level != cheferyUnlockLevel)
+        // Any level at or past the unlock level unlocks, so a save already past it still does.
+        if (level < cheferyUnlockLevel)
             return;
 
         unlockSubject.OnNext(Unit.Default);

@@ -6,7 +6,7 @@ public class TutorialChefExtraFactory : ITutorialFactory  {
 
     TutorialChefPointerExtraCreator pointerCreator;
     TutorialChefIdleExtraCreator idleExtraCreator;
-    TutorialChefChopingExtraCreator chefChopingExtraCreator;
+    TutorialChefChoppingExtraCreator chefChopingExtraCreator;
 
     public TutorialChefExtraFactory() {
     }
@@ -15,7 +15,7 @@ public class TutorialChefExtraFactory : ITutorialFactory  {
     void ConstructWithInjection(TutorialChefPointerAPI chefPointerApi) {
         pointerCreator = new TutorialChefPointerExtraCreator(chefPointerApi);
         idleExtraCreator = new TutorialChefIdleExtraCreator(chefPointerApi);
-        chefChopingExtraCreator = new TutorialChefChopingExtraCreator(chefPointerApi);
+        chefChopingExtraCreator = new TutorialChefChoppingExtraCreator(chefPointerApi);
     }
 
     public ITutorialStepExtra MakeChefPointerExtra(string gamobjectName, TutorialChefAppearFrom chefPosition, int callPriority) {

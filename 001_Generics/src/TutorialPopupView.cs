@@ -70,8 +70,8 @@ public class TutorialPopupView : BasePopupView<TutorialPopupViewModel>
 		var color = ColorUtility.ToHtmlStringRGB (higlightedColor);
 		// Each begin and end marker becomes a TextMesh Pro color tag. For pure red, this gives
 		// "<color=#FF0000>".
-		var richText = text.Replace (Constants.RichTextBeginingTag, string.Format ("<color=#{0}>", string.Format (color)))
-			.Replace (Constants.RichTextEndingTag, "</color>");
+		var richText = text.Replace (Constants.RichTextBeginingTag(1), string.Format ("<color=#{0}>", string.Format (color)))
+			.Replace (Constants.RichTextEndingTag(1), "</color>");
 		
 		return richText;
 	}

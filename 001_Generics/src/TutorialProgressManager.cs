@@ -3,6 +3,8 @@ using UniRx;
 using System;
 
 public interface ITutorialProgressManager {
+    bool IsTutorialCompleted { get; }
+
     IObservable<Unit> TutorialCompletedStream { get; }
 
     IObservable<Unit> TutorialFreeModeStream { get; }
@@ -10,9 +12,7 @@ public interface ITutorialProgressManager {
     IObservable<Unit> TutorialAfterMissionStream { get; }
 }
 
-public interface ITutorialProgress {
-    bool IsTutorialCompleted { get; }
-
+public interface ITutorialProgress : ITutorialProgressManager {
     bool IsTutorialInFreeMode { get; }
 
     bool AreMissionsOver { get; }

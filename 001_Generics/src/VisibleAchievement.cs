@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Country = global::Country;
 
 /// <summary>
 /// Base for goals shown from the start, with one identifier, target and name per level.

@@ -283,22 +283,29 @@ namespace UnityEngine
             && !typeof(Delegate).IsAssignableFrom(t) && UserSerializable(t) && !t.IsGenericTypeDefinition;
         internal static bool IsList(Type t) => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);
 
+        // Types being filled: a placeholder never holds one of its own ancestors' types, so the tree stays finite.
+        static readonly List<Type> filling = new List<Type>();
         internal static void Fill(object target, GameObject host, int depth)
         {
-            foreach (var f in SerializedFields(target.GetType()))
+            filling.Add(target.GetType());
+            try
             {
-                var v = f.GetValue(target);
-                if (v != null && !(v is Object o && !Object.Alive(o))) continue;
-                var nv = Placeholder(f.FieldType, f.Name, host, depth);
-                if (nv != null) f.SetValue(target, nv);
+                foreach (var f in SerializedFields(target.GetType()))
+                {
+                    var v = f.GetValue(target);
+                    if (v != null && !(v is Object o && !Object.Alive(o))) continue;
+                    var nv = Placeholder(f.FieldType, f.Name, host, depth);
+                    if (nv != null) f.SetValue(target, nv);
+                }
             }
+            finally { filling.RemoveAt(filling.Count - 1); }
         }
         static object Placeholder(Type ft, string name, GameObject host, int depth)
         {
             if (ft == typeof(string)) return "";
             if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
             if (IsList(ft)) return Activator.CreateInstance(ft);
-            if (ft.IsAbstract || ft.IsInterface || depth >= 3) return null;
+            if (ft.IsAbstract || ft.IsInterface || depth >= 8 || filling.Contains(ft)) return null;
             if (typeof(Object).IsAssignableFrom(ft))
             {
                 if (ft == typeof(GameObject)) return Child(host, name);
@@ -319,7 +326,7 @@ namespace UnityEngine
         }
         static GameObject Child(GameObject host, string name)
         {
-            var g = new GameObject(name);
+            var g = new GameObject(name) { autoAdd = true }; // a placeholder holds whatever component its users ask for
             if (host == null || name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0) { MakeAsset(g); g.autoAdd = true; }
             else g.tr.SetParent(host.tr, false);
             return g;

@@ -66,9 +66,10 @@ namespace UnityEngine
                 foreach (var g in c.gameObject.Subtree(includeInactive)) yield return g;
         }
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+        public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
-        public Component GetComponentInChildren(Type type, bool includeInactive) => GetComponentsInChildren(type, includeInactive).FirstOrDefault();
+        public Component GetComponentInChildren(Type type, bool includeInactive) =>
+            GetComponentsInChildren(type, includeInactive).FirstOrDefault() ?? (autoAdd && (includeInactive || activeInHierarchy) ? GetComponent(type) : null);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) => GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) =>

@@ -66,7 +66,7 @@ namespace UnityEngine
     {
         float alpha = 1f;
         Color color = Color.white;
-        public void SetAlpha(float a) => alpha = a;
+        public void SetAlpha(float alpha) => this.alpha = alpha;
         public float GetAlpha() => alpha;
         public void SetColor(Color c) => color = c;
         public Color GetColor() => color;

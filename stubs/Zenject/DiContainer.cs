@@ -78,6 +78,8 @@ namespace Zenject
         internal object Get(Binding b)
         {
             if (b.Made) return b.Cached;
+            // An instance is handed out at once, injected on its first resolve (a circle through it meets it uninjected).
+            if (b.Source == Source.Instance && b.FactoryOf == null) { InjectQueued(b.Instance); return b.Instance; }
             if (b.Busy) throw new ZenjectException($"Circular dependency while resolving '{b.Concrete}'");
             b.Busy = true;
             try

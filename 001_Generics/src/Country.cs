@@ -1,0 +1,7 @@
+public enum Country
+{
+    none,
+    italy,
+    usa,
+    china
+}

@@ -1,0 +1,8 @@
+public enum DecorationCellState
+{
+    Active,
+    Claimable,
+    Disabled,
+    Locked,
+    UnlockInProgress
+}

@@ -1,0 +1,8 @@
+public enum DecorationPlacement
+{
+    City,
+    Floor,
+    Pet,
+    Storage,
+    Table
+}

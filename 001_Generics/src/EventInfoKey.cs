@@ -1,0 +1,9 @@
+public enum EventInfoKey
+{
+    Value,
+    Country,
+    InvestmentIndex,
+    CkgType,
+    PuzzleType,
+    RegionId
+}

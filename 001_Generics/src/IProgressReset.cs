@@ -1,0 +1,4 @@
+public interface IProgressReset
+{
+    void ResetProgress();
+}

@@ -1,0 +1,7 @@
+using System;
+using UniRx;
+
+public interface IProgressResetTrigger
+{
+    IObservable<Unit> ProgressResetTriggerStream { get; }
+}

@@ -1,0 +1,6 @@
+public interface IRestaurantDecorDataDelayer : IRestaurantDecorDataUnlockable
+{
+    void Initialize();
+    void ForceShowingDecoration(int id);
+    void ShowNextDecoration();
+}

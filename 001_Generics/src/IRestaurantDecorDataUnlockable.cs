@@ -1,0 +1,6 @@
+using System;
+
+public interface IRestaurantDecorDataUnlockable
+{
+    IObservable<RestaurantDecorData> DecorationUnlockedStream { get; }
+}

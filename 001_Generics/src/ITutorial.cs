@@ -1,0 +1,4 @@
+public interface ITutorial
+{
+    void StartTutorial();
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the step factories that ITutorialStepFactoriesContainer hands out.
+/// </summary>
+public interface ITutorialFactory
+{
+}

@@ -1,0 +1,4 @@
+public interface ITutorialInitializer
+{
+    void Initialize();
+}

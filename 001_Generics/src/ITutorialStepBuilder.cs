@@ -1,0 +1,10 @@
+public interface ITutorialStepBuilder
+{
+    ITutorialStepBuilder AddRequirement(ITutorialStepRequirement requirement);
+
+    ITutorialStepBuilder AddExtra(ITutorialStepExtra extra);
+
+    ITutorialStepBuilder AddCondition(ITutorialStepCondition condition);
+
+    TutorialStep Build();
+}

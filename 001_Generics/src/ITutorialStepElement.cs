@@ -1,0 +1,4 @@
+public interface ITutorialStepElement<out TCreator>
+{
+    TCreator Creator { get; }
+}

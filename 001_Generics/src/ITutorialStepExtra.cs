@@ -1,0 +1,6 @@
+public interface ITutorialStepExtra : ITutorialStepElement<ITutorialStepExtraCreator>
+{
+    int ShowPriority { get; }
+
+    int HidePriority { get; }
+}

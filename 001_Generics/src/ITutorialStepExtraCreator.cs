@@ -1,0 +1,6 @@
+public interface ITutorialStepExtraCreator
+{
+    ITutorialExtraHandler CreateShow(ITutorialStepExtra extra);
+
+    ITutorialExtraHandler CreateHide(ITutorialStepExtra extra);
+}

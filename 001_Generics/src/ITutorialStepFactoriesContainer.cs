@@ -1,0 +1,4 @@
+public interface ITutorialStepFactoriesContainer
+{
+    T GetFactory<T>() where T : ITutorialFactory;
+}

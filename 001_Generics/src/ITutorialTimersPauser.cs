@@ -1,0 +1,8 @@
+public interface ITutorialTimersPauser
+{
+    void Initialize();
+
+    void KeepTimersPaused();
+
+    void UnpauseTimers();
+}

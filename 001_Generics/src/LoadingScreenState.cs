@@ -1,0 +1,6 @@
+public enum LoadingScreenState
+{
+    Showing,
+    Loading,
+    Hidden
+}

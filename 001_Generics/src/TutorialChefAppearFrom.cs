@@ -1,0 +1,5 @@
+public enum TutorialChefAppearFrom
+{
+    Bottom,
+    Side
+}

@@ -1,0 +1,6 @@
+public enum UnlockRestorationItemCellState
+{
+    AbleToUnlock,
+    Maxed,
+    UnableToUnlock
+}
