@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Zenject;
+using Object = UnityEngine.Object;
 
 // What the Unity project holds beside the scripts: the scenes' root objects and the prefabs that carry an
 // installer. Every other serialized reference is a blank placeholder made by the engine stand-in.
@@ -34,9 +35,30 @@ public static class GameStart
         Engine.RegisterScene("MainScene", () =>
         {
             new GameObject("MainSceneAdministrator").AddComponent<MainSceneAdministrator>();
-            SceneContextWith<MainSceneInstaller>();
+            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            new GameObject("SceneTapDetector", typeof(TapDetector), typeof(TapHoldDetector)).tag = "SceneTapDetector";
+            var context = SceneContextWith<MainSceneInstaller>();
+            // The customization canvas has its own camera; its colours palette waits hidden for a chosen type.
+            var customization = Get<Component>(Get<Component>(context, "guiController"), "customizationCanvas");
+            customization.gameObject.AddComponent<Canvas>().worldCamera = new GameObject("CustomizationCamera").AddComponent<Camera>();
+            Get<Component>(customization, "colorsPalette").gameObject.SetActive(false);
+            // What's cooking's view lies under its stage, hidden until a round starts.
+            var whatsCooking = Get<Component>(context, "whatsCookingManager");
+            var stage = Get<GameObject>(whatsCooking, "whatsCooking");
+            Get<Component>(whatsCooking, "whatsCookingView").transform.SetParent(stage.transform);
+            stage.SetActive(false);
+            // Each per-country asset holds an option for every country.
+            foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == "CountryDependantAsset`2"))
+                JsonUtility.FromJsonOverwrite("{\"options\":[{\"country\":1},{\"country\":2},{\"country\":3}]}", a);
         });
-        Engine.RegisterScene("TravelScene", () => new GameObject("TravelSceneAdministrator").AddComponent<TravelSceneAdministrator>());
+        Engine.RegisterScene("TravelScene", () =>
+        {
+            // Its SceneContext injects the administrator and the animation; the sky fades and the plane flies over time.
+            var animation = Get<TravelAnimation>(new GameObject("TravelSceneAdministrator").AddComponent<TravelSceneAdministrator>(), "travelAnimation");
+            Set(animation, "opacityChangeDuration", 1f);
+            Set(Get<PlaneVehicle>(animation, "planeVehicle"), "planeMovementDuration", 1.5f);
+            new GameObject("SceneContext").AddComponent<SceneContext>();
+        });
         SceneManager.LoadScene("LoadingScene");
     }
 
@@ -62,10 +84,10 @@ public static class GameStart
     static void Set(object o, string name, object value) => Field(o, name).SetValue(o, value);
 
     // The installer's scene objects (its serialized fields) are the engine's placeholders below it.
-    static void SceneContextWith<T>() where T : MonoInstaller
+    static T SceneContextWith<T>() where T : MonoInstaller
     {
         var root = new GameObject("SceneContext");
         root.AddComponent<SceneContext>();
-        root.AddComponent<T>();
+        return root.AddComponent<T>();
     }
 }

@@ -127,6 +127,7 @@ public class PersistentStore : MonoBehaviour, ILoadable, IGameSaving, IGameLoadi
             Save();
             timer.StartCountdown();
         });
+        timer.StartCountdown();
     }
 
     private void SubscribeForEventsForcingSave()

@@ -1,10 +1,18 @@
 // Stand-in for Spine's skeleton model (Spine): SkeletonData with its animations, Skeleton, Skin, Animation, Event, EventData.
+using System;
+
 namespace Spine
 {
     public class SkeletonData
     {
-        public ExposedList<Animation> Animations { get; } = new ExposedList<Animation>();
-        public Animation FindAnimation(string name) => Animations.Find(a => a.name == name);
+        public AnimationList Animations { get; } = new AnimationList();
+        public Animation FindAnimation(string name) => ((ExposedList<Animation>)Animations).Find(a => a.name == name);
+    }
+
+    // A skeleton without animation data (a placeholder asset) answers every look-up with a one-second animation.
+    public class AnimationList : ExposedList<Animation>
+    {
+        public new Animation Find(Predicate<Animation> match) => Count == 0 ? new Animation("", 1f) : base.Find(match);
     }
 
     public class Skeleton

@@ -61,6 +61,9 @@ namespace UnityEngine
         internal static readonly Dictionary<string, Action<GameObject>> prefabs = new Dictionary<string, Action<GameObject>>();
         public static void RegisterScene(string name, Action build) { if (!scenes.ContainsKey(name)) sceneOrder.Add(name); scenes[name] = build; }
         public static void RegisterPrefab(string resourcesPath, Action<GameObject> build) => prefabs[resourcesPath] = build;
+        // A placeholder handed out a component on demand, one the scene or prefab would have held from the start (the DI stand-in injects it).
+        public static event Action<Component> AutoAdded;
+        internal static void RaiseAutoAdded(Component c) => AutoAdded?.Invoke(c);
 
         // ---- registry ----
         static readonly List<GameObject> gameObjects = new List<GameObject>();

@@ -51,7 +51,12 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (var c in components) if (Alive(c) && type.IsInstanceOfType(c)) return c;
-            if (autoAdd && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
+            if (autoAdd && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                var c = AddComponent(type);
+                Engine.RaiseAutoAdded(c);
+                return c;
+            }
             return null;
         }
         public Component GetComponent(string type) => components.FirstOrDefault(c => Alive(c) && c.GetType().Name == type);

@@ -11,6 +11,14 @@ namespace Zenject
         public DiContainer Container { get; private set; }
 
         protected bool Installed => Container != null;
+        bool ready;
+
+        // A component a placeholder adds on demand stood in the scene or prefab: the context above it (or its scene's) injects it.
+        static Context() => Engine.AutoAdded += c =>
+        {
+            var ctx = c.gameObject.GetComponentInParent<Context>(true) ?? c.gameObject.scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault();
+            if (ctx != null && ctx.ready && !(c is Context)) ctx.Container.Inject(c);
+        };
 
         protected void Install(DiContainer container, IEnumerable<GameObject> roots)
         {
@@ -25,6 +33,7 @@ namespace Zenject
             foreach (var root in roots)
                 foreach (var c in DiContainer.Injectables(root, this)) container.QueueForInject(c);
             container.ResolveRoots();
+            ready = true;
         }
     }
 

@@ -207,9 +207,9 @@ namespace Zenject
 
         internal void ResolveRoots()
         {
+            foreach (var b in bindings.Where(b => b.NonLazy).ToList()) Get(b);
             for (var i = 0; i < queue.Count; i++) InjectQueued(queue[i]);
             queue.Clear();
-            foreach (var b in bindings.Where(b => b.NonLazy).ToList()) Get(b);
         }
 
         public GameObject InstantiatePrefab(GameObject prefab) => InstantiatePrefab(prefab, null);

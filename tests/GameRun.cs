@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using UniRx;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Zenject;
+
+// Starts the game as the host does (GameStart.Begin), runs frames until the main scene is up, and ends it on Dispose.
+// Use it inside [Collection("Engine")]: the engine is one per process.
+public sealed class GameRun : IDisposable
+{
+    public const int MaxStartFrames = 1000;
+    static string folder;
+
+    // The persistent folder of every run: SavePaths keeps the first one it sees, so all runs share it.
+    public static string Folder
+    {
+        get
+        {
+            if (folder != null) return folder;
+            Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "game-run-" + Guid.NewGuid().ToString("N"));
+            var root = Path.GetDirectoryName(SavePaths.SavesDirectoryPath);
+            if (!root.StartsWith(Path.GetTempPath())) throw new InvalidOperationException("SavePaths points outside the temp folder: " + root);
+            return folder = root;
+        }
+    }
+
+    public DiContainer Container { get; }   // MainScene's SceneContext container
+    public int StartFrames { get; }         // frames the start took
+
+    // A fresh install (the folder wiped), or with keepData the start on what the last run left.
+    public static GameRun Start(bool keepData = false) => new GameRun(keepData);
+
+    GameRun(bool keepData)
+    {
+        if (!keepData && Directory.Exists(Folder)) Directory.Delete(Folder, true);
+        GameStart.Begin(Folder);
+        bool loaded = false;
+        DiContainer main = null;
+        bool up = Engine.RunUntil(() =>
+        {
+            var scene = SceneManager.GetSceneByName("MainScene");
+            var context = scene.isLoaded ? scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault() : null;
+            if (main == null && context != null && context.Container != null)
+            {
+                main = context.Container;
+                main.Resolve<PersistentStore>().DataLoadingFinishedStream.Subscribe(_ => loaded = true);
+            }
+            return loaded && !SceneManager.GetSceneByName("LoadingScene").isLoaded;
+        }, MaxStartFrames);
+        StartFrames = Time.frameCount;
+        if (!up)
+        {
+            Dispose();
+            throw new TimeoutException("The main scene was not up after " + MaxStartFrames + " frames");
+        }
+        Container = main;
+    }
+
+    public T Resolve<T>() => Container.Resolve<T>();
+    public void RunFrames(int count) => Engine.RunFrames(count);
+    public bool RunUntil(Func<bool> done, int maxFrames) => Engine.RunUntil(done, maxFrames);
+    public string SavesFolder => SavePaths.SavesDirectoryPath;
+
+    public void Dispose()
+    {
+        GameStart.End();
+        Engine.Reset();
+    }
+}
