@@ -38,6 +38,21 @@ public static class GameStart
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
             new GameObject("SceneTapDetector", typeof(TapDetector), typeof(TapHoldDetector)).tag = "SceneTapDetector";
             var context = SceneContextWith<MainSceneInstaller>();
+            // The chef's body parts: a customizable element per part, under the chef.
+            var chefParts = Get<Component>(context, "chef").transform;
+            foreach (CustomizablePart part in Enum.GetValues(typeof(CustomizablePart)))
+            {
+                if (part == CustomizablePart.None) continue;
+                var n = part.ToString();
+                var preview = n.StartsWith("Hair") ? CustomizablePreviewPart.Hair : n.StartsWith("Skin") || part == CustomizablePart.Mouth ? CustomizablePreviewPart.Skin
+                    : n.StartsWith("Cloth") ? CustomizablePreviewPart.Cloth : part == CustomizablePart.Hat ? CustomizablePreviewPart.Hat : part == CustomizablePart.Glasses ? CustomizablePreviewPart.Glasses
+                    : part == CustomizablePart.Beard || part == CustomizablePart.Moustache ? CustomizablePreviewPart.FacialHair : part == CustomizablePart.Earrings ? CustomizablePreviewPart.Earrings : CustomizablePreviewPart.Undefined;
+                var element = new GameObject(n).AddComponent<CustomizableElement>();
+                element.transform.SetParent(chefParts);
+                Set(element, "customizablePart", part);
+                Set(element, "customizablePreviewPart", preview);
+                Set(element, "genderSpecifier", Gender.Unisex);
+            }
             // The customization canvas has its own camera; its colours palette waits hidden for a chosen type.
             var customization = Get<Component>(Get<Component>(context, "guiController"), "customizationCanvas");
             customization.gameObject.AddComponent<Canvas>().worldCamera = new GameObject("CustomizationCamera").AddComponent<Camera>();

@@ -152,6 +152,43 @@ public class AccountAndServicesJobTests
         Assert.True(main.Resolve<IBank>().Coins < 5000);
     });
 
+    // SignUpPopupViewModel refusals: mismatched passwords stop before the sign-in service, a taken email is refused by it; nobody is signed in.
+    [Fact]
+    public void SigningUpRefusesMismatchedPasswordsAndATakenEmail() => Play(run =>
+    {
+        const string email = "taken@example.com";
+        FirebaseAuth.DefaultInstance.CreateUserWithEmailAndPasswordAsync(email, Password);
+        FirebaseAuth.DefaultInstance.SignOut();
+        var signUp = run.Resolve<IPopupsManager>().SignUpPopupViewModel;
+        string error = null;
+        signUp.ErrorStream.Subscribe(e => error = e);
+        signUp.EmailUpdated(email);
+        signUp.PasswordUpdated(Password);
+        signUp.ConfirmedPasswordUpdated("secret2");
+        var accept = signUp.CreateViewModelForAcceptButton();
+        accept.OnTap();
+        Assert.Equal("The passwords do not match.", error);
+        signUp.ConfirmedPasswordUpdated(Password);
+        accept.OnTap();
+        Assert.True(run.RunUntil(() => error != "The passwords do not match.", 30));
+        Assert.Equal("This email is already taken.", error);
+        Assert.False(run.Resolve<IFirebaseImpl>().Authentication.UserAuthenticated);
+    });
+
+    // Disconnecting while the game's server cannot be reached: "cannot disconnect" shows and the player stays signed in with the progress.
+    [Fact]
+    public void LoggingOutWithoutTheServerKeepsThePlayerSignedIn() => Play(run =>
+    {
+        var popups = SignUp(run, "offline@example.com");
+        GameStart.End();
+        ConnectButton(run).OnTap();
+        popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton().OnTap();
+        Assert.True(run.RunUntil(() => popups.AccountConnectionInfoPopupViewModel.TitleText == "Connection error", 300));
+        Assert.True(run.Resolve<IFirebaseImpl>().Authentication.UserAuthenticated);
+        Assert.True(SceneManager.GetSceneByName("MainScene").isLoaded);
+        Assert.True(Directory.EnumerateFiles(run.SavesFolder).Any());
+    });
+
     // SettingsOptionViewModel -> ChefRoyaleSettings -> AudioSettingsMediator -> AudioManager: music and sound are silenced and restored apart, and remembered.
     [Fact]
     public void MusicAndSoundSettingsSilenceTheirSources()
@@ -223,6 +260,17 @@ public class AccountAndServicesJobTests
                 Assert.Contains("resource Source stars " + product.StarsAmount + " store store_" + product.Id, GameAnalytics.Events);
             }
             finally { UnityEngine.Purchasing.StandInStore.SetPaid(product.Price.Id, false); }
+        }
+    }
+
+    // CustomizationApplyButtonView, set up by the start: its label is the CUSTOMIZATION/APPLY text of the language file, upper-cased, with the star and price put in.
+    [Fact]
+    public void AViewShowsTheLanguageFilesTextForItsTerm()
+    {
+        using (var run = GameRun.Start())
+        {
+            var label = UnityEngine.Object.FindObjectOfType<CustomizationApplyButtonView>().GetComponentInChildren<TMPro.TextMeshProUGUI>();
+            Assert.Matches(@"^APPLY FOR <size=\d+><sprite name=star></size> 1$", label.text);
         }
     }
 }

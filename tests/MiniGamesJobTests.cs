@@ -1,73 +1,290 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UniRx;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
-using Xunit.Abstractions;
 using Assert = Xunit.Assert;
+using Object = UnityEngine.Object;
 
+// The mini games' jobs in the started game: cookies of fortune, what's cooking, the microwave and the phone.
 [Collection("Engine")]
 public class MiniGamesJobTests
 {
-    readonly ITestOutputHelper output;
-    public MiniGamesJobTests(ITestOutputHelper output) { this.output = output; }
+    static object Get(object o, string name)
+    {
+        for (var t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (f != null) return f.GetValue(o);
+        }
+        throw new MissingFieldException(o.GetType().Name, name);
+    }
 
+    // Clicks the Button of a view's ReactiveButtonView field.
+    static void Tap(object view, string buttonView) => ((Button)Get(Get(view, buttonView), "button")).onClick.Invoke();
+
+    static List<Modifier> Added(GameRun run)
+    {
+        var added = new List<Modifier>();
+        run.Resolve<IModifiersManager>().ModifierAddStream.Subscribe(added.Add);
+        return added;
+    }
+
+    // A cut value reward starts only once the player accepts it in the coffee time popup.
+    static void AcceptCoffeeTime(GameRun run)
+    {
+        var coffee = run.Resolve<IPopupsManager>().CoffeeTimePopupViewModel;
+        if (coffee.IsActive) coffee.CreateViewModelForAcceptButton().OnTap();
+    }
+
+    static PopupsOnDemandCreator Prefabs(GameRun run) => (PopupsOnDemandCreator)Get(run.Resolve<PopupsManager>(), "popupsCreator");
+
+    // A fresh game once the player has made the chef (the first customization's finish) and the tutorial is in free mode, which starts the timers.
+    static GameRun StartInFreeMode()
+    {
+        var run = GameRun.Start();
+        var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+        Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
+        customization.CreateViewModelForFinishButton().OnTap();
+        run.Resolve<ITutorialProgress>().EnterFreeMode();
+        return run;
+    }
+
+    // What's cooking: once the pots show, a pot's lid is swiped up and the steam's animation event brings the bonus view.
+    static WhatsCookingBonusView OpenPot(GameRun run, WhatsCookingManager whatsCooking, string pot)
+    {
+        var view = Get(whatsCooking, "whatsCookingView");
+        var pots = (WhatsCookingPotsView)Get(view, "potsView");
+        Assert.True(run.RunUntil(() => pots.gameObject.activeInHierarchy, 300), "the pots did not show");
+        ((WhatsCookingPotView)Get(pots, pot)).ShowBonus();
+        ((WhatsCookingSteamView)Get(view, "steamView")).ViewModel.DidCoverWholeScreen();
+        return (WhatsCookingBonusView)Get(view, "bonusView");
+    }
+
+    // The cookies of fortune popup prefab as the project holds it: the popup view, three cookies on its plate, a trash item with its collider.
+    static void BuildCofPrefab(GameRun run)
+    {
+        var view = Prefabs(run).CofPrefab.AddComponent<CofPopupViewWrapper>();
+        var trashItem = (GameObject)Get(Get(Get(view, "trashingView"), "trashReceiptView"), "itemPrefab");
+        trashItem.AddComponent<BoxCollider2D>();
+        trashItem.AddComponent<CofTrashItemView>();
+        var cookies = (CofCookiesView)Get(view, "cookiesView");
+        var list = (List<CofCookieSmallView>)Get(cookies, "cookies");
+        for (int i = 0; i < 3; i++)
+        {
+            var go = new GameObject("Cookie" + i);
+            go.transform.SetParent(cookies.transform, false);
+            list.Add(go.AddComponent<CofCookieSmallView>());
+        }
+    }
+
+    // The microwave popup prefab: the popup view, its spin cell prefab with a look for each currency.
+    static void BuildMicrowavePrefab(GameRun run)
+    {
+        var view = Prefabs(run).MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
+        var cell = ((GameObject)Get(view, "spinCellPrefab")).AddComponent<MicrowaveSpinCellView>();
+        foreach (var looks in new[] { "cellBackgroundSprites", "titleMaterials", "activeButtonSprites", "disabledButtonSprites" })
+            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", Get(cell, looks));
+    }
+
+    // The cookies of fortune popup's latest view models, as its view receives them.
+    sealed class CofScreens
+    {
+        public CofWelcomeViewModel Welcome; public CofCookiesViewModel Cookies; public CofCookieViewModel Cookie; public CofBigReceiptViewModel Roach;
+        public CofReceiptViewModel Receipt; public CofSummaryViewModel Summary; public CofClaimViewModel Claim; public CofTrashingViewModel Trashing;
+        public CofScreens(CofPopupViewModel popup)
+        {
+            popup.ShowWelcomeViewStream.Subscribe(x => Welcome = x);
+            popup.ShowCookiesStream.Subscribe(x => x.StateStream.Where(state => state == CofCookiesViewState.Show).Subscribe(_ => Cookies = x));
+            popup.UpdateCookieStream.Subscribe(x => Cookie = x);
+            popup.ShowBigReceiptStream.Subscribe(x => Roach = x);
+            popup.UpdateReceiptStream.Subscribe(x => Receipt = x);
+            popup.ShowSummaryStream.Subscribe(x => Summary = x);
+            popup.ShowClaimViewStream.Subscribe(x => Claim = x);
+            popup.ShowTrashingViewStream.Subscribe(x => Trashing = x);
+        }
+    }
+
+    // Cookies of fortune from the cell's play button (CofManager.StartCofGame) against the server stand-in: the welcome, then cookie 1
+    // (boiling coins) and cookie 3 (the live roach), each opened and dismissed.
+    static CofScreens PlayToTheRoach(GameRun run)
+    {
+        BuildCofPrefab(run);
+        var screens = new CofScreens(run.Resolve<IPopupsManager>().CofPopupViewModel);
+        run.Resolve<ICofManager>().StartCofGame();
+        Assert.True(run.RunUntil(() => screens.Welcome != null, 300), "no welcome");
+        screens.Welcome.CreateButtonViewModel().OnTap();
+        foreach (var index in new[] { 0, 2 })
+        {
+            Assert.True(run.RunUntil(() => screens.Cookies != null, 300), "no cookies");
+            screens.Cookies.CreateCookieSmallViewModel(index, CofCookieSmallViewState.Active).CreateButtonViewModel().OnTap();
+            screens.Cookies = null; screens.Cookie = null;
+            Assert.True(run.RunUntil(() => screens.Cookie != null, 300), "cookie " + (index + 1) + " did not open");
+            screens.Cookie.CreateAndSetupDismissButtonViewModel().OnTap();
+        }
+        Assert.NotNull(screens.Roach);
+        return screens;
+    }
+
+    // CofPopupViewModel: the roach killed for its 5 stars, the next level's receipt left, the summary left; the claim turns the
+    // rewards into modifiers, closes the popup and the server's cooldown starts.
     [Fact]
-    public void Explore()
+    public void CookiesOfFortuneKillingTheRoachAndClaimingGrantsTheRewards()
     {
         using (var run = GameRun.Start())
         {
-            var cof = run.Resolve<CofManager>();
+            var bank = run.Resolve<IBank>();
+            bank.AddStars(5);
+            var added = Added(run);
+            var screens = PlayToTheRoach(run);
+            screens.Receipt = null;
+            screens.Roach.KillRoachButtonViewModel.OnTap();
+            Assert.True(run.RunUntil(() => screens.Receipt != null, 300), "no next level after the kill");
+            screens.Receipt.CreateExitButtonViewModel().OnTap();
+            screens.Summary.CreateExitButtonViewModel().OnTap();
+            var popup = run.Resolve<IPopupsManager>().CofPopupViewModel;
+            Assert.True(run.RunUntil(() => { screens.Claim?.OnClick(); return !popup.IsActive; }, 600), "the claim did not end the game");
+
+            Assert.Equal(0, bank.Stars);
+            var coins = Assert.Single(added, m => m.ModifierType == ModifierType.BoilingCoins);
+            Assert.Equal(120, coins.Value);
+            Assert.InRange(run.Resolve<ICofManager>().TimeToCof, 3500, 3600);
+        }
+    }
+
+    // CofPopupViewModel: accepting the roach ends the server's game (its cooldown starts) and sends the rewards to the trash, none
+    // granted. (The trashed items reach the bin through 2D physics collisions, CofTrashItemView.OnCollisionEnter2D, which the engine
+    // stand-in does not simulate, so the popup's closing is not awaited.)
+    [Fact]
+    public void CookiesOfFortuneAcceptingTheRoachTrashesTheRewards()
+    {
+        using (var run = GameRun.Start())
+        {
+            var added = Added(run);
+            var screens = PlayToTheRoach(run);
+            GameAnalyticsSDK.GameAnalytics.Events.Clear();
+            screens.Roach.LoseRewardsButtonViewModel.OnTap();
+            Assert.True(run.RunUntil(() => screens.Trashing != null, 300), "no trashing");
+            run.RunFrames(300);
+
+            Assert.Contains("design CookiesOfFortune:CockroachAccept 2", GameAnalyticsSDK.GameAnalytics.Events);
+            Assert.InRange(run.Resolve<ICofManager>().TimeToCof, 3500, 3600);
+            Assert.DoesNotContain(added, m => m.ModifierType == ModifierType.BoilingCoins);
+        }
+    }
+
+    // CofPopupViewModel: without the stars for the kill the cockroach offer shows deals for the missing stars and the server is not asked.
+    [Fact]
+    public void CookiesOfFortuneKillingTheRoachWithoutStarsOffersStarDeals()
+    {
+        using (var run = GameRun.Start())
+        {
+            var screens = PlayToTheRoach(run);
+            GameAnalyticsSDK.GameAnalytics.Events.Clear();
+            screens.Roach.KillRoachButtonViewModel.OnTap();
+            run.RunFrames(30);
+
+            var offer = run.Resolve<IPopupsManager>().CockroachOfferPopupViewModel;
+            Assert.True(offer.IsActive);
+            Assert.Equal(5, offer.AmountOfMissingStars);
+            Assert.DoesNotContain(GameAnalyticsSDK.GameAnalytics.Events, e => e.Contains("CockroachKill"));
+            Assert.True(run.Resolve<IPopupsManager>().CofPopupViewModel.IsActive);
+        }
+    }
+
+    // WhatsCookingManager and its view models: the pots revealed for 2 stars, the middle pot's dish (3 stars while the tutorial
+    // runs) doubled for 3 stars and collected from the doubled reward popup; the round ends and the next one is timed.
+    [Fact]
+    public void WhatsCookingRevealingThePotsAndDoublingTheDishGrantsTwiceIt()
+    {
+        using (var run = StartInFreeMode())
+        {
+            var whatsCooking = run.Resolve<WhatsCookingManager>();
+            var bank = run.Resolve<IBank>();
+            var added = Added(run);
+            Assert.True(run.RunUntil(() => whatsCooking.IsActive, 2400), "no round of what's cooking");
+            bank.AddStars(5);
+            int stars = bank.Stars;
+
+            var pots = Get(Get(whatsCooking, "whatsCookingView"), "potsView");
+            Assert.True(run.RunUntil(() => ((Component)pots).gameObject.activeInHierarchy, 300), "the pots did not show");
+            Tap(Get(pots, "revealButtonsView"), "purchaseRevealButton");
+            Assert.Equal(stars - 2, bank.Stars);
+            Tap(OpenPot(run, whatsCooking, "potMiddle"), "starsButtonView");
+            Assert.Equal(stars - 5, bank.Stars);
+            var doubled = run.Resolve<IPopupsManager>().DoubledRewardPopupViewModel;
+            Assert.True(doubled.IsActive);
+            doubled.CreateViewModelForConfirmButton().OnTap();
+
+            var dish = Assert.Single(added);
+            Assert.Equal(ModifierType.StarsReward, dish.ModifierType);
+            Assert.Equal(6, dish.ValueWithBonus);
+            Assert.Equal(stars + 1, bank.Stars);
+            Assert.False(whatsCooking.IsActive);
+            Assert.True(run.Resolve<TimeManager>().TimersHolder.WhatsCookingTimer.TimeLeft >= 120);
+        }
+    }
+
+    // MicrowavePopupViewModel: the free spin cell's button spins, the congratulations' claim grants the reward the reel landed on
+    // and the free spin's cooldown starts.
+    [Fact]
+    public void MicrowaveFreeSpinGrantsTheRewardItLandsOn()
+    {
+        using (var run = StartInFreeMode())
+        {
+            BuildMicrowavePrefab(run);
+            var microwave = run.Resolve<IMicrowaveManager>();
+            var added = Added(run);
+            run.Resolve<IPopupsManager>().MicrowavePopupViewModel.OpenPopup();
+            var free = Object.FindObjectsOfType<MicrowaveSpinCellView>().Single(c => Get(c, "viewModel") is MicrowaveSpinCellFreeViewModel);
+            Tap(free, "button");
+            var reward = microwave.ChosenModifier;
+            Assert.NotNull(reward);
+
+            var congratulations = Get(Object.FindObjectOfType<MicrowavePopupViewWrapper>(), "congratulationsView");
+            bool shown = false;
+            ((MicrowaveCongratulationsViewModel)Get(congratulations, "viewModel")).SetActiveStreamStream.Subscribe(x => shown = x);
+            Assert.True(run.RunUntil(() => shown, 300), "the reel did not stop");
+            Tap(congratulations, "claimButton");
+            AcceptCoffeeTime(run);
+
+            Assert.Contains(reward, added);
+            Assert.Null(microwave.ChosenModifier);
+            Assert.True(microwave.TimeLeftToFreeSpin > 0);
+        }
+    }
+
+    // PhoneManager: the phone rings on its timer (meanwhile the player takes what's cooking's dishes and wakes the game from sleep
+    // mode), the call answered plays the ad and the reward popup's collect grants the reward it names.
+    [Fact]
+    public void PhoneCallAnsweredGrantsTheRewardItNames()
+    {
+        using (var run = StartInFreeMode())
+        {
             var popups = run.Resolve<IPopupsManager>();
-            var vm = popups.CofPopupViewModel;
-            output.WriteLine("status " + cof.Status + " time " + cof.TimeToCof + " frame " + Time.frameCount);
-            CofCookiesViewModel cookies = null; CofCookieViewModel cookie = null; CofBigReceiptViewModel big = null; CofReceiptViewModel receipt = null;
-            CofSummaryViewModel summary = null; CofClaimViewModel claim = null; CofWelcomeViewModel welcome = null; bool ended = false;
-            vm.ShowCookiesStream.Subscribe(x => { cookies = x; output.WriteLine("cookies " + Time.frameCount); });
-            vm.UpdateCookieStream.Subscribe(x => { cookie = x; output.WriteLine("cookie " + Time.frameCount); });
-            vm.ShowBigReceiptStream.Subscribe(x => { big = x; output.WriteLine("big " + Time.frameCount); });
-            vm.UpdateReceiptStream.Subscribe(x => { receipt = x; output.WriteLine("receipt " + Time.frameCount); });
-            vm.ShowSummaryStream.Subscribe(x => { summary = x; output.WriteLine("summary " + Time.frameCount); });
-            vm.ShowClaimViewStream.Subscribe(x => { claim = x; output.WriteLine("claim " + Time.frameCount); });
-            vm.ShowWelcomeViewStream.Subscribe(x => { welcome = x; output.WriteLine("welcome " + Time.frameCount); });
-            vm.EndGameStream.Subscribe(_ => ended = true);
-            cof.StartCofGame();
-            output.WriteLine("until welcome: " + run.RunUntil(() => welcome != null, 600) + " " + Time.frameCount);
-            var view = UnityEngine.Object.FindObjectOfType<CofPopupViewWrapper>();
-            var cookiesView = typeof(CofPopupViewWrapper).BaseType.GetField("cookiesView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
-            typeof(CofCookiesView).GetField("cookies", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .SetValue(cookiesView, Enumerable.Range(0, 3).Select(i => new GameObject("Cookie" + i).AddComponent<CofCookieSmallView>()).ToList());
-            welcome.CreateButtonViewModel().OnTap();
-            output.WriteLine("until cookies: " + run.RunUntil(() => cookies != null, 600) + " " + Time.frameCount);
-            var bank = run.Resolve<Bank>();
-            foreach (var c in new[] { 0, 2 }) {
-              cookie = null;
-              cookies.CreateCookieSmallViewModel(c, CofCookieSmallViewState.Active).CreateButtonViewModel().OnTap();
-              output.WriteLine("until cookie: " + run.RunUntil(() => cookie != null, 600) + " " + Time.frameCount);
-              run.RunFrames(100);
-              big = null;
-              cookie.CreateAndSetupDismissButtonViewModel().OnTap();
-              run.RunFrames(100);
-              if (c == 2) {
-                output.WriteLine("big " + (big != null) + " stars " + bank.Stars);
-                bank.AddStars(10);
-                big.KillRoachButtonViewModel.OnTap();
-                run.RunFrames(200);
-                output.WriteLine("stars " + bank.Stars);
-              }
+            var whatsCooking = run.Resolve<WhatsCookingManager>();
+            var call = popups.PhoneCallPopupView;
+            Func<bool> ringing = () => call.ViewModel != null && call.ViewModel.IsActive;
+            var sleep = run.Resolve<ISleepModeSystem>();
+            for (int i = 0; i < 10 && !ringing(); i++)
+            {
+                run.RunUntil(() => ringing() || whatsCooking.IsActive || sleep.SleepModeActive, 12000);
+                if (sleep.SleepModeActive) Tap(Object.FindObjectOfType<SleepModePopupViewWrapper>(), "confirmButton");
+                else if (whatsCooking.IsActive) Tap(OpenPot(run, whatsCooking, "potMiddle"), "acceptButtonView");
             }
-            summary = null;
-            receipt.CreateExitButtonViewModel().OnTap();
-            run.RunFrames(100);
-            output.WriteLine("summary " + (summary != null));
-            claim = null;
-            summary.CreateExitButtonViewModel().OnTap();
-            run.RunFrames(100);
-            output.WriteLine("claim " + (claim != null));
-            var mods = run.Resolve<ModifiersManager>();
-            mods.ModifierAddStream.Subscribe(m => output.WriteLine("added " + m.ModifierType + " " + m.Value));
-            for (int i = 0; i < 10 && !ended; i++) { claim.OnClick(); run.RunFrames(60); }
-            output.WriteLine("ended " + ended + " active " + vm.IsActive + " status " + cof.Status + " " + cof.TimeToCof);
+            Assert.True(ringing(), "the phone did not ring");
+            var added = Added(run);
+
+            Tap(call, "acceptButton");
+            var reward = popups.PhoneCallRewardPopupView;
+            Assert.True(run.RunUntil(() => reward.ViewModel != null && reward.ViewModel.IsActive, 300), "no reward after the call");
+            Tap(reward, "confirmButton");
+            AcceptCoffeeTime(run);
+
+            Assert.Equal(reward.ViewModel.RewardDescription, Assert.Single(added).NameWithValues);
         }
     }
 }

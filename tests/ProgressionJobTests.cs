@@ -57,7 +57,7 @@ public class ProgressionJobTests
         {
             var c = run.Container;
             var chefery = c.Resolve<CheferyManager>();
-            RaiseChefery(c, c.Resolve<TravelAgency>().TravelingUnlocked ? 2 : 3);
+            RaiseChefery(c, 3);
             Assert.True(run.RunUntil(() => File.Exists(Path.Combine(run.SavesFolder, "italySave")), 130 * 30), "no autosave");
             Assert.InRange(Time.time, 120f, 125f);
             Assert.Equal(chefery.CheferyLevelForCalculations, Saved<CountrySaveV1>("italySave").CheferySaveLoadData.CheferyLevel);
@@ -94,6 +94,10 @@ public class ProgressionJobTests
 
             Assert.True(cell.IsUnlocked);
             var banner = c.Resolve<PopupsManager>().AchievementUnlockedPopupController;
+            // Held back while the first customization is open; shown once it is finished.
+            Assert.True(run.RunUntil(() => c.Resolve<GUIController>().CustomizationCanvasViewModel.IsActive, 60));
+            Assert.False(banner.gameObject.activeSelf);
+            c.Resolve<GUIController>().CustomizationCanvasViewModel.CreateViewModelForFinishButton().OnTap();
             Assert.True(banner.gameObject.activeSelf);
             Assert.Equal(espresso.Names[0], ((TMPro.TextMeshProUGUI)typeof(AchievementUnlockedPopupController)
                 .GetField("achievementNameText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(banner)).text);
@@ -113,6 +117,7 @@ public class ProgressionJobTests
             Assert.False(agency.TravelingUnlocked);
             RaiseChefery(c, unlockAt);
             Assert.True(agency.TravelingUnlocked);
+            // The unlock popup waits until the other popups (the gear this level unlocks) are closed.
             popups.CloseAllActivePopups(() => { });
             Assert.True(run.RunUntil(() => popups.TravelUnlockedPopupViewModel.IsActive, 30), "no travel unlocked popup");
             popups.TravelUnlockedPopupViewModel.CreateViewModelForConfirmButton().OnTap();
@@ -126,6 +131,110 @@ public class ProgressionJobTests
             var italy = Travel(run, china, Country.italy);
             Assert.Equal(Country.italy, italy.Resolve<TravelAgency>().CurrentCountry);
             Assert.Equal(unlockAt, italy.Resolve<CheferyManager>().CheferyLevel);
+            Assert.Equal(1, Saved<CountrySaveV1>("chinaSave").CheferySaveLoadData.CheferyLevel);
+        }
+    }
+
+    [Fact]
+    public void RestoresDrawsARestorationItemAndPlacesTheDecoration()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var restoration = c.Resolve<RestorationManager>();
+            var chefery = c.Resolve<CheferyManager>();
+            var decorations = c.Resolve<DecorationManager>();
+            var items = decorations.RestorationItemsDataSource;
+            var popups = c.Resolve<PopupsManager>();
+            var restoreButton = new RestorationCellViewModel(Cell(c), restoration, chefery, popups).CreateViewModelForRestorationButton();
+            var drawCell = new UnlockRestorationItemCellViewModel(Cell(c), restoration, decorations, popups);
+            var section = new RestorationItemSectionViewModel(new OneTypeElementSectionViewModel(0), popups, decorations, c.Resolve<FocusingCenter>(), c.Resolve<CKGManager>(), c.Resolve<IAudioManager>());
+            var cells = Enumerable.Range(0, section.DecorationsCount).Select(section.CreateRestorationDecorationCellViewModel).ToList();
+
+            RaiseChefery(c, 74);
+            restoreButton.OnTap();
+            Assert.False(popups.RestoreWithCheferyLevelPopupViewModel.IsActive);
+            Assert.Equal(UnlockRestorationItemCellState.UnableToUnlock, drawCell.UnlockRestorationItemCellState);
+            // Two restorations, each followed by a draw, unlock both displayable items whatever the draws pick.
+            for (int draws = 1; draws <= 2; draws++)
+            {
+                RaiseChefery(c, 75);
+                restoreButton.OnTap();
+                popups.RestoreWithCheferyLevelPopupViewModel.CreateViewModelForRestoreButton().OnTap();
+                Assert.Equal(draws, restoration.RestorationsTotalCount);
+                Assert.Equal(1, chefery.CheferyLevel);
+                Assert.True(popups.YouHaveRestoredPopupViewModel.IsActive);
+                Assert.Equal(UnlockRestorationItemCellState.AbleToUnlock, drawCell.UnlockRestorationItemCellState);
+                drawCell.CreateViewModelForUnlockButton().OnTap();
+                var drawn = popups.RestorationItemDrawingPopupViewModel.CreateUnlockedItemViewModel();
+                Assert.True(run.RunUntil(() => drawn.IsActive, 900), "nothing drawn");
+                Assert.Equal(draws, items.UnlockedRestorationDecorationsCount);
+                drawn.CreateViewModelForAcceptButton().OnTap();
+            }
+            Assert.Equal(0.4, restoration.CurrentRestorationBonus, 6);
+            Assert.Equal(UnlockRestorationItemCellState.Maxed, drawCell.UnlockRestorationItemCellState);
+            var cell = cells.Single(x => x.Placement != DecorationPlacement.Pet);
+            Assert.Equal(DecorationCellState.Claimable, cell.CurrentState);
+
+            var button = cell.CreateViewModelForDecorationButton();
+            button.OnTap();
+            Assert.True(cell.Claimed);
+            Assert.DoesNotContain(cell.Id, items.ClaimableRestorationDecorationsIds);
+            int placed = -1;
+            decorations.DecorationEnableStream.Subscribe(id => placed = id);
+            button.OnTap();
+            Assert.Equal(DecorationCellState.Active, cell.CurrentState);
+            Assert.Equal(cell.Id, placed);
+        }
+    }
+
+    // Rules: the stars restore is offered only after a first restoration and keeps the progress.
+    [Fact]
+    public void RestoringWithStarsComesAfterAFirstRestorationAndKeepsTheProgress()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var restoration = c.Resolve<RestorationManager>();
+            var chefery = c.Resolve<CheferyManager>();
+            var bank = c.Resolve<IBank>();
+            var popups = c.Resolve<PopupsManager>();
+            var cell = new RestorationCellViewModel(Cell(c), restoration, chefery, popups);
+            var starsButton = cell.CreateViewModelForRestorationForStarsButton();
+            starsButton.OnTap();
+            Assert.False(popups.RestoreWithStarsPopupViewModel.IsActive);
+
+            RaiseChefery(c, 75);
+            cell.CreateViewModelForRestorationButton().OnTap();
+            popups.RestoreWithCheferyLevelPopupViewModel.CreateViewModelForRestoreButton().OnTap();
+            RaiseChefery(c, 5);
+            bank.AddStars(150);
+            int stars = bank.Stars;
+            starsButton.OnTap();
+            popups.RestoreWithStarsPopupViewModel.CreateViewModelForRestoreButton().OnTap();
+            run.RunFrames(2);
+            Assert.Equal(2, restoration.RestorationsTotalCount);
+            Assert.Equal(0.4, restoration.CurrentRestorationBonus, 6);
+            Assert.Equal(5, chefery.CheferyLevel);
+            Assert.Equal(stars - 150, bank.Stars);
+            Assert.True(popups.YouHaveRestoredWithStarsPopupViewModel.IsActive);
+        }
+    }
+
+    // Rules: a trip to the current country is no trip; an arrival counts for the travel achievement once the travel scene is gone.
+    [Fact]
+    public void TravellingToTheCurrentCountryStaysAndAnArrivalCountsForTheTravelAchievement()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            c.Resolve<PopupsManager>().TravelPopupViewModel.CreateViewModelForTravelButton().OnTap();
+            run.RunFrames(2);
+            Assert.False(SceneManager.GetSceneByName("TravelScene").isLoaded);
+            Assert.False(File.Exists(Path.Combine(run.SavesFolder, "sharedGameSave")));
+
+            var travels = Travel(run, c, Country.china).Resolve<AchievementManager>().AchievementsDataSource.GeneralAchievements[0];
+            Assert.Equal(1, travels.CurrentLevel);
         }
     }
 }

@@ -1,7 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Spine.Unity;
 using UniRx;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 // Store, customization, CKG gear and pets, and the tutorial, each in the started game.
@@ -50,5 +54,172 @@ public class StoreAndCustomizationJobTests
             Assert.Empty(run.Resolve<IInAppProductRestorer>().SaveInAppPurchaseRestorerData().RestoredProductIds);
             Assert.Equal(0, run.Resolve<IBank>().Stars);
         }
+    }
+
+    // On a new game the default chef opens the customization; a hair type and colour picked, Finish applies the look.
+    [Fact]
+    public void CustomizingTheDefaultChefAndFinishingAppliesTheLook()
+    {
+        using (var run = GameRun.Start())
+        {
+            var chef = run.Resolve<CustomizationManager>();
+            var canvas = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+            Assert.True(run.RunUntil(() => canvas.IsActive, 100), "customization not opened");
+            canvas.ChangeType("hair_female_1");
+            canvas.ChangePartColor("5");
+            canvas.CreateViewModelForFinishButton().OnTap();
+
+            Assert.False(canvas.IsActive);
+            Assert.False(chef.IsDefault);
+            var hair = chef.ActiveElementsData[CustomizablePart.HairTop];
+            Assert.Equal("hair_female_1/5", hair.ElementId + "/" + hair.ColorPackId);
+            Assert.Equal(22, chef.ActiveElementsData.Count);
+        }
+    }
+
+    // CKG cells: buy a hat with stars, claim the machete the second chefery level earns, buy and show a pet.
+    [Fact]
+    public void BuyingAndClaimingGearAndShowingAPet()
+    {
+        using (var run = GameRun.Start())
+        {
+            var ckg = run.Resolve<CKGManager>();
+            var bank = run.Resolve<IBank>();
+            var shown = new List<int>();
+            run.Resolve<DecorationManager>().DecorationEnableStream.Subscribe(shown.Add);
+            PetSlot(run);
+            bank.AddStars(30);
+            var hat = Cell(run, ckg.Hats, 0);
+            hat.DidTapPurchaseButton();
+            run.RunFrames(5);
+            Assert.Equal(CkgState.Owned, hat.State);
+            Assert.Equal(20, bank.Stars);
+
+            var knife = Cell(run, ckg.Knives, 2);
+            Assert.Equal(CkgState.LockedAchievable, knife.State);
+            var chefery = run.Resolve<CheferyManager>();
+            bank.AddCoins(chefery.CheferyUpgradePrice);
+            run.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
+            run.RunFrames(2);
+            Assert.Equal(CkgState.ToClaim, knife.State);
+            knife.DidTapPurchaseButton();
+            Assert.Equal(CkgState.Owned, knife.State);
+
+            var pet = Cell(run, ckg.Pets, 0);
+            pet.DidTapPurchaseButton();
+            run.RunFrames(5);
+            pet.DidTapPurchaseButton();
+            run.RunFrames(5);
+            Assert.Equal(CkgState.Selected, pet.State);
+            Assert.Equal(0, bank.Stars);
+            Assert.True(run.Resolve<PopupsManager>().RestaurantViewPopupViewModel.IsActive);
+            Assert.Equal(new[] { 300 }, shown);
+            Assert.Equal(new[] { 1, 100, 102, 300 }, new[] { ckg.Hats, ckg.Knives, ckg.Pets }.SelectMany(t => t.SelectMany(x => x)).Where(x => x.IsUnlocked).Select(x => x.Index));
+        }
+    }
+
+    // The panda in the restaurant, tapped once: after the tap window it sits down.
+    [Fact]
+    public void TappingAPetMakesItReact()
+    {
+        using (var run = GameRun.Start())
+        {
+            var panda = run.Container.InstantiatePrefab(Panda()).GetComponent<BrowniePandaController>();
+            run.RunFrames(2);
+            var states = Field(panda, "stateManager");
+            Assert.IsType<PetTapActiveIdleState>(Field(states, "currentState"));
+            panda.GetComponent<TapDetector>().OnPointerClick(null);
+            run.RunFrames(12);
+            Assert.Same(Field(panda, "sitDownState"), Field(states, "currentState"));
+        }
+    }
+
+    // A new game runs the tutorial: the welcome popup, the customization, the sad chef's comment, tap to earn and the
+    // tapping mission, with the gameplay timers held. The steps after these need the tab bar and menu cells, which the start
+    // does not make (TutorialObjectFinder finds no "TabBar"), so free mode is not reached here.
+    [Fact]
+    public void TheTutorialsFirstStepsRunOnANewGameWithTheTimersHeld()
+    {
+        using (var run = GameRun.Start())
+        {
+            var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+            var popups = run.Resolve<PopupsManager>();
+            var whatsCooking = run.Resolve<ITimeManager>().TimersHolder.WhatsCookingTimer;
+            double left = whatsCooking.TimeLeft;
+            Assert.Equal("Welcome_WlecomeChef", tutorial.CurrentStepId);
+            Step(run, "Welcome_CloseCustomization", TapTutorialPopup);
+            Step(run, "Tapping_ChefSadComment", () => run.Resolve<GUIController>().CustomizationCanvasViewModel.CreateViewModelForFinishButton().OnTap());
+            Step(run, "Tapping_TapToEarn", () =>
+            {
+                popups.CommentaryPopupViewModel.HidePopup();
+                var blocker = Object.FindObjectOfType<ScreenBlocker>().GetComponent<ReactiveActionView>();
+                blocker.OnPointerDown(new PointerEventData(null));
+                blocker.OnPointerUp(new PointerEventData(null));
+            });
+            Step(run, "Tapping_ShowTapingMission", TapTutorialPopup);
+            Assert.True(popups.BeforeRestorationMissionPopupViewModel.IsActive);
+            Step(run, "Tapping_StartTappingMission", popups.BeforeRestorationMissionPopupViewModel.HidePopup);
+            Assert.True(whatsCooking.IsRunning);
+            Assert.Equal(left, whatsCooking.TimeLeft);
+        }
+    }
+
+    static void TapTutorialPopup()
+    {
+        var popup = Object.FindObjectOfType<TutorialPopupView>();
+        if (popup != null) popup.GetComponentInChildren<Button>(true).onClick.Invoke();
+    }
+
+    // Acts as the player would until the tutorial moves on to the given step.
+    static void Step(GameRun run, string next, System.Action act)
+    {
+        var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+        Assert.True(run.RunUntil(() =>
+        {
+            if (Time.frameCount % 5 == 0) act();
+            return tutorial.CurrentStepId == next;
+        }, 300), "stuck at " + tutorial.CurrentStepId);
+    }
+
+    static CkgCellViewModel Cell(GameRun run, List<List<CkgObject>> type, int index) =>
+        new CkgSectionViewModel(new OneTypeElementSectionViewModel(0), type.SelectMany(x => x).ToList(), run.Resolve<ITransactionHandler>(),
+            run.Resolve<ICKGManager>(), run.Resolve<IBank>(), run.Resolve<IPopupsManager>(), run.Resolve<FocusingCenter>(),
+            run.Resolve<IResourcesLoader>(), run.Resolve<IScriptLocalization>(), run.Resolve<IAudioManager>()).CellViewModel(index);
+
+    // What the restaurant scene holds for pets and the start does not make: the camera's bounds, a pet slot and the panda's prefab.
+    static void PetSlot(GameRun run)
+    {
+        Panda();
+        var manager = run.Resolve<DecorationManager>();
+        var slot = new GameObject("PetSlot").AddComponent<DecorationContainer>();
+        slot.transform.SetParent(manager.transform);
+        typeof(DecorationContainer).GetField("decorationPlacement", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(slot, DecorationPlacement.Pet);
+        run.Container.Inject(slot);
+        ((List<DecorationContainer>)Field(manager, "decorationContainers")).Add(slot);
+    }
+
+    static GameObject Panda()
+    {
+        if (Camera.main.GetComponent<RestaurantCameraResizer>() == null) Camera.main.gameObject.AddComponent<RestaurantCameraResizer>();
+        const string path = "Decorations/Prefabs/Pets/BrowniePanda";
+        Engine.RegisterPrefab(path, go =>
+        {
+            go.AddComponent<BoxCollider2D>();
+            go.AddComponent<TapDetector>();
+            go.AddComponent<MovementController>();
+            go.AddComponent<SkeletonAnimation>();
+            go.AddComponent<BrowniePandaController>();
+        });
+        return Resources.Load<GameObject>(path);
+    }
+
+    static object Field(object o, string name)
+    {
+        for (var t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (f != null) return f.GetValue(o);
+        }
+        return null;
     }
 }

@@ -1,7 +1,7 @@
 public enum CofBigReceiptViewState
 {
     Show,
-    Visible,
+    Visible = Show, // the view model's name for Show (CofBigReceiptView handles Show)
     Hide,
     HideKillRoach
 }

@@ -93,7 +93,7 @@ namespace UnityEngine
 
         // ---- builds (deferred Awake) ----
         static readonly List<SceneData> buildScenes = new List<SceneData>();
-        static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
+        internal static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         internal static void BeginBuild(SceneData sd) => buildScenes.Add(sd);
         internal static void EndBuild()
         {

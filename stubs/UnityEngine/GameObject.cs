@@ -53,8 +53,12 @@ namespace UnityEngine
             foreach (var c in components) if (Alive(c) && type.IsInstanceOfType(c)) return c;
             if (autoAdd && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
             {
+                // Awake waits until the component and those its placeholders made are injected, as in a prefab.
+                Engine.BeginBuild(sceneData);
+                int mark = Engine.pendingAwake.Count;
                 var c = AddComponent(type);
-                Engine.RaiseAutoAdded(c);
+                try { foreach (var n in Engine.pendingAwake.Skip(mark).Cast<Component>().Prepend(c).Distinct().ToList()) Engine.RaiseAutoAdded(n); }
+                finally { Engine.EndBuild(); }
                 return c;
             }
             return null;
