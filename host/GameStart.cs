@@ -12,6 +12,12 @@ using Object = UnityEngine.Object;
 // installer. Every other serialized reference is a blank placeholder made by the engine stand-in.
 public static class GameStart
 {
+    // The piniata prize's animator controller holds its show clip (the engine's controller takes a clip for each state played).
+    static GameStart() => Engine.AutoAdded += c =>
+    {
+        if (c is Animator animator && animator.gameObject.GetComponents<PiniataPrize>().Length > 0) animator.Play("PrizeShowAnimation");
+    };
+
     // Starts the server stand-in, points the game's server host at it and loads LoadingScene, as Unity
     // does with build scene 0. The frames are run by the caller.
     public static void Begin(string persistentDataPath)

@@ -38,7 +38,7 @@ public class AccountAndServicesJobTests
         signUp.EmailUpdated(email);
         signUp.PasswordUpdated(Password);
         signUp.ConfirmedPasswordUpdated(Password);
-        signUp.CreateViewModelForAcceptButton().OnTap();
+        run.Tap(signUp.CreateViewModelForAcceptButton());
         Assert.True(run.RunUntil(() => popups.AccountConnectionInfoPopupViewModel.IsActive, 300), "no popup after signing up");
         return popups;
     }
@@ -100,15 +100,15 @@ public class AccountAndServicesJobTests
         var accept = logIn.CreateViewModelForAcceptButton();
         logIn.EmailUpdated(email);
         logIn.PasswordUpdated("wrong-password");
-        accept.OnTap();
+        run.Tap(accept);
         Assert.True(run.RunUntil(() => error != null, 30));
         Assert.Equal("Wrong email or password.", error);
         Assert.False(auth.UserAuthenticated);
 
         logIn.PasswordUpdated(Password);
-        accept.OnTap();
+        run.Tap(accept);
         Assert.True(run.RunUntil(() => popups.AccountConnectionTwoOptionsPopupViewModel.IsActive, 300), "no choice to log in and erase");
-        popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton().OnTap();
+        run.Tap(popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton());
         var main = NextMainScene(run);
         Assert.True(auth.UserAuthenticated);
         Assert.Equal(cloudCoins, main.Resolve<IBank>().Coins, 3);
@@ -145,7 +145,7 @@ public class AccountAndServicesJobTests
 
         ConnectButton(run).OnTap();
         Assert.True(popups.AccountConnectionTwoOptionsPopupViewModel.IsActive);
-        popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton().OnTap();
+        run.Tap(popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton());
         var main = NextMainScene(run);
         Assert.False(run.Resolve<IFirebaseImpl>().Authentication.UserAuthenticated);
         Assert.NotEqual(uploaded, File.ReadAllBytes(package));
@@ -166,10 +166,10 @@ public class AccountAndServicesJobTests
         signUp.PasswordUpdated(Password);
         signUp.ConfirmedPasswordUpdated("secret2");
         var accept = signUp.CreateViewModelForAcceptButton();
-        accept.OnTap();
+        run.Tap(accept);
         Assert.Equal("The passwords do not match.", error);
         signUp.ConfirmedPasswordUpdated(Password);
-        accept.OnTap();
+        run.Tap(accept);
         Assert.True(run.RunUntil(() => error != "The passwords do not match.", 30));
         Assert.Equal("This email is already taken.", error);
         Assert.False(run.Resolve<IFirebaseImpl>().Authentication.UserAuthenticated);
@@ -182,7 +182,7 @@ public class AccountAndServicesJobTests
         var popups = SignUp(run, "offline@example.com");
         GameStart.End();
         ConnectButton(run).OnTap();
-        popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton().OnTap();
+        run.Tap(popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton());
         Assert.True(run.RunUntil(() => popups.AccountConnectionInfoPopupViewModel.TitleText == "Connection error", 300));
         Assert.True(run.Resolve<IFirebaseImpl>().Authentication.UserAuthenticated);
         Assert.True(SceneManager.GetSceneByName("MainScene").isLoaded);

@@ -133,9 +133,7 @@ public class CoreLoopJobTests
         }
     }
 
-    // Stops in the piniata shown for the paid blender: PiniataPrize.Awake (PiniataPrize.cs:17) asks its animator for the
-    // "PrizeShowAnimation" clip (SingleAnimationPlayer.cs:69), which the placeholder prefab's controller lacks.
-    [Fact(Skip = "the piniata prefab's animator has no PrizeShowAnimation clip")]
+    [Fact]
     public void BuyAKitchenUpAndUpgradeTheBlender()
     {
         using (var run = Play())

@@ -35,6 +35,9 @@ public sealed class GameRun : IDisposable
     GameRun(bool keepData)
     {
         if (!keepData && Directory.Exists(Folder)) Directory.Delete(Folder, true);
+        string firstError = null;
+        Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Error || type == LogType.Exception) firstError = firstError ?? message; };
+        Application.logMessageReceived += onLog;
         GameStart.Begin(Folder);
         bool loaded = false;
         DiContainer main = null;
@@ -49,16 +52,19 @@ public sealed class GameRun : IDisposable
             }
             return loaded && !SceneManager.GetSceneByName("LoadingScene").isLoaded;
         }, MaxStartFrames);
+        Application.logMessageReceived -= onLog;
         StartFrames = Time.frameCount;
         if (!up)
         {
             Dispose();
-            throw new TimeoutException("The main scene was not up after " + MaxStartFrames + " frames");
+            throw new TimeoutException("The main scene was not up after " + MaxStartFrames + " frames; first error: " + firstError);
         }
         Container = main;
     }
 
     public T Resolve<T>() => Container.Resolve<T>();
+    // A tap on a button inside a frame, where the event system delivers it: what it starts on tasks continues on the main thread.
+    public void Tap(ReactiveButtonViewModel button) => Engine.DeliverInput(button.OnTap);
     public void RunFrames(int count) => Engine.RunFrames(count);
     public bool RunUntil(Func<bool> done, int maxFrames) => Engine.RunUntil(done, maxFrames);
     public string SavesFolder => SavePaths.SavesDirectoryPath;

@@ -448,6 +448,7 @@ namespace UnityEngine
         static readonly MainContext context = new MainContext();
         static readonly MainScheduler scheduler = new MainScheduler();
         internal static readonly List<Task> inflight = new List<Task>();
+        internal static readonly List<(Task task, Action deliver)> answers = new List<(Task, Action)>();
 
         public static void RunFrames(int count) { for (int i = 0; i < count; i++) OnMainLoop(Frame); }
         public static bool RunUntil(Func<bool> done, int maxFrames)
@@ -459,7 +460,7 @@ namespace UnityEngine
             }
             return done();
         }
-        static void OnMainLoop(Action body)
+        internal static void OnMainLoop(Action body)
         {
             mainThreadId = Thread.CurrentThread.ManagedThreadId;
             var prev = SynchronizationContext.Current;
@@ -479,6 +480,16 @@ namespace UnityEngine
             lock (inflight) { inflight.RemoveAll(t => t.IsCompleted); pending = inflight.ToArray(); }
             if (pending.Length > 0) Task.WaitAll(pending, TimeSpan.FromSeconds(10));
         }
+        static void DeliverAnswers()
+        {
+            List<(Task task, Action deliver)> ready;
+            lock (inflight) { ready = answers.Where(a => a.task.IsCompleted).ToList(); answers.RemoveAll(a => a.task.IsCompleted); }
+            foreach (var a in ready)
+            {
+                try { a.deliver(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
+        }
 
         static void Frame()
         {
@@ -487,6 +498,7 @@ namespace UnityEngine
             double dt = FrameStep;
             Time.t += dt * Time.timeScale; Time.ut += dt; Time.realtime += dt; Time.level += dt * Time.timeScale;
             phase = 1;
+            DeliverAnswers();
             SceneManager.ProcessPending();
             Drain();
             RunStarts();
@@ -577,6 +589,10 @@ namespace UnityEngine
             protected override IEnumerable<Task> GetScheduledTasks() => Enumerable.Empty<Task>();
         }
 
+        // ---- input ----
+        // A player's input (a tap handed to a button), delivered inside a frame as Unity's event system does.
+        public static void DeliverInput(Action handler) => OnMainLoop(handler);
+
         // ---- application events ----
         public static void SetFocus(bool focused) => OnMainLoop(() =>
         {
@@ -598,7 +614,7 @@ namespace UnityEngine
             gameObjects.Clear(); behaviours.Clear(); liveAssets.Clear(); destroyQueue.Clear(); pendingAwake.Clear(); buildScenes.Clear();
             scenes.Clear(); sceneOrder.Clear(); prefabs.Clear();
             while (queue.TryDequeue(out _)) { }
-            lock (inflight) inflight.Clear();
+            lock (inflight) { inflight.Clear(); answers.Clear(); }
             SceneManager.ResetAll();
             Resources.cache.Clear();
             PlayerPrefs.Forget();

@@ -91,7 +91,7 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) => LoadScene(NameOf(sceneBuildIndex), mode);
         public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
         {
-            if (Engine.phase == 0) Load(sceneName, mode);
+            if (Engine.phase == 0) Engine.OnMainLoop(() => Load(sceneName, mode)); // outside a frame (the first scene): on the main loop all the same
             else pending.Add((new AsyncOperation(), () => Load(sceneName, mode)));
         }
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) => LoadSceneAsync(NameOf(sceneBuildIndex), mode);

@@ -33,6 +33,7 @@ namespace UnityEngine
                 try
                 {
                     using var req = new HttpRequestMessage(new HttpMethod(method), Redirect(url));
+                    req.Headers.ConnectionClose = true; // no socket is kept between requests: each start has a new server
                     if (body != null) req.Content = new ByteArrayContent(body);
                     if (headers != null)
                         foreach (var h in headers)
@@ -55,7 +56,8 @@ namespace UnityEngine
             });
             return task;
         }
-        internal static T Track<T>(T task) where T : Task { lock (Engine.inflight) Engine.inflight.Add(task); return task; }
+        // The answer is handed over at the start of the frame after the request, once the engine has waited for it.
+        internal static void Deliver(Task<HttpAnswer> task, Action<HttpAnswer> done) { lock (Engine.inflight) { Engine.inflight.Add(task); Engine.answers.Add((task, () => done(task.Result))); } }
     }
 
     public sealed class WWWForm
@@ -69,18 +71,17 @@ namespace UnityEngine
 
     public class WWW : CustomYieldInstruction, IDisposable
     {
-        readonly Task<HttpAnswer> task;
-        HttpAnswer A => task.IsCompleted ? task.Result : null;
+        HttpAnswer A;
         public WWW(string url) : this(url, (byte[])null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
-            task = Http.Track(Http.Send(postData == null ? "GET" : "POST", url, postData, headers, 0));
+            Http.Deliver(Http.Send(postData == null ? "GET" : "POST", url, postData, headers, 0), a => A = a);
         }
         public string url { get; }
-        public bool isDone => task.IsCompleted;
+        public bool isDone => A != null;
         public float progress => isDone ? 1f : 0f;
         public override bool keepWaiting => !isDone;
         public string error => A?.error;
@@ -140,14 +141,13 @@ namespace UnityEngine.Networking
         {
             var op = new UnityWebRequestAsyncOperation { webRequest = this };
             if (uploadHandler?.contentType != null && !requestHeaders.ContainsKey("Content-Type")) requestHeaders["Content-Type"] = uploadHandler.contentType;
-            Http.Track(Http.Send(method, url, uploadHandler?.bytes, requestHeaders, timeout).ContinueWith(t =>
-                Engine.queue.Enqueue((_ =>
-                {
-                    answer = t.Result;
-                    if (downloadHandler != null) downloadHandler.bytes = answer.body;
-                    isDone = true;
-                    op.Finish();
-                }, null)), TaskScheduler.Default));
+            Http.Deliver(Http.Send(method, url, uploadHandler?.bytes, requestHeaders, timeout), a =>
+            {
+                answer = a;
+                if (downloadHandler != null) downloadHandler.bytes = answer.body;
+                isDone = true;
+                op.Finish();
+            });
             return op;
         }
         public void Dispose() { }
