@@ -92,9 +92,14 @@ public class CoreLoopJobTests
             bank.AddCoins(15);
             InvestmentCell(run).CreateViewModelForOnlineInvestmentPart().CreateViewModelForPurchaseWithCoinsButton().OnTap();
             Assert.Equal(new object[] { 1, 0d, 1d }, new object[] { investments.GetOnlineInvestmentsCount(0), bank.Coins, investments.RealOnlineInvestmentsIncome });
+            // The chef remarks on a first purchase (NewInvestmentCommentaryParser), in the language file's words.
+            var commentary = run.Resolve<PopupsManager>().CommentaryPopupViewModel;
+            Assert.True(run.RunUntil(() => commentary.IsActive, 30), "no commentary");
+            Assert.Equal("Our own espresso machine!", commentary.Commentary);
 
+            double before = bank.Coins;
             run.RunFrames(300);
-            Assert.Equal(10, bank.Coins, 1);
+            Assert.Equal(10, bank.Coins - before, 1);
         }
     }
 
