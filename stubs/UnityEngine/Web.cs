@@ -1,4 +1,4 @@
-// Stand-in for Unity's WWW, WWWForm and UnityWebRequest (UnityEngine, UnityEngine.Networking): real HTTP on a background thread, hosts redirected by Engine.HostRedirects.
+// Stand-in for Unity's WWW, WWWForm and UnityWebRequest (UnityEngine, UnityEngine.Networking): real HTTP on a background thread, hosts redirected by Engine.HostRedirects; the answer is handed over at the start of the next frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
