@@ -447,7 +447,7 @@ namespace UnityEngine
         internal static readonly ConcurrentQueue<(SendOrPostCallback cb, object state)> queue = new ConcurrentQueue<(SendOrPostCallback, object)>();
         static readonly MainContext context = new MainContext();
         static readonly MainScheduler scheduler = new MainScheduler();
-        internal static readonly List<Task> inflight = new List<Task>();
+        // Web requests in flight, each with what hands its answer over.
         internal static readonly List<(Task task, Action deliver)> answers = new List<(Task, Action)>();
 
         public static void RunFrames(int count) { for (int i = 0; i < count; i++) OnMainLoop(Frame); }
@@ -477,13 +477,13 @@ namespace UnityEngine
         static void WaitForWeb()
         {
             Task[] pending;
-            lock (inflight) { inflight.RemoveAll(t => t.IsCompleted); pending = inflight.ToArray(); }
+            lock (answers) pending = answers.Select(a => a.task).Where(t => !t.IsCompleted).ToArray();
             if (pending.Length > 0) Task.WaitAll(pending, TimeSpan.FromSeconds(10));
         }
         static void DeliverAnswers()
         {
             List<(Task task, Action deliver)> ready;
-            lock (inflight) { ready = answers.Where(a => a.task.IsCompleted).ToList(); answers.RemoveAll(a => a.task.IsCompleted); }
+            lock (answers) { ready = answers.Where(a => a.task.IsCompleted).ToList(); answers.RemoveAll(ready.Contains); }
             foreach (var a in ready)
             {
                 try { a.deliver(); }
@@ -614,7 +614,7 @@ namespace UnityEngine
             gameObjects.Clear(); behaviours.Clear(); liveAssets.Clear(); destroyQueue.Clear(); pendingAwake.Clear(); buildScenes.Clear();
             scenes.Clear(); sceneOrder.Clear(); prefabs.Clear();
             while (queue.TryDequeue(out _)) { }
-            lock (inflight) { inflight.Clear(); answers.Clear(); }
+            lock (answers) answers.Clear();
             SceneManager.ResetAll();
             Resources.cache.Clear();
             PlayerPrefs.Forget();

@@ -57,7 +57,7 @@ namespace UnityEngine
             return task;
         }
         // The answer is handed over at the start of the frame after the request, once the engine has waited for it.
-        internal static void Deliver(Task<HttpAnswer> task, Action<HttpAnswer> done) { lock (Engine.inflight) { Engine.inflight.Add(task); Engine.answers.Add((task, () => done(task.Result))); } }
+        internal static void Deliver(Task<HttpAnswer> task, Action<HttpAnswer> done) { lock (Engine.answers) Engine.answers.Add((task, () => done(task.Result))); }
     }
 
     public sealed class WWWForm
