@@ -164,6 +164,28 @@ public class StoreAndCustomizationJobTests
         }
     }
 
+    // With the tutorial switched off in its configuration, a new game starts past it: no tutorial popup, and completed.
+    [Fact]
+    public void ANewGameWithTheTutorialSwitchedOffStartsPastIt()
+    {
+        JsonUtility.FromJsonOverwrite("{\"isTutorialAvailable\":false}", TutorialScriptableConfiguration.Instance);
+        try
+        {
+            using (var run = GameRun.Start())
+            {
+                var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+                run.RunFrames(30);
+                Assert.True(tutorial.IsTutorialCompleted);
+                Assert.True(tutorial.IsTutorialInFreeMode);
+                Assert.Null(Object.FindObjectOfType<TutorialPopupView>());
+            }
+        }
+        finally
+        {
+            JsonUtility.FromJsonOverwrite("{\"isTutorialAvailable\":true}", TutorialScriptableConfiguration.Instance);
+        }
+    }
+
     static void TapTutorialPopup()
     {
         var popup = Object.FindObjectOfType<TutorialPopupView>();
