@@ -300,43 +300,44 @@ public class CKGManager : ICKGManager {
     {
         MultiplicationSource source;
         MultiplicationTarget target;
+        IAnalyticsEvent unlockEvent;
 
         switch (obj.Type)
         {
             case CkgType.Hat:
                 source = MultiplicationSource.Hat;
                 target = MultiplicationTarget.CoinsFromCloches;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockHatAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockHatAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.Knife:
                 source = MultiplicationSource.Knife;
                 target = MultiplicationTarget.InvestmentsOnline;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockKnifeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockKnifeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.Glove:
                 source = MultiplicationSource.Glove;
                 target = MultiplicationTarget.InvestmentsOffline;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockGloveAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockGloveAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.Pet:
                 source = MultiplicationSource.Animal;
                 target = MultiplicationTarget.OnlineIncomeAndCutValue;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockPetAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockPetAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.RecipeOnline:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.InvestmentsOnline;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.RecipeOffline:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.InvestmentsOffline;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             case CkgType.RecipeOnlineTotal:
                 source = MultiplicationSource.Recipe;
                 target = MultiplicationTarget.OnlineIncomeAndCutValue;
-                if (!restored) AnalyticsEventReportingSystem.ReportAnalyticsEvent(new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame));
+                unlockEvent = new UnlockRecipeAnalyticsEvent(travelAgency.CurrentCountry, obj.Index.ToString(), timeManager.TimeSpentInGame);
                 break;
             // Any type not listed above throws, so a new CkgType needs a case here, in
             // DisplayActiveCkgObjects, and in DisplayCkgObject.
@@ -346,8 +347,11 @@ public class CKGManager : ICKGManager {
         // The bonus is added as a permanent multiplier. Each type maps to one income target. The
         // three recipe kinds share one source but have different targets.
         multiplicationManager.AddMultiplier(new Multiplicator(obj.Bonus, source, target, MultiplicatorType.Permanent));
+        // A restored object regains only its bonus: Initialize sends the one model update after loading.
+        if (restored) return;
+        AnalyticsEventReportingSystem.ReportAnalyticsEvent(unlockEvent);
         ckgModelUpdateSubject.OnNext(true);
-        if (!restored) ckgObjectUnlockSubject.OnNext(obj);
+        ckgObjectUnlockSubject.OnNext(obj);
     }
 
     private void DisplayActiveCkgObjects()
