@@ -8,9 +8,9 @@ public static class CurrencyInlineTags
         switch (currency)
         {
             case Currency.coins:
-                return " <sprite name=coin>";
+                return " " + Constants.InlineCoin;
             case Currency.stars:
-                return " <sprite name=star>";
+                return " " + Constants.InlineStar;
             default:
                 return string.Empty;
         }

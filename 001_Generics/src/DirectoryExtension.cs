@@ -41,16 +41,13 @@ public static class DirectoryExtension {
             return;
         }
 
-        Directory.CreateDirectory(destinationPath);
+        var directory = new DirectoryWrapper();
+        directory.CreateDirectory(destinationPath);
         if (overwrite) {
-            foreach (string filePath in Directory.GetFiles(destinationPath)) {
-                File.Delete(filePath);
-            }
+            directory.DeleteFilesInDirectory(destinationPath);
         }
 
-        foreach (string filePath in Directory.GetFiles(sourcePath)) {
-            File.Move(filePath, Path.Combine(destinationPath, Path.GetFileName(filePath)));
-        }
+        directory.MoveAllFiles(sourcePath, destinationPath);
 
         if (Directory.GetFileSystemEntries(sourcePath).Length == 0) {
             Directory.Delete(sourcePath);

@@ -16,13 +16,11 @@ public class TutorialDecorationShowRequirementCreator : ITutorialStepRequirement
     public IObservable<Unit> Create(ITutorialStepRequirement requirement)
     {
         var decorationRequirement = (TutorialDecorationShowRequirement)requirement;
-        return Observable.Create<Unit>(observer =>
+        return ObservableHelpers.FromObject(() =>
         {
             decorDataDelayer.ForceShowingDecoration(decorationRequirement.Identifier);
             decorDataDelayer.ShowNextDecoration();
-            observer.OnNext(Unit.Default);
-            observer.OnCompleted();
-            return Disposable.Empty;
+            return Unit.Default;
         });
     }
 }

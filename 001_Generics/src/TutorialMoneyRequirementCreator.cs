@@ -16,16 +16,13 @@ public class TutorialMoneyRequirementCreator : ITutorialStepRequirementCreator
     public IObservable<Unit> Create(ITutorialStepRequirement requirement)
     {
         var currencyRequirement = (TutorialCurrencyRequirement)requirement;
-        return Observable.Create<Unit>(observer =>
+        return ObservableHelpers.FromObject(() =>
         {
             if (bank.Coins < currencyRequirement.CurrencyRequired)
             {
                 bank.AddCoins(currencyRequirement.CurrencyRequired - bank.Coins);
             }
-
-            observer.OnNext(Unit.Default);
-            observer.OnCompleted();
-            return Disposable.Empty;
+            return Unit.Default;
         });
     }
 }

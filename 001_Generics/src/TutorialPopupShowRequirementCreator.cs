@@ -9,12 +9,10 @@ public class TutorialPopupShowRequirementCreator : ITutorialStepRequirementCreat
     public IObservable<Unit> Create(ITutorialStepRequirement requirement)
     {
         var popupRequirement = (TutorialPopupShowRequirement)requirement;
-        return Observable.Create<Unit>(observer =>
+        return ObservableHelpers.FromObject(() =>
         {
             popupRequirement.viewModel.OpenPopup();
-            observer.OnNext(Unit.Default);
-            observer.OnCompleted();
-            return Disposable.Empty;
+            return Unit.Default;
         });
     }
 }

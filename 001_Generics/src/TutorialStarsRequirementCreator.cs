@@ -16,16 +16,13 @@ public class TutorialStarsRequirementCreator : ITutorialStepRequirementCreator
     public IObservable<Unit> Create(ITutorialStepRequirement requirement)
     {
         var currencyRequirement = (TutorialCurrencyRequirement)requirement;
-        return Observable.Create<Unit>(observer =>
+        return ObservableHelpers.FromObject(() =>
         {
             if (bank.Stars < currencyRequirement.CurrencyRequired)
             {
                 bank.AddStars(currencyRequirement.CurrencyRequired - bank.Stars);
             }
-
-            observer.OnNext(Unit.Default);
-            observer.OnCompleted();
-            return Disposable.Empty;
+            return Unit.Default;
         });
     }
 }

@@ -15,12 +15,10 @@ public class TutorialTimePausedRequirementCreator : ITutorialStepRequirementCrea
 
     public IObservable<Unit> Create(ITutorialStepRequirement requirement)
     {
-        return Observable.Create<Unit>(observer =>
+        return ObservableHelpers.FromObject(() =>
         {
             timersPauser.KeepTimersPaused();
-            observer.OnNext(Unit.Default);
-            observer.OnCompleted();
-            return Disposable.Empty;
+            return Unit.Default;
         });
     }
 }
