@@ -98,7 +98,6 @@ public abstract class Achievement
         while (!IsMaxed && CurrentValue >= CurrentTarget)
         {
             CurrentLevel++;
-            FormatDescription();
             levelUnlockedSubject.OnNext(new AchievementUnlockData(this, CurrentLevel, Identifiers[CurrentLevel - 1]));
         }
 
@@ -106,9 +105,11 @@ public abstract class Achievement
         progressChangeSubject.OnNext(Unit.Default);
     }
 
+    /// <summary>
+    /// Fills UnlockDescription for the current target; VisibleAchievement and SecretAchievement do it.
+    /// </summary>
     protected virtual void FormatDescription()
     {
-        UnlockDescription = UnlockDescriptionBase.Replace("#1", CurrentTarget.ToString());
     }
 
     public virtual Dictionary<string, double> Save()

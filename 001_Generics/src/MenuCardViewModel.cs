@@ -28,7 +28,6 @@ public class MenuCardViewModel : BasePopupViewModel
         var viewModel = new SectionViewModel(sectionId, focusingCenter, audioManager);
         disposeBag.AddDisposable(viewModel.SectionActivationStream.Subscribe(sectionActivation.OnNext));
         disposeBag.AddDisposable(sectionActivation.Subscribe(viewModel.DisableSectionElements));
-        disposeBag.AddDisposable(viewModel.WantsFocusStream.Subscribe(_ => OpenPopup()));
         return viewModel;
     }
 

@@ -14,12 +14,9 @@ public class MultiStateButtonView : ReactiveButtonView
 
     private IDisposable stateSubscription = Disposable.Empty;
 
-    public new MultiStateButtonViewModel ViewModel { get; private set; }
-
     public void SetViewModel(MultiStateButtonViewModel viewModel)
     {
         base.SetViewModel(viewModel);
-        ViewModel = viewModel;
         stateSubscription.Dispose();
         stateSubscription = viewModel.StateStream.Subscribe(SetState);
     }
