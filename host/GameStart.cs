@@ -100,9 +100,18 @@ public static class GameStart
         return o;
     }
 
-    static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-    static T Get<T>(object o, string name) => (T)Field(o, name).GetValue(o);
-    static void Set(object o, string name, object value) => Field(o, name).SetValue(o, value);
+    // A field of the object's class or of a base class, as the scene file sets it (the tests read them too).
+    static FieldInfo Field(object o, string name)
+    {
+        for (var t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (f != null) return f;
+        }
+        throw new MissingFieldException(o.GetType().Name, name);
+    }
+    public static T Get<T>(object o, string name) => (T)Field(o, name).GetValue(o);
+    public static void Set(object o, string name, object value) => Field(o, name).SetValue(o, value);
 
     // The installer's scene objects (its serialized fields) are the engine's placeholders below it.
     static T SceneContextWith<T>() where T : MonoInstaller

@@ -46,19 +46,8 @@ public class AccountAndServicesJobTests
     // After a reload of LoadingScene: the new main scene's container once its progress is loaded.
     static DiContainer NextMainScene(GameRun run)
     {
-        DiContainer main = null;
-        bool loaded = false;
-        Assert.True(run.RunUntil(() =>
-        {
-            var scene = SceneManager.GetSceneByName("MainScene");
-            var context = scene.isLoaded ? scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault() : null;
-            if (main == null && context?.Container != null && context.Container != run.Container)
-            {
-                main = context.Container;
-                main.Resolve<PersistentStore>().DataLoadingFinishedStream.Subscribe(_ => loaded = true);
-            }
-            return loaded && !SceneManager.GetSceneByName("LoadingScene").isLoaded;
-        }, GameRun.MaxStartFrames), "the main scene was not loaded again");
+        var main = GameRun.NextMainScene(run.Container, "LoadingScene", GameRun.MaxStartFrames);
+        Assert.True(main != null, "the main scene was not loaded again");
         return main;
     }
 

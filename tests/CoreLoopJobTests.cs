@@ -14,11 +14,11 @@ public class CoreLoopJobTests
     // cloche timer, holds back offline income and the blender), started, past the first customization.
     static GameRun Play(int seed = 0)
     {
-        if (Directory.Exists(GameRun.Folder)) Directory.Delete(GameRun.Folder, true);
+        GameRun.WipeFolder();
         var saves = SavePaths.SavesDirectoryPath;
         SaveLoadExtensions.SaveToJson(new GameSaveVersion(ConfigData.RequiredSaveVersionName), saves, "saveInfo");
         new TutorialProgressDataV1 { IsTutorialCompleted = true }.SaveToBinary(saves, "tutorialSave");
-        new SaveFilesData(3).SaveToBinary(saves, "savesValidation");
+        new SaveFilesValidator(new DirectoryWrapper()).CreateSavesData(saves, false).SaveToBinary(saves, "savesValidation");
         UnityEngine.Random.InitState(seed);
         var run = GameRun.Start(keepData: true);
         var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;

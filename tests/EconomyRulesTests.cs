@@ -133,6 +133,8 @@ public class IncomeModifierRulesTests
 }
 
 // Every coins/stars purchase: TransactionHandler pays through the Bank and signals success per price id.
+// In the engine's collection: BankWithAnalytics adds to GameAnalytics' one list of events, which job tests clear and read.
+[Collection("Engine")]
 public class TransactionRulesTests
 {
     [Theory]

@@ -34,32 +34,53 @@ public sealed class GameRun : IDisposable
 
     GameRun(bool keepData)
     {
-        if (!keepData && Directory.Exists(Folder)) Directory.Delete(Folder, true);
+        if (!keepData) WipeFolder();
         string firstError = null;
         Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Error || type == LogType.Exception) firstError = firstError ?? message; };
         Application.logMessageReceived += onLog;
         GameStart.Begin(Folder);
-        bool loaded = false;
-        DiContainer main = null;
-        bool up = Engine.RunUntil(() =>
-        {
-            var scene = SceneManager.GetSceneByName("MainScene");
-            var context = scene.isLoaded ? scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault() : null;
-            if (main == null && context != null && context.Container != null)
-            {
-                main = context.Container;
-                main.Resolve<PersistentStore>().DataLoadingFinishedStream.Subscribe(_ => loaded = true);
-            }
-            return loaded && !SceneManager.GetSceneByName("LoadingScene").isLoaded;
-        }, MaxStartFrames);
+        var main = NextMainScene(null, "LoadingScene", MaxStartFrames);
         Application.logMessageReceived -= onLog;
         StartFrames = Time.frameCount;
-        if (!up)
+        if (main == null)
         {
             Dispose();
             throw new TimeoutException("The main scene was not up after " + MaxStartFrames + " frames; first error: " + firstError);
         }
         Container = main;
+    }
+
+    // Frames until a main scene other than the previous one has loaded its data and the scene left is gone; null if not within maxFrames.
+    public static DiContainer NextMainScene(DiContainer previous, string goneScene, int maxFrames)
+    {
+        DiContainer main = null;
+        bool loaded = false;
+        bool up = Engine.RunUntil(() =>
+        {
+            var scene = SceneManager.GetSceneByName("MainScene");
+            var context = scene.isLoaded ? scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault() : null;
+            if (main == null && context?.Container != null && context.Container != previous)
+            {
+                main = context.Container;
+                main.Resolve<PersistentStore>().DataLoadingFinishedStream.Subscribe(_ => loaded = true);
+            }
+            return loaded && !SceneManager.GetSceneByName(goneScene).isLoaded;
+        }, maxFrames);
+        return up ? main : null;
+    }
+
+    public static void WipeFolder()
+    {
+        if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
+    }
+
+    // The chefery cell's upgrade (CheferyCellViewModel's transaction), paid with coins added for it.
+    public static void UpgradeChefery(DiContainer c)
+    {
+        var chefery = c.Resolve<CheferyManager>();
+        c.Resolve<IBank>().AddCoins(chefery.CheferyUpgradePrice);
+        c.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
+        Engine.RunFrames(2);
     }
 
     public T Resolve<T>() => Container.Resolve<T>();

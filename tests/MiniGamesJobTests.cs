@@ -8,23 +8,14 @@ using UnityEngine.UI;
 using Xunit;
 using Assert = Xunit.Assert;
 using Object = UnityEngine.Object;
+using static GameStart;
 
 // The mini games' jobs in the started game: cookies of fortune, what's cooking, the microwave and the phone.
 [Collection("Engine")]
 public class MiniGamesJobTests
 {
-    static object Get(object o, string name)
-    {
-        for (var t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            if (f != null) return f.GetValue(o);
-        }
-        throw new MissingFieldException(o.GetType().Name, name);
-    }
-
     // Clicks the Button of a view's ReactiveButtonView field.
-    static void Tap(object view, string buttonView) => ((Button)Get(Get(view, buttonView), "button")).onClick.Invoke();
+    static void Tap(object view, string buttonView) => Get<Button>(Get<object>(view, buttonView), "button").onClick.Invoke();
 
     static List<Modifier> Added(GameRun run)
     {
@@ -40,7 +31,7 @@ public class MiniGamesJobTests
         if (coffee.IsActive) coffee.CreateViewModelForAcceptButton().OnTap();
     }
 
-    static PopupsOnDemandCreator Prefabs(GameRun run) => (PopupsOnDemandCreator)Get(run.Resolve<PopupsManager>(), "popupsCreator");
+    static PopupsOnDemandCreator Prefabs(GameRun run) => Get<PopupsOnDemandCreator>(run.Resolve<PopupsManager>(), "popupsCreator");
 
     // A fresh game once the player has made the chef (the first customization's finish) and the tutorial is in free mode, which starts the timers.
     static GameRun StartInFreeMode()
@@ -56,23 +47,23 @@ public class MiniGamesJobTests
     // What's cooking: once the pots show, a pot's lid is swiped up and the steam's animation event brings the bonus view.
     static WhatsCookingBonusView OpenPot(GameRun run, WhatsCookingManager whatsCooking, string pot)
     {
-        var view = Get(whatsCooking, "whatsCookingView");
-        var pots = (WhatsCookingPotsView)Get(view, "potsView");
+        var view = Get<object>(whatsCooking, "whatsCookingView");
+        var pots = Get<WhatsCookingPotsView>(view, "potsView");
         Assert.True(run.RunUntil(() => pots.gameObject.activeInHierarchy, 300), "the pots did not show");
-        ((WhatsCookingPotView)Get(pots, pot)).ShowBonus();
-        ((WhatsCookingSteamView)Get(view, "steamView")).ViewModel.DidCoverWholeScreen();
-        return (WhatsCookingBonusView)Get(view, "bonusView");
+        Get<WhatsCookingPotView>(pots, pot).ShowBonus();
+        Get<WhatsCookingSteamView>(view, "steamView").ViewModel.DidCoverWholeScreen();
+        return Get<WhatsCookingBonusView>(view, "bonusView");
     }
 
     // The cookies of fortune popup prefab as the project holds it: the popup view, three cookies on its plate, a trash item with its collider.
     static void BuildCofPrefab(GameRun run)
     {
         var view = Prefabs(run).CofPrefab.AddComponent<CofPopupViewWrapper>();
-        var trashItem = (GameObject)Get(Get(Get(view, "trashingView"), "trashReceiptView"), "itemPrefab");
+        var trashItem = Get<GameObject>(Get<object>(Get<object>(view, "trashingView"), "trashReceiptView"), "itemPrefab");
         trashItem.AddComponent<BoxCollider2D>();
         trashItem.AddComponent<CofTrashItemView>();
-        var cookies = (CofCookiesView)Get(view, "cookiesView");
-        var list = (List<CofCookieSmallView>)Get(cookies, "cookies");
+        var cookies = Get<CofCookiesView>(view, "cookiesView");
+        var list = Get<List<CofCookieSmallView>>(cookies, "cookies");
         for (int i = 0; i < 3; i++)
         {
             var go = new GameObject("Cookie" + i);
@@ -85,9 +76,9 @@ public class MiniGamesJobTests
     static void BuildMicrowavePrefab(GameRun run)
     {
         var view = Prefabs(run).MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
-        var cell = ((GameObject)Get(view, "spinCellPrefab")).AddComponent<MicrowaveSpinCellView>();
+        var cell = Get<GameObject>(view, "spinCellPrefab").AddComponent<MicrowaveSpinCellView>();
         foreach (var looks in new[] { "cellBackgroundSprites", "titleMaterials", "activeButtonSprites", "disabledButtonSprites" })
-            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", Get(cell, looks));
+            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", Get<object>(cell, looks));
     }
 
     // The cookies of fortune popup's latest view models, as its view receives them.
@@ -209,9 +200,9 @@ public class MiniGamesJobTests
             bank.AddStars(5);
             int stars = bank.Stars;
 
-            var pots = Get(Get(whatsCooking, "whatsCookingView"), "potsView");
+            var pots = Get<object>(Get<object>(whatsCooking, "whatsCookingView"), "potsView");
             Assert.True(run.RunUntil(() => ((Component)pots).gameObject.activeInHierarchy, 300), "the pots did not show");
-            Tap(Get(pots, "revealButtonsView"), "purchaseRevealButton");
+            Tap(Get<object>(pots, "revealButtonsView"), "purchaseRevealButton");
             Assert.Equal(stars - 2, bank.Stars);
             Tap(OpenPot(run, whatsCooking, "potMiddle"), "starsButtonView");
             Assert.Equal(stars - 5, bank.Stars);
@@ -239,14 +230,14 @@ public class MiniGamesJobTests
             var microwave = run.Resolve<IMicrowaveManager>();
             var added = Added(run);
             run.Resolve<IPopupsManager>().MicrowavePopupViewModel.OpenPopup();
-            var free = Object.FindObjectsOfType<MicrowaveSpinCellView>().Single(c => Get(c, "viewModel") is MicrowaveSpinCellFreeViewModel);
+            var free = Object.FindObjectsOfType<MicrowaveSpinCellView>().Single(c => Get<object>(c, "viewModel") is MicrowaveSpinCellFreeViewModel);
             Tap(free, "button");
             var reward = microwave.ChosenModifier;
             Assert.NotNull(reward);
 
-            var congratulations = Get(Object.FindObjectOfType<MicrowavePopupViewWrapper>(), "congratulationsView");
+            var congratulations = Get<object>(Object.FindObjectOfType<MicrowavePopupViewWrapper>(), "congratulationsView");
             bool shown = false;
-            ((MicrowaveCongratulationsViewModel)Get(congratulations, "viewModel")).SetActiveStreamStream.Subscribe(x => shown = x);
+            Get<MicrowaveCongratulationsViewModel>(congratulations, "viewModel").SetActiveStreamStream.Subscribe(x => shown = x);
             Assert.True(run.RunUntil(() => shown, 300), "the reel did not stop");
             Tap(congratulations, "claimButton");
             AcceptCoffeeTime(run);

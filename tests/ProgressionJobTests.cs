@@ -11,16 +11,10 @@ using Zenject;
 [Collection("Engine")]
 public class ProgressionJobTests
 {
-    // The chefery cell's upgrade, paid with coins the test adds, up to the given level.
+    // The chefery cell's upgrade up to the given level.
     static void RaiseChefery(DiContainer c, int level)
     {
-        var chefery = c.Resolve<CheferyManager>();
-        while (chefery.CheferyLevel < level)
-        {
-            c.Resolve<IBank>().AddCoins(chefery.CheferyUpgradePrice);
-            c.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
-            Engine.RunFrames(2);
-        }
+        while (c.Resolve<CheferyManager>().CheferyLevel < level) GameRun.UpgradeChefery(c);
     }
 
     static SectionElementViewModel Cell(DiContainer c) => new SectionElementViewModel(0, c.Resolve<FocusingCenter>(), c.Resolve<IAudioManager>());
@@ -34,19 +28,8 @@ public class ProgressionJobTests
         popup.OpenPopup();
         popup.CountryViewModels.Single(x => x.Country == country).CountrySelectionButtonViewModel.OnTap();
         popup.CreateViewModelForTravelButton().OnTap();
-        DiContainer next = null;
-        bool loaded = false;
-        Assert.True(run.RunUntil(() =>
-        {
-            var scene = SceneManager.GetSceneByName("MainScene");
-            var context = scene.isLoaded ? scene.GetRootGameObjects().SelectMany(g => g.GetComponents<SceneContext>()).FirstOrDefault() : null;
-            if (next == null && context != null && context.Container != null && context.Container != c)
-            {
-                next = context.Container;
-                next.Resolve<PersistentStore>().DataLoadingFinishedStream.Subscribe(_ => loaded = true);
-            }
-            return loaded && !SceneManager.GetSceneByName("TravelScene").isLoaded;
-        }, 1500), "no arrival in " + country);
+        var next = GameRun.NextMainScene(c, "TravelScene", 1500);
+        Assert.True(next != null, "no arrival in " + country);
         return next;
     }
 
@@ -99,8 +82,7 @@ public class ProgressionJobTests
             Assert.False(banner.gameObject.activeSelf);
             c.Resolve<GUIController>().CustomizationCanvasViewModel.CreateViewModelForFinishButton().OnTap();
             Assert.True(banner.gameObject.activeSelf);
-            Assert.Equal(espresso.Names[0], ((TMPro.TextMeshProUGUI)typeof(AchievementUnlockedPopupController)
-                .GetField("achievementNameText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(banner)).text);
+            Assert.Equal(espresso.Names[0], GameStart.Get<TMPro.TextMeshProUGUI>(banner, "achievementNameText").text);
         }
     }
 

@@ -22,10 +22,9 @@ public class SavesRulesTests
     static string FreshPersistentFolder()
     {
         Engine.Reset();
-        Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "saves-rules-" + Guid.NewGuid().ToString("N"));
-        var root = Path.GetDirectoryName(SavePaths.SavesDirectoryPath);
+        var root = GameRun.Folder;
         Assert.StartsWith(Path.GetTempPath(), root);
-        if (Directory.Exists(root)) Directory.Delete(root, true);
+        GameRun.WipeFolder();
         Engine.PersistentDataPath = root;
         Directory.CreateDirectory(root);
         return root;

@@ -17,11 +17,8 @@ public class StartTests
         using (var run = GameRun.Start())
         {
             output.WriteLine("first start: main scene up after " + run.StartFrames + " frames, " + clock.Elapsed.TotalSeconds + " s");
-            var chefery = run.Resolve<CheferyManager>();
-            run.Resolve<IBank>().AddCoins(chefery.CheferyUpgradePrice);
-            run.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
-            run.RunFrames(2);
-            level = chefery.CheferyLevel;
+            GameRun.UpgradeChefery(run.Container);
+            level = run.Resolve<CheferyManager>().CheferyLevel;
             Assert.Equal(2, level);
             var shared = Path.Combine(run.SavesFolder, "sharedGameSave");
             Assert.True(run.RunUntil(() => File.Exists(shared), 4000), "no autosave");

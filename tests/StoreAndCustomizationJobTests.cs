@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static GameStart;
 
 // Store, customization, CKG gear and pets, and the tutorial, each in the started game.
 [Collection("Engine")]
@@ -97,10 +98,7 @@ public class StoreAndCustomizationJobTests
 
             var knife = Cell(run, ckg.Knives, 2);
             Assert.Equal(CkgState.LockedAchievable, knife.State);
-            var chefery = run.Resolve<CheferyManager>();
-            bank.AddCoins(chefery.CheferyUpgradePrice);
-            run.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
-            run.RunFrames(2);
+            GameRun.UpgradeChefery(run.Container);
             Assert.Equal(CkgState.ToClaim, knife.State);
             knife.DidTapPurchaseButton();
             Assert.Equal(CkgState.Owned, knife.State);
@@ -126,11 +124,11 @@ public class StoreAndCustomizationJobTests
         {
             var panda = run.Container.InstantiatePrefab(Panda()).GetComponent<BrowniePandaController>();
             run.RunFrames(2);
-            var states = Field(panda, "stateManager");
-            Assert.IsType<PetTapActiveIdleState>(Field(states, "currentState"));
+            var states = Get<object>(panda, "stateManager");
+            Assert.IsType<PetTapActiveIdleState>(Get<object>(states, "currentState"));
             panda.GetComponent<TapDetector>().OnPointerClick(null);
             run.RunFrames(12);
-            Assert.Same(Field(panda, "sitDownState"), Field(states, "currentState"));
+            Assert.Same(Get<object>(panda, "sitDownState"), Get<object>(states, "currentState"));
         }
     }
 
@@ -215,9 +213,9 @@ public class StoreAndCustomizationJobTests
         var manager = run.Resolve<DecorationManager>();
         var slot = new GameObject("PetSlot").AddComponent<DecorationContainer>();
         slot.transform.SetParent(manager.transform);
-        typeof(DecorationContainer).GetField("decorationPlacement", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(slot, DecorationPlacement.Pet);
+        Set(slot, "decorationPlacement", DecorationPlacement.Pet);
         run.Container.Inject(slot);
-        ((List<DecorationContainer>)Field(manager, "decorationContainers")).Add(slot);
+        Get<List<DecorationContainer>>(manager, "decorationContainers").Add(slot);
     }
 
     static GameObject Panda()
@@ -233,15 +231,5 @@ public class StoreAndCustomizationJobTests
             go.AddComponent<BrowniePandaController>();
         });
         return Resources.Load<GameObject>(path);
-    }
-
-    static object Field(object o, string name)
-    {
-        for (var t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null) return f.GetValue(o);
-        }
-        return null;
     }
 }
