@@ -116,6 +116,47 @@ public class StoreAndCustomizationJobTests
         }
     }
 
+    // Gear from a save: after a bought hat and the gear that the store's bonus (a paid star purchase) makes available, a
+    // restart gives the hat's bonus back once, and each gear popup counts the gear that is available and not yet owned.
+    [Fact]
+    public void GearComesBackFromTheSaveWithItsBonusAndAvailableCounts()
+    {
+        double factor;
+        using (var run = GameRun.Start())
+        {
+            var store = run.Resolve<Store>();
+            var product = store.StoreProductsModels.First(p => p.HasAdditionalBonus);
+            UnityEngine.Purchasing.StandInStore.SetPaid(product.Price.Id, true);
+            try
+            {
+                new StoreItemCellViewModel(product, store.StoreProductsModels.IndexOf(product), null, store, run.Resolve<ITransactionHandler>(),
+                    run.Resolve<IResourcesLoader>(), run.Resolve<IAudioManager>()).CreatePurchaseButtonViewModel().OnTap();
+                var prize = run.Resolve<IPopupsManager>().PiniataPopupViewModel;
+                Assert.True(run.RunUntil(() => prize.IsActive && !prize.IsOpening, 120), "no prize to claim");
+                prize.CreateViewModelForConfirmButton().OnTap();
+            }
+            finally { UnityEngine.Purchasing.StandInStore.SetPaid(product.Price.Id, false); }
+            Cell(run, run.Resolve<CKGManager>().Hats, 0).DidTapPurchaseButton();
+            run.RunFrames(5);
+            factor = run.Resolve<MultiplicationManager>().CoinsFromClochesMultiplier.FactorWithConstantMultipliers;
+            Assert.True(factor > 1);
+            run.Resolve<IGameSaving>().Save();
+        }
+        using (var run = GameRun.Start(keepData: true))
+        {
+            var models = run.Resolve<CKGManager>().PopupModels;
+            var counts = models.Select(m =>
+            {
+                int count = -1;
+                m.AvailableCkgObjectsStream.Subscribe(x => count = x).Dispose();
+                return count;
+            });
+            Assert.Equal(models.Select(m => m.CkgObjects.SelectMany(x => x).Count(x => x.IsAvailable && !x.IsUnlocked)), counts);
+            Assert.Contains(1, counts);
+            Assert.Equal(factor, run.Resolve<MultiplicationManager>().CoinsFromClochesMultiplier.FactorWithConstantMultipliers);
+        }
+    }
+
     // The panda in the restaurant, tapped once: after the tap window it sits down.
     [Fact]
     public void TappingAPetMakesItReact()
