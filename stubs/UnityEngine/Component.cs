@@ -50,14 +50,13 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started, pendingAwake;
-        internal int order;
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal readonly List<(string name, float at, float repeat)> invokes = new List<(string, float, float)>();
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine");
-            if (!isActiveAndEnabled && go != null && !go.activeInHierarchy)
+            if (go != null && !go.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
                 return null;

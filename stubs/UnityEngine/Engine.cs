@@ -132,13 +132,14 @@ namespace UnityEngine
             c.go = go;
             go.components.Add(c);
             if (fill) Fill(c, go, depth);
-            if (c is MonoBehaviour mb)
-            {
-                behaviours.Add(mb);
-                if (buildScenes.Count > 0) { mb.pendingAwake = true; pendingAwake.Add(mb); }
-                else if (go.activeInHierarchy) Awaken(mb);
-            }
+            if (c is MonoBehaviour mb) { behaviours.Add(mb); WakeOrDefer(mb); }
             return c;
+        }
+        // Awake waits while a build is open, else runs now if the object is active.
+        static void WakeOrDefer(MonoBehaviour mb)
+        {
+            if (buildScenes.Count > 0) { if (!mb.pendingAwake) { mb.pendingAwake = true; pendingAwake.Add(mb); } }
+            else if (mb.go.activeInHierarchy) Awaken(mb);
         }
 
         static void Awaken(MonoBehaviour mb)
@@ -156,11 +157,7 @@ namespace UnityEngine
                 if (nowActive)
                 {
                     if (!go.activeInHierarchy) return;
-                    if (!mb.awoken)
-                    {
-                        if (buildScenes.Count == 0) Awaken(mb);
-                        else if (!mb.pendingAwake) { mb.pendingAwake = true; pendingAwake.Add(mb); }
-                    }
+                    if (!mb.awoken) WakeOrDefer(mb);
                     else if (mb.enabled) Call(mb, "OnEnable");
                 }
                 else if (mb.awoken)
@@ -330,7 +327,7 @@ namespace UnityEngine
         static GameObject Child(GameObject host, string name)
         {
             var g = new GameObject(name) { autoAdd = true }; // a placeholder holds whatever component its users ask for
-            if (host == null || name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0) { MakeAsset(g); g.autoAdd = true; }
+            if (host == null || name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0) MakeAsset(g);
             else g.tr.SetParent(host.tr, false);
             return g;
         }
@@ -413,6 +410,12 @@ namespace UnityEngine
             if (s is RectTransform a && d is RectTransform b)
             { b.anchorMin = a.anchorMin; b.anchorMax = a.anchorMax; b.pivot = a.pivot; b.sizeDelta = a.sizeDelta; }
         }
+        // A new object of a serialized type, made without a constructor when it has no parameterless one.
+        internal static object New(Type t)
+        {
+            try { return Activator.CreateInstance(t, true); }
+            catch (MissingMethodException) { return System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t); }
+        }
         internal static object CopyValue(object v, Dictionary<Object, Object> map, int depth)
         {
             switch (v)
@@ -432,9 +435,7 @@ namespace UnityEngine
             var t = v.GetType();
             if (depth < 10 && IsSerializableClass(t))
             {
-                object n;
-                try { n = Activator.CreateInstance(t, true); }
-                catch (MissingMethodException) { n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t); }
+                var n = New(t);
                 foreach (var f in SerializedFields(t)) f.SetValue(n, CopyValue(f.GetValue(v), map, depth + 1));
                 return n;
             }
@@ -533,7 +534,7 @@ namespace UnityEngine
         static void Each(string name)
         {
             foreach (var mb in behaviours.ToArray())
-                if (mb.started && Live(mb) && mb.enabled && Find(mb.GetType(), name, 0) != null) Call(mb, name);
+                if (mb.started && Live(mb) && mb.enabled) Call(mb, name);
         }
         static void Coroutines(int kind)
         {

@@ -27,7 +27,7 @@ namespace UnityEngine
         {
             if (string.IsNullOrEmpty(json)) return null;
             if (typeof(Object).IsAssignableFrom(type)) throw new ArgumentException("Cannot deserialize JSON to new instances of type '" + type.Name + ".'");
-            var obj = New(type);
+            var obj = Engine.New(type);
             FromJsonOverwrite(json, obj);
             return obj;
         }
@@ -38,11 +38,6 @@ namespace UnityEngine
             ReadInto(doc.RootElement, objectToOverwrite, 0);
         }
 
-        static object New(Type t)
-        {
-            try { return Activator.CreateInstance(t, true); }
-            catch (MissingMethodException) { return System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t); }
-        }
         static bool Nested(Type t) => (t.IsValueType && !t.IsPrimitive && !t.IsEnum && Engine.UserSerializable(t)) || Engine.IsSerializableClass(t);
         static Type Element(Type t) => t.IsArray ? t.GetElementType() : Engine.IsList(t) ? t.GetGenericArguments()[0] : null;
         static bool Supported(Type t)
@@ -83,7 +78,7 @@ namespace UnityEngine
                 w.WriteEndArray();
                 return;
             }
-            WriteObject(w, v ?? New(t), depth + 1);
+            WriteObject(w, v ?? Engine.New(t), depth + 1);
         }
 
         static void ReadInto(JsonElement el, object obj, int depth)
@@ -127,7 +122,7 @@ namespace UnityEngine
                 return list;
             }
             if (p.ValueKind != JsonValueKind.Object || depth >= 10) return current;
-            var n = New(t);
+            var n = Engine.New(t);
             ReadInto(p, n, depth + 1);
             return n;
         }

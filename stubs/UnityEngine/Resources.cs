@@ -62,14 +62,14 @@ namespace UnityEngine
         public static Object Load(string path) => Load(path, typeof(Object));
         public static Object Load(string path, Type type)
         {
-            if (type == typeof(Object)) type = FileFor(path) != null ? typeof(TextAsset) : typeof(GameObject);
+            string f = null;
+            if (type == typeof(Object)) type = (f = FileFor(path)) != null ? typeof(TextAsset) : typeof(GameObject);
             if (type == typeof(GameObject)) return Prefab(path);
             if (typeof(Component).IsAssignableFrom(type)) return Prefab(path).GetComponent(type);
             if (cache.TryGetValue((path, type), out var o) && Object.Alive(o)) return o;
             if (type == typeof(TextAsset))
             {
-                var f = FileFor(path);
-                if (f == null) return null;
+                if ((f ??= FileFor(path)) == null) return null;
                 o = new TextAsset(File.ReadAllBytes(f)) { name = Path.GetFileName(path) };
             }
             else if (typeof(ScriptableObject).IsAssignableFrom(type)) o = type.IsAbstract ? null : ScriptableObject.Create(type, 0, Path.GetFileName(path));
@@ -77,15 +77,7 @@ namespace UnityEngine
             if (o != null) cache[(path, type)] = o;
             return o;
         }
-        public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).Cast<T>().ToArray();
-        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
-        public static Object[] LoadAll(string path, Type type)
-        {
-            if (type != typeof(TextAsset) && type != typeof(Object)) return Array.Empty<Object>();
-            var dir = Path.Combine(Engine.ResourcesRoot, path);
-            if (!Directory.Exists(dir)) return Array.Empty<Object>();
-            return Directory.GetFiles(dir).Where(f => !f.EndsWith(".meta"))
-                .Select(f => Load(Path.Combine(path, Path.GetFileNameWithoutExtension(f)).Replace('\\', '/'), typeof(TextAsset))).Where(x => x != null).ToArray();
-        }
+        // The game only asks this for sprites, which the stand-in never lists: always empty.
+        public static T[] LoadAll<T>(string path) where T : Object => Array.Empty<T>();
     }
 }

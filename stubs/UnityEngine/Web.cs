@@ -1,4 +1,4 @@
-// Stand-in for Unity's WWW, WWWForm and UnityWebRequest (UnityEngine, UnityEngine.Networking): real HTTP on a background thread, hosts redirected by Engine.HostRedirects; the answer is handed over at the start of the next frame.
+// Stand-in for Unity's WWW and WWWForm (UnityEngine): real HTTP on a background thread, hosts redirected by Engine.HostRedirects; the answer is handed over at the start of the next frame. UnityEngine.Networking is only a name here.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +25,7 @@ namespace UnityEngine
             var t = new Uri(to);
             return new UriBuilder(u) { Scheme = t.Scheme, Host = t.Host, Port = t.Port }.Uri.ToString();
         }
-        internal static Task<HttpAnswer> Send(string method, string url, byte[] body, IDictionary<string, string> headers, int timeoutSeconds)
+        internal static Task<HttpAnswer> Send(string method, string url, byte[] body, IDictionary<string, string> headers)
         {
             var task = Task.Run(async () =>
             {
@@ -42,7 +42,7 @@ namespace UnityEngine
                                 req.Content.Headers.Remove(h.Key);
                                 req.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
                             }
-                    using var cts = new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(timeoutSeconds > 0 ? timeoutSeconds : 100));
+                    using var cts = new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(100));
                     using var res = await client.SendAsync(req, cts.Token).ConfigureAwait(false);
                     a.code = (long)res.StatusCode;
                     a.body = await res.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
@@ -78,7 +78,7 @@ namespace UnityEngine
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
-            Http.Deliver(Http.Send(postData == null ? "GET" : "POST", url, postData, headers, 0), a => A = a);
+            Http.Deliver(Http.Send(postData == null ? "GET" : "POST", url, postData, headers), a => A = a);
         }
         public string url { get; }
         public bool isDone => A != null;
@@ -93,69 +93,8 @@ namespace UnityEngine
     }
 }
 
+// The game only names this namespace in a using directive; it calls none of its types, so one internal type keeps the namespace existing.
 namespace UnityEngine.Networking
 {
-    public class DownloadHandler : IDisposable
-    {
-        internal byte[] bytes;
-        public byte[] data => bytes;
-        public string text => bytes == null ? null : Encoding.UTF8.GetString(bytes);
-        public bool isDone => bytes != null;
-        public void Dispose() { }
-    }
-    public class UploadHandler : IDisposable
-    {
-        internal byte[] bytes;
-        public byte[] data => bytes;
-        public string contentType { get; set; }
-        public void Dispose() { }
-    }
-    public class UploadHandlerRaw : UploadHandler { public UploadHandlerRaw(byte[] data) => bytes = data; }
-
-    public class UnityWebRequestAsyncOperation : AsyncOperation { public UnityWebRequest webRequest { get; internal set; } }
-
-    public class UnityWebRequest : IDisposable
-    {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
-        readonly Dictionary<string, string> requestHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        HttpAnswer answer;
-        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
-        { this.url = url; this.method = method; this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler; }
-        public string url { get; set; }
-        public string method { get; set; } = "GET";
-        public int timeout { get; set; }
-        public DownloadHandler downloadHandler { get; set; }
-        public UploadHandler uploadHandler { get; set; }
-        public bool isDone { get; private set; }
-        public long responseCode => answer?.code ?? 0;
-        public string error => answer?.error;
-        public bool isNetworkError => answer != null && answer.code == 0 && answer.error != null;
-        public bool isHttpError => answer != null && answer.code >= 400;
-        public Result result => answer == null ? Result.InProgress : isNetworkError ? Result.ConnectionError : isHttpError ? Result.ProtocolError : Result.Success;
-
-        public void SetRequestHeader(string name, string value) => requestHeaders[name] = value;
-        public string GetResponseHeader(string name) => answer != null && answer.headers.TryGetValue(name, out var v) ? v : null;
-        public Dictionary<string, string> GetResponseHeaders() => answer?.headers;
-
-        public UnityWebRequestAsyncOperation SendWebRequest()
-        {
-            var op = new UnityWebRequestAsyncOperation { webRequest = this };
-            if (uploadHandler?.contentType != null && !requestHeaders.ContainsKey("Content-Type")) requestHeaders["Content-Type"] = uploadHandler.contentType;
-            Http.Deliver(Http.Send(method, url, uploadHandler?.bytes, requestHeaders, timeout), a =>
-            {
-                answer = a;
-                if (downloadHandler != null) downloadHandler.bytes = answer.body;
-                isDone = true;
-                op.Finish();
-            });
-            return op;
-        }
-        public void Dispose() { }
-
-        static UnityWebRequest With(string url, string method, byte[] body, string contentType) => new UnityWebRequest(url, method, new DownloadHandler(),
-            body == null ? null : new UploadHandlerRaw(body) { contentType = contentType });
-        public static UnityWebRequest Get(string uri) => With(uri, "GET", null, null);
-        public static UnityWebRequest Post(string uri, string postData) => With(uri, "POST", Encoding.UTF8.GetBytes(Uri.EscapeDataString(postData ?? "")), "application/x-www-form-urlencoded");
-        public static UnityWebRequest Post(string uri, WWWForm formData) => With(uri, "POST", formData.data, formData.headers["Content-Type"]);
-    }
+    internal static class Unused { }
 }
