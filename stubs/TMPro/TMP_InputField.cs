@@ -1,7 +1,6 @@
-// Stand-in for TextMesh Pro's input field (TMPro): keeps its text, fires onValueChanged on change and onEndEdit when editing ends; no keyboard.
+// Stand-in for TextMesh Pro's input field (TMPro): keeps its text and fires onValueChanged on change; no keyboard or focus, so editing never ends (onEndEdit never fires).
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace TMPro
@@ -17,10 +16,9 @@ namespace TMPro
         public TMP_Text textComponent;
         public Graphic placeholder;
         OnChangeEvent m_OnValueChanged = new OnChangeEvent();
-        SubmitEvent m_OnEndEdit = new SubmitEvent(), m_OnSubmit = new SubmitEvent();
+        SubmitEvent m_OnEndEdit = new SubmitEvent();
         public OnChangeEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
-        public SubmitEvent onSubmit { get => m_OnSubmit; set => m_OnSubmit = value; }
         public int characterLimit { get => m_CharacterLimit; set => m_CharacterLimit = value; }
         public ContentType contentType { get => m_ContentType; set => m_ContentType = value; }
         public bool isFocused { get; private set; }
@@ -35,9 +33,5 @@ namespace TMPro
             if (textComponent != null) textComponent.text = value;
             if (notify) m_OnValueChanged.Invoke(value);
         }
-        public void ActivateInputField() { if (IsActive() && IsInteractable()) isFocused = true; }
-        public void DeactivateInputField() { if (!isFocused) return; isFocused = false; m_OnEndEdit.Invoke(m_Text); }
-        public override void OnSelect(BaseEventData eventData) => ActivateInputField();
-        public override void OnDeselect(BaseEventData eventData) => DeactivateInputField();
     }
 }

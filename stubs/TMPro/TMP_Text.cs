@@ -43,8 +43,6 @@ namespace TMPro
 
         public float preferredWidth => GetPreferredValues().x;
         public float preferredHeight => GetPreferredValues(text, RectWidth(), 0f).y;
-        public Bounds textBounds => new Bounds(Vector3.zero, GetPreferredValues(text, RectWidth(), 0f));
-        public Bounds bounds => textBounds;
         public Vector2 GetPreferredValues() => GetPreferredValues(text, 0f, 0f);
         public Vector2 GetPreferredValues(float width, float height) => GetPreferredValues(text, width, height);
         public Vector2 GetPreferredValues(string text) => GetPreferredValues(text, 0f, 0f);

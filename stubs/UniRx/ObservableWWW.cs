@@ -11,10 +11,9 @@ namespace UniRx
 {
     public static class ObservableWWW
     {
-        public static IObservable<string> Get(string url, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, null, headers ?? new Dictionary<string, string>()), w => w.text);
-        public static IObservable<WWW> GetWWW(string url, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, null, headers ?? new Dictionary<string, string>()), w => w);
-        public static IObservable<string> Post(string url, byte[] postData, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, postData, headers ?? new Dictionary<string, string>()), w => w.text);
-        public static IObservable<WWW> PostWWW(string url, byte[] postData, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, postData, headers ?? new Dictionary<string, string>()), w => w);
+        public static IObservable<string> Get(string url, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, null, headers), w => w.text);
+        public static IObservable<WWW> GetWWW(string url, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, null, headers), w => w);
+        public static IObservable<WWW> PostWWW(string url, byte[] postData, Dictionary<string, string> headers = null) => Fetch(() => new WWW(url, postData, headers), w => w);
 
         static IObservable<R> Fetch<R>(Func<WWW> start, Func<WWW, R> result) => Rx.Create<R>(o =>
         {

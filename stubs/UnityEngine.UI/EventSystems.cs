@@ -1,4 +1,4 @@
-// Stand-in for Unity's event system (UnityEngine.EventSystems): handler interfaces, event data, EventSystem, ExecuteEvents; no input is read.
+// Stand-in for Unity's event system (UnityEngine.EventSystems): handler interfaces, event data, EventSystem; no input is read.
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -76,53 +76,9 @@ namespace UnityEngine.EventSystems
     public class EventSystem : UIBehaviour
     {
         public static EventSystem current { get; set; }
-        public GameObject currentSelectedGameObject { get; private set; }
-        public bool alreadySelecting { get; private set; }
         protected override void OnEnable() { if (current == null) current = this; }
         protected override void OnDisable() { if (current == this) current = null; }
-        public void SetSelectedGameObject(GameObject selected) => SetSelectedGameObject(selected, new BaseEventData(this));
-        public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
-        {
-            if (alreadySelecting || selected == currentSelectedGameObject) return;
-            alreadySelecting = true;
-            ExecuteEvents.Execute(currentSelectedGameObject, pointer, ExecuteEvents.deselectHandler);
-            currentSelectedGameObject = selected;
-            ExecuteEvents.Execute(selected, pointer, ExecuteEvents.selectHandler);
-            alreadySelecting = false;
-        }
         public bool IsPointerOverGameObject() => false;
         public bool IsPointerOverGameObject(int pointerId) => false;
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
-        {
-            raycastResults.Clear();
-            foreach (var r in FindObjectsOfType<BaseRaycaster>())
-                if (r.IsActive()) r.Raycast(eventData, raycastResults);
-        }
-    }
-
-    public static class ExecuteEvents
-    {
-        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
-        public static readonly EventFunction<IPointerClickHandler> pointerClickHandler = (h, e) => h.OnPointerClick((PointerEventData)e);
-        public static readonly EventFunction<IPointerDownHandler> pointerDownHandler = (h, e) => h.OnPointerDown((PointerEventData)e);
-        public static readonly EventFunction<IPointerUpHandler> pointerUpHandler = (h, e) => h.OnPointerUp((PointerEventData)e);
-        public static readonly EventFunction<IPointerEnterHandler> pointerEnterHandler = (h, e) => h.OnPointerEnter((PointerEventData)e);
-        public static readonly EventFunction<IPointerExitHandler> pointerExitHandler = (h, e) => h.OnPointerExit((PointerEventData)e);
-        public static readonly EventFunction<IBeginDragHandler> beginDragHandler = (h, e) => h.OnBeginDrag((PointerEventData)e);
-        public static readonly EventFunction<IDragHandler> dragHandler = (h, e) => h.OnDrag((PointerEventData)e);
-        public static readonly EventFunction<IEndDragHandler> endDragHandler = (h, e) => h.OnEndDrag((PointerEventData)e);
-        public static readonly EventFunction<IScrollHandler> scrollHandler = (h, e) => h.OnScroll((PointerEventData)e);
-        public static readonly EventFunction<ISubmitHandler> submitHandler = (h, e) => h.OnSubmit(e);
-        public static readonly EventFunction<ISelectHandler> selectHandler = (h, e) => h.OnSelect(e);
-        public static readonly EventFunction<IDeselectHandler> deselectHandler = (h, e) => h.OnDeselect(e);
-
-        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
-        {
-            if (target == null) return false;
-            bool any = false;
-            foreach (var c in target.GetComponents<Component>())
-                if (c is T h && (!(c is Behaviour b) || b.isActiveAndEnabled)) { functor(h, eventData); any = true; }
-            return any;
-        }
     }
 }

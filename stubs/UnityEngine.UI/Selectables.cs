@@ -1,6 +1,4 @@
-// Stand-in for Unity UI's controls (UnityEngine.UI): Selectable, Button, Toggle, ToggleGroup, Slider, ScrollRect keep their values and fire their events.
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for Unity UI's controls (UnityEngine.UI): Selectable, Button, Slider, ScrollRect keep their values and fire their events.
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -21,7 +19,6 @@ namespace UnityEngine.UI
         }
         public Image image { get => targetGraphic as Image; set => m_TargetGraphic = value; }
         public virtual bool IsInteractable() => m_Interactable;
-        public virtual void Select() { if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject); }
         public virtual void OnPointerDown(PointerEventData eventData) { }
         public virtual void OnPointerUp(PointerEventData eventData) { }
         public virtual void OnPointerEnter(PointerEventData eventData) { }
@@ -40,58 +37,6 @@ namespace UnityEngine.UI
         public virtual void OnSubmit(BaseEventData eventData) => Press();
     }
 
-    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
-    {
-        public class ToggleEvent : UnityEvent<bool> { }
-        [SerializeField] bool m_IsOn;
-        ToggleGroup m_Group;
-        public Graphic graphic;
-        ToggleEvent m_OnValueChanged = new ToggleEvent();
-        public ToggleEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public ToggleGroup group
-        {
-            get => m_Group;
-            set { if (m_Group != null) m_Group.UnregisterToggle(this); m_Group = value; if (value != null) { value.RegisterToggle(this); if (m_IsOn) value.NotifyToggleOn(this); } }
-        }
-        public bool isOn { get => m_IsOn; set => Set(value, true); }
-        public void SetIsOnWithoutNotify(bool value) => Set(value, false);
-        void Set(bool value, bool notify)
-        {
-            if (m_IsOn == value) return;
-            if (!value && m_Group != null && !m_Group.allowSwitchOff && m_Group.ActiveToggles().Count() == 1) return;
-            m_IsOn = value;
-            if (value && m_Group != null) m_Group.NotifyToggleOn(this, notify);
-            if (notify) onValueChanged.Invoke(value);
-        }
-        protected override void OnEnable() { if (m_Group != null) m_Group.RegisterToggle(this); }
-        protected override void OnDisable() { if (m_Group != null) m_Group.UnregisterToggle(this); }
-        void Press() { if (IsActive() && IsInteractable()) isOn = !isOn; }
-        public virtual void OnPointerClick(PointerEventData eventData) => Press();
-        public virtual void OnSubmit(BaseEventData eventData) => Press();
-    }
-
-    public class ToggleGroup : UIBehaviour
-    {
-        [SerializeField] bool m_AllowSwitchOff;
-        readonly List<Toggle> m_Toggles = new List<Toggle>();
-        public bool allowSwitchOff { get => m_AllowSwitchOff; set => m_AllowSwitchOff = value; }
-        public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
-        public void UnregisterToggle(Toggle toggle) => m_Toggles.Remove(toggle);
-        public void NotifyToggleOn(Toggle toggle, bool sendCallback = true)
-        {
-            foreach (var t in m_Toggles.ToList())
-                if (t != toggle) { if (sendCallback) t.isOn = false; else t.SetIsOnWithoutNotify(false); }
-        }
-        public bool AnyTogglesOn() => m_Toggles.Any(t => t.isOn);
-        public IEnumerable<Toggle> ActiveToggles() => m_Toggles.Where(t => t.isOn);
-        public void SetAllTogglesOff(bool sendCallback = true)
-        {
-            bool old = m_AllowSwitchOff; m_AllowSwitchOff = true;
-            foreach (var t in m_Toggles.ToList()) { if (sendCallback) t.isOn = false; else t.SetIsOnWithoutNotify(false); }
-            m_AllowSwitchOff = old;
-        }
-    }
-
     public class Slider : Selectable
     {
         public class SliderEvent : UnityEvent<float> { }
@@ -103,12 +48,6 @@ namespace UnityEngine.UI
         public float maxValue { get => m_MaxValue; set { m_MaxValue = value; Set(m_Value, true); } }
         public bool wholeNumbers { get => m_WholeNumbers; set { m_WholeNumbers = value; Set(m_Value, true); } }
         public virtual float value { get => m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; set => Set(value, true); }
-        public float normalizedValue
-        {
-            get => Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value);
-            set => this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value);
-        }
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
         protected virtual void Set(float input, bool sendCallback)
         {
             float v = Mathf.Clamp(input, Mathf.Min(m_MinValue, m_MaxValue), Mathf.Max(m_MinValue, m_MaxValue));

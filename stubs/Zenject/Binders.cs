@@ -9,8 +9,6 @@ namespace Zenject
 
     internal class Binding
     {
-        public DiContainer Owner;
-        public Type[] Contracts;
         public Type Concrete, FactoryImpl, FactoryOf;
         public Source Source;
         public object Instance, FactoryObject, Cached;

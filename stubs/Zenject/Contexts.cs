@@ -7,7 +7,6 @@ namespace Zenject
 {
     public abstract class Context : MonoBehaviour
     {
-        public IEnumerable<MonoInstaller> Installers { get; set; } = new List<MonoInstaller>();
         public DiContainer Container { get; private set; }
 
         protected bool Installed => Container != null;
@@ -24,8 +23,7 @@ namespace Zenject
         {
             Container = container;
             container.DefaultParent = transform;
-            var installers = Installers != null && Installers.Any() ? Installers : GetComponents<MonoInstaller>();
-            foreach (var i in installers.ToList())
+            foreach (var i in GetComponents<MonoInstaller>())
             {
                 i.container = container;
                 i.InstallBindings();

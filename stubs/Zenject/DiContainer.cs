@@ -26,13 +26,12 @@ namespace Zenject
         public ConcreteBinder Bind<T>() => Bind(typeof(T));
         public ConcreteBinder Bind<T1, T2>() => Bind(typeof(T1), typeof(T2));
         public ConcreteBinder Bind<T1, T2, T3>() => Bind(typeof(T1), typeof(T2), typeof(T3));
-        public ConcreteBinder BindInterfacesTo<T>() => Bind(typeof(T).GetInterfaces()).To<T>();
         public ConcreteBinder BindInterfacesAndSelfTo<T>() => Bind(typeof(T).GetInterfaces().Append(typeof(T)).ToArray()).To<T>();
         public ConcreteBinder BindInstance<T>(T instance) => Bind<T>().FromInstance(instance);
 
         public ConcreteBinder Bind(params Type[] contracts)
         {
-            var b = new Binding { Owner = this, Contracts = contracts, Concrete = ConcreteBinder.DefaultConcrete(contracts) };
+            var b = new Binding { Concrete = ConcreteBinder.DefaultConcrete(contracts) };
             bindings.Add(b);
             foreach (var t in contracts)
             {
@@ -51,7 +50,6 @@ namespace Zenject
         }
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
-        public List<T> ResolveAll<T>() => (List<T>)ResolveAll(typeof(T));
 
         public object Resolve(Type t)
         {
@@ -228,19 +226,6 @@ namespace Zenject
             go.transform.rotation = rotation;
             Wake(go, hidden);
             return go;
-        }
-
-        public T InstantiatePrefabForComponent<T>(GameObject prefab, Transform parentTransform = null)
-        {
-            var go = InstantiatePrefab(prefab, parentTransform);
-            return go.GetComponentInChildren<T>(true);
-        }
-
-        public T InstantiateComponent<T>(GameObject go) where T : Component
-        {
-            var c = go.AddComponent<T>();
-            Inject(c);
-            return c;
         }
 
         // The prefab is turned off for the copy, so the clone is injected before its Awake, then turned on.
