@@ -24,12 +24,6 @@ public class CoreLoopJobTests
         var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
         if (!run.RunUntil(() => customization.IsActive, 100)) { run.Dispose(); Assert.Fail("no first customization"); }
         customization.CreateViewModelForFinishButton().OnTap();
-        // The HUD's coin, where the chef's coins fly to (MainScene holds it tagged HudCoin).
-        if (GameObject.FindWithTag("HudCoin") == null)
-        {
-            var hud = new GameObject("HUD", typeof(Canvas));
-            new GameObject("HudCoin", typeof(HUDCurrencyIcon)) { tag = "HudCoin" }.transform.SetParent(hud.transform);
-        }
         return run;
     }
 
