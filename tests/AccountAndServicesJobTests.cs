@@ -141,9 +141,10 @@ public class AccountAndServicesJobTests
         Assert.True(main.Resolve<IBank>().Coins < 5000);
     });
 
-    // SignUpPopupViewModel refusals: mismatched passwords stop before the sign-in service, a taken email is refused by it; nobody is signed in.
+    // SignUpPopupViewModel refusals: an empty email and mismatched passwords stop before the sign-in service, each with its reason;
+    // a taken email is refused by it; nobody is signed in.
     [Fact]
-    public void SigningUpRefusesMismatchedPasswordsAndATakenEmail() => Play(run =>
+    public void SigningUpRefusesAnEmptyEmailMismatchedPasswordsAndATakenEmail() => Play(run =>
     {
         const string email = "taken@example.com";
         FirebaseAuth.DefaultInstance.CreateUserWithEmailAndPasswordAsync(email, Password);
@@ -151,10 +152,12 @@ public class AccountAndServicesJobTests
         var signUp = run.Resolve<IPopupsManager>().SignUpPopupViewModel;
         string error = null;
         signUp.ErrorStream.Subscribe(e => error = e);
-        signUp.EmailUpdated(email);
         signUp.PasswordUpdated(Password);
         signUp.ConfirmedPasswordUpdated("secret2");
         var accept = signUp.CreateViewModelForAcceptButton();
+        run.Tap(accept);
+        Assert.Equal("Enter a valid email address.", error);
+        signUp.EmailUpdated(email);
         run.Tap(accept);
         Assert.Equal("The passwords do not match.", error);
         signUp.ConfirmedPasswordUpdated(Password);
@@ -219,7 +222,7 @@ public class AccountAndServicesJobTests
             Engine.SetFocus(false);
             var reminder = Assert.Single(NotificationManager.Scheduled);
             Assert.Equal(investments.GetOfflineInvestmentsAccumulatedDurationLeft(), reminder.Delay.TotalSeconds, 0);
-            Assert.Equal("Your restaurant is full", reminder.Title);
+            Assert.Equal("360 coins are waiting", reminder.Title);
             Engine.SetFocus(true);
             Assert.Empty(NotificationManager.Scheduled);
             Assert.Contains(reminder, NotificationManager.Cancelled);
