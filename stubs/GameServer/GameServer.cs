@@ -174,7 +174,7 @@ namespace GameServerStandIn
             var now = DateTime.UtcNow;
             var status = g.active ? "active" : now < g.next ? "pending" : "possible";
             var next = g.active || now >= g.next ? Now() : g.next.ToString("yyyy-MM-ddTHH:mm:ssZ");
-            return (200, JsonSerializer.Serialize(new { status, next, state = new { g.level, g.rewards }, unlockCountry = 2 }, Json)); // 2 = Country.china (none, italy, china, usa)
+            return (200, JsonSerializer.Serialize(new { status, next, state = new { g.level, g.rewards }, unlockCountry = 2 }, Json)); // 2 = Country.usa (none, italy, usa, china)
         }
 
         static string Now() => DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
