@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using Spine.Unity;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Zenject;
@@ -12,11 +14,16 @@ using Object = UnityEngine.Object;
 // installer. Every other serialized reference is a blank placeholder made by the engine stand-in.
 public static class GameStart
 {
-    // The piniata prize's animator controller holds its show clip (the engine's controller takes a clip for each state played).
-    static GameStart() => Engine.AutoAdded += c =>
+    // The piniata prize's animator controller holds its show clip (the engine's controller takes a clip for each state played);
+    // what's cooking's steam clip has its animation event.
+    static GameStart()
     {
-        if (c is Animator animator && animator.gameObject.GetComponents<PiniataPrize>().Length > 0) animator.Play("PrizeShowAnimation");
-    };
+        Engine.AutoAdded += c =>
+        {
+            if (c is Animator animator && animator.gameObject.GetComponents<PiniataPrize>().Length > 0) animator.Play("PrizeShowAnimation");
+        };
+        Engine.AnimatorTriggered += SteamEvent;
+    }
 
     // Starts the server stand-in, points the game's server host at it and loads LoadingScene, as Unity
     // does with build scene 0. The frames are run by the caller.
@@ -37,6 +44,7 @@ public static class GameStart
             Set(settings, "settingsOptions", new[] { "MusicOptions", "SoundOptions", "NotificationsOptions" }.Select(Option).ToArray());
         });
         Engine.RegisterPrefab("Tutorial/Tutorial", go => { go.AddComponent<GameObjectContext>(); go.AddComponent<TutorialFacadeInstaller>(); });
+        Pets();
         Engine.RegisterScene("LoadingScene", () => SceneContextWith<LoadingSceneInstaller>());
         Engine.RegisterScene("MainScene", () =>
         {
@@ -70,6 +78,8 @@ public static class GameStart
             var stage = Get<GameObject>(whatsCooking, "whatsCooking");
             Get<Component>(whatsCooking, "whatsCookingView").transform.SetParent(stage.transform);
             stage.SetActive(false);
+            Decorations(context);
+            PopupPrefabs(context);
             // Each per-country asset holds an option for every country.
             foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == "CountryDependantAsset`2"))
                 JsonUtility.FromJsonOverwrite("{\"options\":[{\"country\":1},{\"country\":2},{\"country\":3}]}", a);
@@ -88,6 +98,75 @@ public static class GameStart
     public static void End()
     {
         GameServerStandIn.GameServer.Stop();
+    }
+
+    // What's cooking's steam clip: a second after its trigger the steam covers the screen, and the clip's animation event calls
+    // the view's DidCoverWholeScreen.
+    static void SteamEvent(Animator animator, string trigger)
+    {
+        if (trigger == "Steam")
+            foreach (var steam in animator.gameObject.GetComponents<WhatsCookingSteamView>()) steam.Invoke("DidCoverWholeScreen", 1f);
+    }
+
+    // The restaurant's decoration containers under the decoration manager, one for each placement the shipped decorations use
+    // and one for pets (shared between countries, with no default pet); the main camera's resizer, which sets the restaurant's
+    // walls the pets keep to; the scene's dynamics object, where the unicorn's cloud goes.
+    static void Decorations(MainSceneInstaller context)
+    {
+        var manager = Get<DecorationManager>(context, "decorationManager");
+        foreach (var placement in new[] { DecorationPlacement.Floor, DecorationPlacement.Table, DecorationPlacement.Storage, DecorationPlacement.City, DecorationPlacement.Pet })
+        {
+            var container = new GameObject(placement + "Decoration").AddComponent<DecorationContainer>();
+            container.transform.SetParent(manager.transform);
+            Set(container, "decorationPlacement", placement);
+            Set(container, "sharedBetweenCountries", placement == DecorationPlacement.Pet);
+            if (placement == DecorationPlacement.Pet) Set(container, "defaultDecorationsPackage", null);
+            Get<List<DecorationContainer>>(manager, "decorationContainers").Add(container);
+        }
+        Camera.main.gameObject.AddComponent<RestaurantCameraResizer>();
+        new GameObject(Constants.DynamicsParentName + "MainScene");
+    }
+
+    // Each pet's prefab at the path the ckg data names: its collider, tap detector and the parts its controller uses.
+    static void Pets()
+    {
+        Engine.RegisterPrefab("Decorations/Prefabs/Pets/BrowniePanda", go => Pet<BrowniePandaController>(go, typeof(MovementController), typeof(SkeletonAnimation)));
+        Engine.RegisterPrefab("Decorations/Prefabs/Pets/Unicorn", go => Pet<UnicornController>(go, typeof(MovementController), typeof(FlightController), typeof(SkeletonAnimation), typeof(SpineEventListener)));
+        Engine.RegisterPrefab("Decorations/Prefabs/Pets/PastaPinocchio", go => Pet<PinocchioController>(go, typeof(Animator)));
+    }
+    static void Pet<T>(GameObject go, params Type[] parts) where T : PetController
+    {
+        go.AddComponent<BoxCollider2D>();
+        go.AddComponent<TapDetector>();
+        foreach (var part in parts) go.AddComponent(part);
+        go.AddComponent<T>();
+    }
+
+    // The popup prefabs' content: cookies of fortune (its view, three cookies on its plate, the trash item with its collider),
+    // the microwave (its view and spin cell, whose looks hold an option for each currency) and the settings (its view and the
+    // settings card, whose options, connect and restore views are its placeholders).
+    static void PopupPrefabs(MainSceneInstaller context)
+    {
+        var prefabs = Get<PopupsOnDemandCreator>(Get<Component>(context, "popupsManager"), "popupsCreator");
+        var cof = prefabs.CofPrefab.AddComponent<CofPopupViewWrapper>();
+        var trashItem = Get<GameObject>(Get<Component>(Get<Component>(cof, "trashingView"), "trashReceiptView"), "itemPrefab");
+        trashItem.AddComponent<BoxCollider2D>();
+        trashItem.AddComponent<CofTrashItemView>();
+        var cookies = Get<CofCookiesView>(cof, "cookiesView");
+        for (int i = 0; i < 3; i++)
+        {
+            var cookie = new GameObject("Cookie" + i).AddComponent<CofCookieSmallView>();
+            cookie.transform.SetParent(cookies.transform, false);
+            Get<List<CofCookieSmallView>>(cookies, "cookies").Add(cookie);
+        }
+
+        var microwave = prefabs.MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
+        Get<GameObject>(microwave, "spinCellPrefab").AddComponent<MicrowaveSpinCellView>();
+        foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == "CurrencyDependantAsset`2"))
+            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", a);
+
+        var settings = prefabs.SettingsPrefab.AddComponent<SettingsPopupViewWrapper>();
+        Set(settings, "cardPrefabs", new[] { Engine.Prefab("SettingsCard", go => go.AddComponent<SettingsSettingsCardView>()) });
     }
 
     // This file's folder when it was compiled: the game's data is found from there wherever the build is.

@@ -31,8 +31,6 @@ public class MiniGamesJobTests
         if (coffee.IsActive) coffee.CreateViewModelForAcceptButton().OnTap();
     }
 
-    static PopupsOnDemandCreator Prefabs(GameRun run) => Get<PopupsOnDemandCreator>(run.Resolve<PopupsManager>(), "popupsCreator");
-
     // A fresh game once the player has made the chef (the first customization's finish) and the tutorial is in free mode, which starts the timers.
     static GameRun StartInFreeMode()
     {
@@ -51,34 +49,9 @@ public class MiniGamesJobTests
         var pots = Get<WhatsCookingPotsView>(view, "potsView");
         Assert.True(run.RunUntil(() => pots.gameObject.activeInHierarchy, 300), "the pots did not show");
         Get<WhatsCookingPotView>(pots, pot).ShowBonus();
-        Get<WhatsCookingSteamView>(view, "steamView").ViewModel.DidCoverWholeScreen();
-        return Get<WhatsCookingBonusView>(view, "bonusView");
-    }
-
-    // The cookies of fortune popup prefab as the project holds it: the popup view, three cookies on its plate, a trash item with its collider.
-    static void BuildCofPrefab(GameRun run)
-    {
-        var view = Prefabs(run).CofPrefab.AddComponent<CofPopupViewWrapper>();
-        var trashItem = Get<GameObject>(Get<object>(Get<object>(view, "trashingView"), "trashReceiptView"), "itemPrefab");
-        trashItem.AddComponent<BoxCollider2D>();
-        trashItem.AddComponent<CofTrashItemView>();
-        var cookies = Get<CofCookiesView>(view, "cookiesView");
-        var list = Get<List<CofCookieSmallView>>(cookies, "cookies");
-        for (int i = 0; i < 3; i++)
-        {
-            var go = new GameObject("Cookie" + i);
-            go.transform.SetParent(cookies.transform, false);
-            list.Add(go.AddComponent<CofCookieSmallView>());
-        }
-    }
-
-    // The microwave popup prefab: the popup view, its spin cell prefab with a look for each currency.
-    static void BuildMicrowavePrefab(GameRun run)
-    {
-        var view = Prefabs(run).MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
-        var cell = Get<GameObject>(view, "spinCellPrefab").AddComponent<MicrowaveSpinCellView>();
-        foreach (var looks in new[] { "cellBackgroundSprites", "titleMaterials", "activeButtonSprites", "disabledButtonSprites" })
-            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", Get<object>(cell, looks));
+        var bonus = Get<WhatsCookingBonusView>(view, "bonusView");
+        Assert.True(run.RunUntil(() => bonus.gameObject.activeInHierarchy, 300), "the steam did not bring the dish");
+        return bonus;
     }
 
     // The cookies of fortune popup's latest view models, as its view receives them.
@@ -103,7 +76,6 @@ public class MiniGamesJobTests
     // (boiling coins) and cookie 3 (the live roach), each opened and dismissed.
     static CofScreens PlayToTheRoach(GameRun run)
     {
-        BuildCofPrefab(run);
         var screens = new CofScreens(run.Resolve<IPopupsManager>().CofPopupViewModel);
         run.Resolve<ICofManager>().StartCofGame();
         Assert.True(run.RunUntil(() => screens.Welcome != null, 300), "no welcome");
@@ -226,7 +198,6 @@ public class MiniGamesJobTests
     {
         using (var run = StartInFreeMode())
         {
-            BuildMicrowavePrefab(run);
             var microwave = run.Resolve<IMicrowaveManager>();
             var added = Added(run);
             run.Resolve<IPopupsManager>().MicrowavePopupViewModel.OpenPopup();

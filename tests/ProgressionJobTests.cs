@@ -117,12 +117,17 @@ public class ProgressionJobTests
         }
     }
 
+    // After the first customization: two restorations and their draws unlock the restoration items; the decoration claimed and
+    // placed stands in its container and is saved there.
     [Fact]
     public void RestoresDrawsARestorationItemAndPlacesTheDecoration()
     {
         using (var run = GameRun.Start())
         {
             var c = run.Container;
+            var customization = c.Resolve<GUIController>().CustomizationCanvasViewModel;
+            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
+            customization.CreateViewModelForFinishButton().OnTap();
             var restoration = c.Resolve<RestorationManager>();
             var chefery = c.Resolve<CheferyManager>();
             var decorations = c.Resolve<DecorationManager>();
@@ -167,6 +172,9 @@ public class ProgressionJobTests
             button.OnTap();
             Assert.Equal(DecorationCellState.Active, cell.CurrentState);
             Assert.Equal(cell.Id, placed);
+            Assert.True(run.RunUntil(() => decorations.IsDecorationActive(cell.Id), 60), "the decoration is not in its container");
+            c.Resolve<IGameSaving>().Save();
+            Assert.Equal(cell.Id, Saved<CountrySaveV1>("italySave").DecorationsSaveLoadData.CurrentDecorations[cell.Placement].DecorationId);
         }
     }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Spine.Unity;
 using UniRx;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -38,7 +37,8 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // The settings card's restore button: the progress popup covers the store's restore, which finds nothing.
+    // The settings popup opens with its settings card; the card's restore button: the progress popup covers the store's
+    // restore, which finds nothing.
     [Fact]
     public void RestoringPurchasesShowsProgressAndRestoresNothing()
     {
@@ -47,7 +47,10 @@ public class StoreAndCustomizationJobTests
             var popups = run.Resolve<PopupsManager>();
             var restored = new List<string>();
             run.Resolve<IInAppPurchaser>().ProductRestoredStream.Subscribe(restored.Add);
-            run.Container.Instantiate<SettingsSettingsCardViewModel>().CreateRestorePurchasesButtonViewModel().OnTap();
+            popups.SettingsPopupViewModel.OpenPopup();
+            SettingsSettingsCardView card = null;
+            Assert.True(run.RunUntil(() => (card = Object.FindObjectOfType<SettingsSettingsCardView>()) != null, 30), "no settings card");
+            Get<Button>(Get<object>(card, "restorePurchasesButtonView"), "button").onClick.Invoke();
             Assert.True(popups.PurchaseInProgressPopupViewModel.IsActive);
 
             Assert.True(run.RunUntil(() => !popups.PurchaseInProgressPopupViewModel.IsActive, 30), "progress popup stays");
@@ -78,23 +81,20 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // CKG cells: buy a hat with stars, claim the machete the second chefery level earns, buy and show a pet.
+    // CKG cells: buy a hat with stars, claim the machete the second chefery level earns.
     [Fact]
-    public void BuyingAndClaimingGearAndShowingAPet()
+    public void BuyingAndClaimingGear()
     {
         using (var run = GameRun.Start())
         {
             var ckg = run.Resolve<CKGManager>();
             var bank = run.Resolve<IBank>();
-            var shown = new List<int>();
-            run.Resolve<DecorationManager>().DecorationEnableStream.Subscribe(shown.Add);
-            PetSlot(run);
-            bank.AddStars(30);
+            bank.AddStars(10);
             var hat = Cell(run, ckg.Hats, 0);
             hat.DidTapPurchaseButton();
             run.RunFrames(5);
             Assert.Equal(CkgState.Owned, hat.State);
-            Assert.Equal(20, bank.Stars);
+            Assert.Equal(0, bank.Stars);
 
             var knife = Cell(run, ckg.Knives, 2);
             Assert.Equal(CkgState.LockedAchievable, knife.State);
@@ -102,17 +102,7 @@ public class StoreAndCustomizationJobTests
             Assert.Equal(CkgState.ToClaim, knife.State);
             knife.DidTapPurchaseButton();
             Assert.Equal(CkgState.Owned, knife.State);
-
-            var pet = Cell(run, ckg.Pets, 0);
-            pet.DidTapPurchaseButton();
-            run.RunFrames(5);
-            pet.DidTapPurchaseButton();
-            run.RunFrames(5);
-            Assert.Equal(CkgState.Selected, pet.State);
-            Assert.Equal(0, bank.Stars);
-            Assert.True(run.Resolve<PopupsManager>().RestaurantViewPopupViewModel.IsActive);
-            Assert.Equal(new[] { 300 }, shown);
-            Assert.Equal(new[] { 1, 100, 102, 300 }, new[] { ckg.Hats, ckg.Knives, ckg.Pets }.SelectMany(t => t.SelectMany(x => x)).Where(x => x.IsUnlocked).Select(x => x.Index));
+            Assert.Equal(new[] { 1, 100, 102 }, new[] { ckg.Hats, ckg.Knives, ckg.Pets }.SelectMany(t => t.SelectMany(x => x)).Where(x => x.IsUnlocked).Select(x => x.Index));
         }
     }
 
@@ -157,14 +147,31 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // The panda in the restaurant, tapped once: after the tap window it sits down.
+    // The pet cell, once the player has made the chef: the panda bought with stars and shown appears in the restaurant's pet
+    // container; tapped once, after the tap window it sits down.
     [Fact]
-    public void TappingAPetMakesItReact()
+    public void BuyingAndShowingAPetThatReactsToATap()
     {
         using (var run = GameRun.Start())
         {
-            var panda = run.Container.InstantiatePrefab(Panda()).GetComponent<BrowniePandaController>();
-            run.RunFrames(2);
+            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
+            customization.CreateViewModelForFinishButton().OnTap();
+            var bank = run.Resolve<IBank>();
+            var decorations = run.Resolve<DecorationManager>();
+            bank.AddStars(20);
+            var pet = Cell(run, run.Resolve<CKGManager>().Pets, 0);
+            pet.DidTapPurchaseButton();
+            run.RunFrames(5);
+            pet.DidTapPurchaseButton();
+            run.RunFrames(5);
+            Assert.Equal(CkgState.Selected, pet.State);
+            Assert.Equal(0, bank.Stars);
+            Assert.True(run.RunUntil(() => run.Resolve<PopupsManager>().RestaurantViewPopupViewModel.IsActive, 300), "no restaurant view");
+            Assert.True(run.RunUntil(() => decorations.IsDecorationActive(300), 60), "the pet did not appear");
+
+            var panda = Object.FindObjectOfType<BrowniePandaController>();
+            Assert.NotNull(panda);
             var states = Get<object>(panda, "stateManager");
             Assert.IsType<PetTapActiveIdleState>(Get<object>(states, "currentState"));
             panda.GetComponent<TapDetector>().OnPointerClick(null);
@@ -246,31 +253,4 @@ public class StoreAndCustomizationJobTests
         new CkgSectionViewModel(new OneTypeElementSectionViewModel(0), type.SelectMany(x => x).ToList(), run.Resolve<ITransactionHandler>(),
             run.Resolve<ICKGManager>(), run.Resolve<IBank>(), run.Resolve<IPopupsManager>(), run.Resolve<FocusingCenter>(),
             run.Resolve<IResourcesLoader>(), run.Resolve<IScriptLocalization>(), run.Resolve<IAudioManager>()).CellViewModel(index);
-
-    // What the restaurant scene holds for pets and the start does not make: the camera's bounds, a pet slot and the panda's prefab.
-    static void PetSlot(GameRun run)
-    {
-        Panda();
-        var manager = run.Resolve<DecorationManager>();
-        var slot = new GameObject("PetSlot").AddComponent<DecorationContainer>();
-        slot.transform.SetParent(manager.transform);
-        Set(slot, "decorationPlacement", DecorationPlacement.Pet);
-        run.Container.Inject(slot);
-        Get<List<DecorationContainer>>(manager, "decorationContainers").Add(slot);
-    }
-
-    static GameObject Panda()
-    {
-        if (Camera.main.GetComponent<RestaurantCameraResizer>() == null) Camera.main.gameObject.AddComponent<RestaurantCameraResizer>();
-        const string path = "Decorations/Prefabs/Pets/BrowniePanda";
-        Engine.RegisterPrefab(path, go =>
-        {
-            go.AddComponent<BoxCollider2D>();
-            go.AddComponent<TapDetector>();
-            go.AddComponent<MovementController>();
-            go.AddComponent<SkeletonAnimation>();
-            go.AddComponent<BrowniePandaController>();
-        });
-        return Resources.Load<GameObject>(path);
-    }
 }

@@ -53,7 +53,7 @@ namespace UnityEngine
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new[] { new AnimatorClipInfo { clip = runtimeAnimatorController.Clip(L(layerIndex).state), weight = 1f } };
         public bool IsInTransition(int layerIndex) => false;
         public int GetLayerIndex(string layerName) { var i = layerNames.IndexOf(layerName); if (i < 0) { layerNames.Add(layerName); i = layerNames.Count - 1; } return i; }
-        public void SetTrigger(string name) => parameters[name] = true;
+        public void SetTrigger(string name) { parameters[name] = true; Engine.RaiseAnimatorTriggered(this, name); }
         public void ResetTrigger(string name) => parameters.Remove(name);
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;

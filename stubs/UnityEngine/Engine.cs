@@ -64,6 +64,16 @@ namespace UnityEngine
         // A placeholder handed out a component on demand, one the scene or prefab would have held from the start (the DI stand-in injects it).
         public static event Action<Component> AutoAdded;
         internal static void RaiseAutoAdded(Component c) => AutoAdded?.Invoke(c);
+        // A trigger set on an animator: the start plays what the state it leads to would call (its clip's animation events).
+        public static event Action<Animator, string> AnimatorTriggered;
+        internal static void RaiseAnimatorTriggered(Animator a, string trigger) => AnimatorTriggered?.Invoke(a, trigger);
+        // A prefab that a serialized field references (not loaded by path): an asset whose instances the build fills.
+        public static GameObject Prefab(string name, Action<GameObject> build)
+        {
+            var go = new GameObject(name) { prefabBuild = build };
+            MakeAsset(go);
+            return go;
+        }
 
         // ---- registry ----
         static readonly List<GameObject> gameObjects = new List<GameObject>();
@@ -361,7 +371,8 @@ namespace UnityEngine
             {
                 if (src.prefabBuild != null)
                 {
-                    root = new GameObject(src.name + "(Clone)") { autoAdd = true };
+                    // A built prefab's root holds what its build adds and hands out nothing else (its placeholders below still do).
+                    root = new GameObject(src.name + "(Clone)");
                     root.active = src.active;
                     Place(root, parent, worldStays, at);
                     try { src.prefabBuild(root); } catch (Exception e) { Debug.LogException(e); }
