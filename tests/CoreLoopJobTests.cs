@@ -27,7 +27,8 @@ public class CoreLoopJobTests
         return run;
     }
 
-    static void Tap(Component c) => c.GetComponent<TapDetector>().OnPointerClick(null);
+    // A player's tap on the object, delivered as the event system does (Input sees it).
+    static void Tap(Component c) => Engine.DeliverInput(() => c.GetComponent<TapDetector>().OnPointerClick(null));
 
     static InvestmentCellViewModel InvestmentCell(GameRun run) => new InvestmentCellViewModel(run.Resolve<IInvestmentsManager>().InvestmentsDataSource, 0,
         run.Resolve<FocusingCenter>(), run.Resolve<IBank>(), run.Resolve<IPopupsManager>(), run.Resolve<IKitchenUpsManager>(), run.Resolve<IAudioManager>());
@@ -213,15 +214,33 @@ public class CoreLoopJobTests
     }
 
     [Fact]
-    public void SleepModeComesOnWithoutInputAndGoesOffOnATap()
+    public void TapsKeepTheGameAwakeAndSleepModeComesOnWithoutInput()
     {
         using (var run = Play())
         {
             var sleep = run.Resolve<ISleepModeSystem>();
             var time = run.Resolve<TimeManager>();
-            run.RunFrames(119 * 30);
+            var commentary = run.Resolve<PopupsManager>().CommentaryPopupViewModel;
+            run.RunFrames(60);   // the remark on the new look
+            // Remarks other than the chef's answer to a tap.
+            bool tapping = false;
+            int remarks = 0;
+            commentary.PopupActiveStream.Where(x => x && !tapping).Subscribe(_ => remarks++);
+            // A tap on the chef every 20 s: past the sleep cooldown (120 s) awake, and no idle remark (due 25 s without input, until what's
+            // cooking, 60 s in, silences remarks).
+            for (int i = 0; i < 8; i++)
+            {
+                tapping = true;
+                Tap(run.Resolve<Chef>());
+                tapping = false;
+                run.RunFrames(20 * 30);
+            }
+            Assert.Equal(new object[] { false, 0 }, new object[] { sleep.SleepModeActive, remarks });
+
+            // Left alone: sleep 120 s after the last tap.
+            run.RunFrames(98 * 30);
             Assert.False(sleep.SleepModeActive);
-            run.RunFrames(2 * 30);
+            run.RunFrames(3 * 30);
             Assert.True(sleep.SleepModeActive);
             Assert.Equal(0, time.DeltaTimeFactor);
 

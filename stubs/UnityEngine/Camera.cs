@@ -1,4 +1,4 @@
-// Stand-in for Unity's Camera, Screen, Input, SystemInfo, LayerMask and Gizmos (UnityEngine): an orthographic camera's math on a fixed portrait screen, no input.
+// Stand-in for Unity's Camera, Screen, Input, SystemInfo, LayerMask and Gizmos (UnityEngine): an orthographic camera's math on a fixed portrait screen; Input sees the taps Engine.DeliverInput hands over.
 using System;
 using System.Collections.Generic;
 
@@ -52,12 +52,14 @@ namespace UnityEngine
     }
 
     public struct Touch { public Vector2 position { get; set; } }
+    // A delivered tap is one touch (and the left button it simulates) from its delivery to the end of the frame that follows.
     public static class Input
     {
-        public static int touchCount => 0;
-        public static Touch GetTouch(int index) => throw new System.ArgumentException("Index out of bounds.");
+        internal static bool tapped;
+        public static int touchCount => tapped ? 1 : 0;
+        public static Touch GetTouch(int index) => index < touchCount ? new Touch() : throw new System.ArgumentException("Index out of bounds.");
         public static Vector3 mousePosition => Vector3.zero;
-        public static bool GetMouseButtonDown(int button) => false;
+        public static bool GetMouseButtonDown(int button) => tapped && button == 0;
     }
 
     public static class SystemInfo

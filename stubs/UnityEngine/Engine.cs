@@ -523,6 +523,7 @@ namespace UnityEngine
             Drain();
             ProcessDestroyQueue();
             Drain();
+            Input.tapped = false;
             phase = 0;
         }
         static bool Live(MonoBehaviour mb) => Object.Alive(mb) && mb.awoken && mb.go.activeInHierarchy;
@@ -591,8 +592,13 @@ namespace UnityEngine
         }
 
         // ---- input ----
-        // A player's input (a tap handed to a button), delivered inside a frame as Unity's event system does.
-        public static void DeliverInput(Action handler) => OnMainLoop(handler);
+        // A player's tap (handed to a button or a pointer handler), delivered inside a frame as Unity's event system does:
+        // Input sees it through the frame that follows.
+        public static void DeliverInput(Action handler)
+        {
+            Input.tapped = true;
+            OnMainLoop(handler);
+        }
 
         // ---- application events ----
         public static void SetFocus(bool focused) => OnMainLoop(() =>
@@ -620,6 +626,7 @@ namespace UnityEngine
             Resources.cache.Clear();
             PlayerPrefs.Forget();
             Time.t = Time.ut = Time.realtime = Time.level = 0; Time.frames = 0; Time.timeScale = 1;
+            Input.tapped = false;
             phase = 0;
         }
     }
