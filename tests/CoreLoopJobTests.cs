@@ -192,13 +192,18 @@ public class CoreLoopJobTests
         {
             var missions = run.Resolve<MissionsManager>();
             var popups = run.Resolve<PopupsManager>();
+            var missionPopups = run.Resolve<MissionPopupsManager>();
             Assert.True(missions.IsMissionOfTypeActive(MissionType.Tap) && missions.MissionProgressLeft == 210, "seed 1 gave another mission");
+            missionPopups.OpenPopup();
+            Assert.True(popups.BeforeRestorationMissionPopupViewModel.IsActive);
+            popups.BeforeRestorationMissionPopupViewModel.HidePopup();
             for (int i = 0; i < 210; i++) Tap(run.Resolve<Chef>());
             Assert.Equal(0, missions.MissionProgressLeft);
 
             int started = 0;
             missions.MissionStartStream.Subscribe(_ => started++);
-            popups.MissionCompletedPopupViewModel.OpenPopup();
+            missionPopups.OpenPopup();
+            Assert.True(popups.MissionCompletedPopupViewModel.IsActive);
             run.RunFrames(30);
             popups.MissionCompletedPopupViewModel.CreateViewModelForCollectButton().OnTap();
             popups.CoffeeTimePopupViewModel.CreateViewModelForAcceptButton().OnTap();
@@ -208,6 +213,8 @@ public class CoreLoopJobTests
             // Skips come with a restoration (as its popup restores): MissionsManager.ResetProgress skips and grants 4.
             run.Resolve<RestorationManager>().Restore();
             Assert.Equal(4, missions.AvailableMissionSkips);
+            missionPopups.OpenPopup();
+            Assert.True(popups.AfterRestorationMissionsPopupViewModel.IsActive);
             popups.AfterRestorationMissionsPopupViewModel.CreateViewModelForSkipButton().CreateActiveSkipButtonViewModel().OnTap();
             Assert.Equal(new object[] { 3, 3 }, new object[] { started, missions.AvailableMissionSkips });
         }

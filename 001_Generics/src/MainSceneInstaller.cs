@@ -181,6 +181,7 @@ public class MainSceneInstaller : MonoInstaller
         Container.Bind<CheferyManager, ICheferyManager>().FromInstance(cheferyManager).AsSingle().NonLazy();
         Container.Bind<ModifiersFactory, IModifiersFactory>().FromInstance(modifiersFactory).AsSingle().NonLazy();
         Container.Bind<MissionsManager, IMissionsManager>().FromInstance(missionManager).AsSingle().NonLazy();
+        Container.Bind<MissionPopupsManager>().AsSingle().NonLazy();
         Container.Bind<MultiplicationManager, IMultiplicationManager>().To<MultiplicationManager>().AsSingle()
             .NonLazy();
         Container.Bind<ModifiersBuilder, IModifiersBuilder>().To<ModifiersBuilder>().AsSingle()
