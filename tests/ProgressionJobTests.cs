@@ -83,6 +83,14 @@ public class ProgressionJobTests
             c.Resolve<GUIController>().CustomizationCanvasViewModel.CreateViewModelForFinishButton().OnTap();
             Assert.True(banner.gameObject.activeSelf);
             Assert.Equal(espresso.Names[0], GameStart.Get<TMPro.TextMeshProUGUI>(banner, "achievementNameText").text);
+
+            // Tomato Fields, found by its name in the shipped investments, credits its own achievement and not Chicken Ecofarm's.
+            int tomato = Enumerable.Range(0, investments.InvestmentsCount).Single(i => investments.GetInvestmentTag(i) == "INVESTMENTS/ITALY/TOMATO_FIELDS");
+            c.Resolve<IBank>().AddCoins(investments.GetOnlineInvestmentPrice(tomato).Amount);
+            new OnlineInvestmentCellPartViewModel(investments, tomato, c.Resolve<IAudioManager>()).CreateViewModelForPurchaseWithCoinsButton().OnTap();
+            run.RunFrames(2);
+            Assert.True(achievements.FindAchievement((int)Constants.IdGoals.TOMATO_FIELDS_LEVEL_1).IsUnlocked);
+            Assert.False(achievements.FindAchievement((int)Constants.IdGoals.CHICKEN_ECOFARM_LEVEL_1).IsUnlocked);
         }
     }
 
