@@ -249,9 +249,10 @@ public class MiniGamesJobTests
     }
 
     // PhoneManager: the phone rings on its timer (meanwhile the player takes what's cooking's dishes and wakes the game from sleep
-    // mode), the call answered plays the ad and the reward popup's collect grants the reward it names.
+    // mode). A call left alone is dismissed by the popups' inactivity close, before sleep mode, as declined: no reward, and the phone
+    // timer runs again. The next call answered plays the ad and the reward popup's collect grants the reward it names.
     [Fact]
-    public void PhoneCallAnsweredGrantsTheRewardItNames()
+    public void PhoneCallLeftAloneIsDismissedAndAnsweredGrantsTheRewardItNames()
     {
         using (var run = StartInFreeMode())
         {
@@ -260,15 +261,27 @@ public class MiniGamesJobTests
             var call = popups.PhoneCallPopupView;
             Func<bool> ringing = () => call.ViewModel != null && call.ViewModel.IsActive;
             var sleep = run.Resolve<ISleepModeSystem>();
-            for (int i = 0; i < 10 && !ringing(); i++)
+            Action wake = () => Tap(Object.FindObjectOfType<SleepModePopupViewWrapper>(), "confirmButton");
+            Action waitForCall = () =>
             {
-                run.RunUntil(() => ringing() || whatsCooking.IsActive || sleep.SleepModeActive, 12000);
-                if (sleep.SleepModeActive) Tap(Object.FindObjectOfType<SleepModePopupViewWrapper>(), "confirmButton");
-                else if (whatsCooking.IsActive) Tap(OpenPot(run, whatsCooking, "potMiddle"), "acceptButtonView");
-            }
-            Assert.True(ringing(), "the phone did not ring");
-            var added = Added(run);
+                for (int i = 0; i < 10 && !ringing(); i++)
+                {
+                    run.RunUntil(() => ringing() || whatsCooking.IsActive || sleep.SleepModeActive, 12000);
+                    if (sleep.SleepModeActive) wake();
+                    else if (whatsCooking.IsActive) Tap(OpenPot(run, whatsCooking, "potMiddle"), "acceptButtonView");
+                }
+                Assert.True(ringing(), "the phone did not ring");
+            };
+            waitForCall();
+            var declined = Added(run);
+            run.RunUntil(() => !ringing() || sleep.SleepModeActive, 120 * 30);
+            if (sleep.SleepModeActive) wake();
+            Assert.True(run.RunUntil(() => !ringing(), 119 * 30), "the call rang on");
+            Assert.Empty(declined);
+            Assert.True(run.Resolve<TimeManager>().TimersHolder.PhoneTimer.IsRunning);
 
+            waitForCall();
+            var added = Added(run);
             Tap(call, "acceptButton");
             var reward = popups.PhoneCallRewardPopupView;
             Assert.True(run.RunUntil(() => reward.ViewModel != null && reward.ViewModel.IsActive, 300), "no reward after the call");
