@@ -73,23 +73,27 @@ public class MiniGamesJobTests
     }
 
     // Cookies of fortune from the cell's play button (CofManager.StartCofGame) against the server stand-in: the welcome, then cookie 1
-    // (boiling coins) and cookie 3 (the live roach), each opened and dismissed.
+    // (boiling coins), cookie 2 of the next level (investment income) and cookie 3 of the last (the live roach), each opened and dismissed.
     static CofScreens PlayToTheRoach(GameRun run)
     {
         var screens = new CofScreens(run.Resolve<IPopupsManager>().CofPopupViewModel);
         run.Resolve<ICofManager>().StartCofGame();
         Assert.True(run.RunUntil(() => screens.Welcome != null, 300), "no welcome");
         screens.Welcome.CreateButtonViewModel().OnTap();
-        foreach (var index in new[] { 0, 2 })
-        {
-            Assert.True(run.RunUntil(() => screens.Cookies != null, 300), "no cookies");
-            screens.Cookies.CreateCookieSmallViewModel(index, CofCookieSmallViewState.Active).CreateButtonViewModel().OnTap();
-            screens.Cookies = null; screens.Cookie = null;
-            Assert.True(run.RunUntil(() => screens.Cookie != null, 300), "cookie " + (index + 1) + " did not open");
-            screens.Cookie.CreateAndSetupDismissButtonViewModel().OnTap();
-        }
+        OpenCookie(run, screens, 0);
+        OpenCookie(run, screens, 1);
+        OpenCookie(run, screens, 2);
         Assert.NotNull(screens.Roach);
         return screens;
+    }
+
+    static void OpenCookie(GameRun run, CofScreens screens, int index)
+    {
+        Assert.True(run.RunUntil(() => screens.Cookies != null, 300), "no cookies");
+        screens.Cookies.CreateCookieSmallViewModel(index, CofCookieSmallViewState.Active).CreateButtonViewModel().OnTap();
+        screens.Cookies = null; screens.Cookie = null;
+        Assert.True(run.RunUntil(() => screens.Cookie != null, 300), "cookie " + (index + 1) + " did not open");
+        screens.Cookie.CreateAndSetupDismissButtonViewModel().OnTap();
     }
 
     // CofPopupViewModel: the roach killed for its 5 stars, the next level's receipt left, the summary left; the claim turns the
@@ -114,6 +118,7 @@ public class MiniGamesJobTests
             Assert.Equal(0, bank.Stars);
             var coins = Assert.Single(added, m => m.ModifierType == ModifierType.BoilingCoins);
             Assert.Equal(120, coins.Value);
+            Assert.Equal(2, Assert.Single(added, m => m.ModifierType == ModifierType.InvestmentsIncome).Value);
             Assert.InRange(run.Resolve<ICofManager>().TimeToCof, 3500, 3600);
         }
     }
@@ -133,7 +138,7 @@ public class MiniGamesJobTests
             Assert.True(run.RunUntil(() => screens.Trashing != null, 300), "no trashing");
             run.RunFrames(300);
 
-            Assert.Contains("design CookiesOfFortune:CockroachAccept 2", GameAnalyticsSDK.GameAnalytics.Events);
+            Assert.Contains("design CookiesOfFortune:CockroachAccept 3", GameAnalyticsSDK.GameAnalytics.Events);
             Assert.InRange(run.Resolve<ICofManager>().TimeToCof, 3500, 3600);
             Assert.DoesNotContain(added, m => m.ModifierType == ModifierType.BoilingCoins);
         }

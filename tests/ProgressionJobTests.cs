@@ -126,7 +126,7 @@ public class ProgressionJobTests
     }
 
     // After the first customization: two restorations and their draws unlock the restoration items; the decoration claimed and
-    // placed stands in its container and is saved there.
+    // placed stands in its container, brings the chef's remark on it and is saved there.
     [Fact]
     public void RestoresDrawsARestorationItemAndPlacesTheDecoration()
     {
@@ -177,10 +177,19 @@ public class ProgressionJobTests
             Assert.DoesNotContain(cell.Id, items.ClaimableRestorationDecorationsIds);
             int placed = -1;
             decorations.DecorationEnableStream.Subscribe(id => placed = id);
+            string remark = null;
+            popups.CommentaryPopupViewModel.CommentaryStream.Subscribe(x => remark = x);
             button.OnTap();
             Assert.Equal(DecorationCellState.Active, cell.CurrentState);
             Assert.Equal(cell.Id, placed);
             Assert.True(run.RunUntil(() => decorations.IsDecorationActive(cell.Id), 60), "the decoration is not in its container");
+            Assert.True(run.RunUntil(() => popups.RestaurantViewPopupViewModel.IsActive, 300), "no restaurant view");
+            popups.RestaurantViewPopupViewModel.CreateViewModelForAcceptButton().OnTap();
+            // The travel announcement that the chefery levels brought waits for the restaurant view to close; it is dismissed.
+            Assert.True(run.RunUntil(() => popups.TravelUnlockedPopupViewModel.IsActive, 60), "no travel announcement");
+            popups.TravelUnlockedPopupViewModel.HidePopup();
+            Assert.True(run.RunUntil(() => remark != null, 300), "no remark on the decoration");
+            Assert.Equal("A carnival mask! Who is that handsome chef behind it?", remark);
             c.Resolve<IGameSaving>().Save();
             Assert.Equal(cell.Id, Saved<CountrySaveV1>("italySave").DecorationsSaveLoadData.CurrentDecorations[cell.Placement].DecorationId);
         }

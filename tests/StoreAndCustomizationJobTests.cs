@@ -81,12 +81,15 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // CKG cells: buy a hat with stars, claim the machete the second chefery level earns.
+    // CKG cells: buy a hat with stars and show it (the chef's remark on it), claim the machete the second chefery level earns.
     [Fact]
     public void BuyingAndClaimingGear()
     {
         using (var run = GameRun.Start())
         {
+            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
+            customization.CreateViewModelForFinishButton().OnTap();
             var ckg = run.Resolve<CKGManager>();
             var bank = run.Resolve<IBank>();
             bank.AddStars(10);
@@ -95,6 +98,15 @@ public class StoreAndCustomizationJobTests
             run.RunFrames(5);
             Assert.Equal(CkgState.Owned, hat.State);
             Assert.Equal(0, bank.Stars);
+            string remark = null;
+            run.Resolve<PopupsManager>().CommentaryPopupViewModel.CommentaryStream.Subscribe(x => remark = x);
+            hat.DidTapPurchaseButton();
+            var view = run.Resolve<PopupsManager>().RestaurantViewPopupViewModel;
+            Assert.True(run.RunUntil(() => view.IsActive, 300), "no restaurant view");
+            view.CreateViewModelForAcceptButton().OnTap();
+            Assert.True(run.RunUntil(() => remark != null, 300), "no remark on the hat");
+            Assert.Equal(CkgState.Selected, hat.State);
+            Assert.Equal("Cap on, sleeves up. Time to cook!", remark);
 
             var knife = Cell(run, ckg.Knives, 2);
             Assert.Equal(CkgState.LockedAchievable, knife.State);
