@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Zenject;
 using Object = UnityEngine.Object;
 
@@ -65,6 +67,7 @@ public static class GameStart
             var customization = Get<Component>(Get<Component>(context, "guiController"), "customizationCanvas");
             customization.gameObject.AddComponent<Canvas>().worldCamera = new GameObject("CustomizationCamera").AddComponent<Camera>();
             Get<Component>(customization, "colorsPalette").gameObject.SetActive(false);
+            MainSceneMenu(context);
             // What's cooking's view lies under its stage, hidden until a round starts.
             var whatsCooking = Get<Component>(context, "whatsCookingManager");
             var stage = Get<GameObject>(whatsCooking, "whatsCooking");
@@ -114,6 +117,117 @@ public static class GameStart
     }
     public static T Get<T>(object o, string name) => (T)Field(o, name).GetValue(o);
     public static void Set(object o, string name, object value) => Field(o, name).SetValue(o, value);
+
+    // MainScene's menu, which MenuView builds: the tab bar, an item per card instantiated from its prefab, and the cards with
+    // their sections in a scroll, whose views instantiate the cells. The items lie beside the bar, not under it: the tutorial's
+    // finder takes every part under the root it looks up, and the items' "Button" parts would clash under the bar. Pointers name
+    // the parts the tutorial shows; the GUI's canvas draws with the main camera, through which the tutorial's chef aims.
+    static void MainSceneMenu(MainSceneInstaller context)
+    {
+        var gui = Get<Component>(context, "guiController");
+        gui.gameObject.AddComponent<Canvas>().worldCamera = Camera.main;
+        var menu = Get<MenuView>(gui, "menu");
+        var tabBar = Get<TabBar>(gui, "tabBar");
+        tabBar.name = "TabBar";
+        Set(menu, "tabBarShowView", tabBar.gameObject.AddComponent<TabBarShowView>());
+        var cards = new[]
+        {
+            ("Investments", new[] { MenuSection(null, Cells<InvestmentsSectionView>(Element<InvestmentCellView>(InvestmentCell))) }),
+            ("Upgrades", new[]
+            {
+                MenuSection("MENU/SECTION/UPGRADES/CHEFERY", Element<CheferyCellView>(cell =>
+                {
+                    Set(cell, "cellActivationButton", cell.gameObject.AddComponent<UIButton>());
+                    Pointer(Get<Component>(cell, "upgradeButtonView"), "BuyButton");
+                    Pointer(Get<Component>(cell, "earningsView"), "Earnings");
+                })),
+                Focusable(MenuSection("MENU/SECTION/UPGRADES/KITCHEN_UPS", Cells<KitchenUpsSectionView>(Element<KitchenUpCellView>())), FocusableMenuSection.KitchenUps),
+                Focusable(MenuSection("MENU/SECTION/UPGRADES/STORE", Cells<StoreItemsSectionView>(Element<StoreItemCellView>())), FocusableMenuSection.Store),
+                MenuSection(null, Element<MicrowaveCellView>(), Element<CookiesOfFortuneCellView>()),
+            }),
+            ("Restaurant", new[]
+            {
+                MenuSection(null, Element<RestorationCellView>(), Element<UnlockRestorationItemCellView>(), Cells<RestorationItemSectionView>(Element<RestorationItemCellView>(DecorationCell))),
+                MenuSection(null, Cells<RestaurantDecorSectionView>(Element<RestaurantDecorCellView>(DecorationCell)), Cells<ExtraSceneriesSectionView>(Element<ExtraSceneryCellView>(DecorationCell))),
+            }),
+            ("Achievements", new[]
+            {
+                MenuSection("MENU/SECTION/ACHIEVEMENTS/GENERAL", Cells<GeneralAchievementSectionView>(Element<AchievementCellView>())),
+                MenuSection(null, Cells<CountryAchievementsSectionView>(Element<AchievementCellView>())),
+            }),
+        };
+        foreach (var (name, sections) in cards)
+        {
+            var item = Object.Instantiate(Prefab(name + "TabBarItem", go => Pointer(Get<Component>(go.AddComponent<TabBarItemView>(), "tabBarButton"), "Button")), gui.transform);
+            Get<List<TabBarItemView>>(menu, "tabBarItems").Add(item.GetComponent<TabBarItemView>());
+            var card = new GameObject(name + "Card");
+            card.transform.SetParent(menu.transform);
+            var content = card.AddComponent<Scroll>().GetComponent<ScrollRect>().content;
+            foreach (var section in sections) section.transform.SetParent(content);
+            Get<List<GameObject>>(menu, "cards").Add(card);
+        }
+        // The tutorial also points at what's cooking's pots, on its stage.
+        var whatsCooking = Get<Component>(context, "whatsCookingManager");
+        Get<GameObject>(whatsCooking, "whatsCooking").name = "WhatsCooking";
+        Pointer(Get<Component>(Get<Component>(whatsCooking, "whatsCookingView"), "potsView"), "Pots");
+    }
+
+    // An investment cell: its online and offline parts, each with its info, its buy button and that button's bottom label.
+    static void InvestmentCell(InvestmentCellView cell)
+    {
+        foreach (var (part, button, mode) in new[] { ("onlineInvestmentCellPart", "purchaseWithCoinsButtonView", "Online"), ("offlineInvestmentCellPart", "purchaseWithStarsButtonView", "Offline") })
+        {
+            var view = Get<Component>(cell, part);
+            Set(Get<Component>(view, "investment" + mode + "IncomeLabel"), "colorsForText", new List<Color> { Color.white, Color.black });
+            Pointer(view, mode + "Info");
+            Pointer(Get<Component>(view, button), "Button" + mode);
+            Pointer(Get<Component>(Get<Component>(view, button), "buyLabel"), "ButtonBottom" + mode);
+        }
+    }
+
+    // A decoration cell: its button's image shows the button's state.
+    static void DecorationCell(DecorationCellView cell)
+    {
+        var button = Get<Button>(Get<Component>(cell, "decorationButton"), "button");
+        button.image = button.gameObject.AddComponent<Image>();
+    }
+
+    // A menu section holding the given element prefabs, its header titled by the term (none without one).
+    static GameObject MenuSection(string term, params GameObject[] elements)
+    {
+        var section = new GameObject("Section", typeof(LayoutElement)).AddComponent<SectionView>();
+        Set(section, "elementsPrefabs", elements.ToList());
+        if (term == null) Set(section, "headerPrefab", null);
+        else section.gameObject.AddComponent<I2.Loc.Localize>().Term = term;
+        return section.gameObject;
+    }
+
+    // A section that a popup's focus request scrolls to.
+    static GameObject Focusable(GameObject section, FocusableMenuSection type)
+    {
+        Set(section.AddComponent<SectionMarker>(), "menuSectionType", type);
+        return section;
+    }
+
+    // A section of cells made from one cell prefab.
+    static GameObject Cells<T>(GameObject cell) where T : OneTypeElementSectionView => Element<T>(section => Set(section, "elementPrefab", cell));
+
+    // A menu element's prefab (a section or a cell), named after its view, with the content given.
+    static GameObject Element<T>(Action<T> content = null) where T : Component => Prefab(typeof(T).Name, go =>
+    {
+        var view = go.AddComponent<T>();
+        content?.Invoke(view);
+    });
+
+    // A prefab the scene refers to, as Unity hands it over.
+    static GameObject Prefab(string name, Action<GameObject> build)
+    {
+        Engine.RegisterPrefab(name, build);
+        return Resources.Load<GameObject>(name);
+    }
+
+    // Marks a part of the object the tutorial looks up by name.
+    static void Pointer(Component part, string name) => Set(part.gameObject.AddComponent<TutorialElementPointer>(), "partName", name);
 
     // The installer's scene objects (its serialized fields) are the engine's placeholders below it.
     static T SceneContextWith<T>() where T : MonoInstaller

@@ -106,7 +106,7 @@ public class CoreLoopJobTests
             var investments = run.Resolve<IInvestmentsManager>().InvestmentsDataSource;
             var cell = InvestmentCell(run);
             bank.AddCoins(15);
-            bank.AddStars(5);
+            bank.AddStars(1);
             cell.CreateViewModelForOnlineInvestmentPart().CreateViewModelForPurchaseWithCoinsButton().OnTap();
             cell.CreateViewModelForOfflineInvestmentPart().CreateViewModelForPurchaseWithStarsButton().OnTap();
             Assert.Equal(new object[] { 1, 0 }, new object[] { investments.GetOfflineInvestmentsCountLevelDependent(0), bank.Stars });

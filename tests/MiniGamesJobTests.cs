@@ -45,7 +45,7 @@ public class MiniGamesJobTests
     }
 
     // What's cooking: once the pots show, a pot's lid is swiped up and the steam's animation event brings the bonus view.
-    static WhatsCookingBonusView OpenPot(GameRun run, WhatsCookingManager whatsCooking, string pot)
+    internal static WhatsCookingBonusView OpenPot(GameRun run, WhatsCookingManager whatsCooking, string pot)
     {
         var view = Get<object>(whatsCooking, "whatsCookingView");
         var pots = Get<WhatsCookingPotsView>(view, "potsView");

@@ -173,33 +173,76 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // A new game runs the tutorial: the welcome popup, the customization, the sad chef's comment, tap to earn and the
-    // tapping mission, with the gameplay timers held. The steps after these need the tab bar and menu cells, which the start
-    // does not make (TutorialObjectFinder finds no "TabBar"), so free mode is not reached here.
+    // A new game runs the whole tutorial, the player doing what each step asks through the popups, the chef, the menu's tab bar
+    // items and cells: welcome and customization, the tapping mission (the gameplay timers held), an investment bought online
+    // and offline, coins earned, a chefery level bought and its decoration, then in free mode the first what's cooking round.
+    // The tutorial ends completed; the next start begins with it completed.
     [Fact]
-    public void TheTutorialsFirstStepsRunOnANewGameWithTheTimersHeld()
+    public void TheTutorialRunsToItsEndThroughTheMenuAndStaysCompleted()
     {
         using (var run = GameRun.Start())
         {
             var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
             var popups = run.Resolve<PopupsManager>();
+            var mission = popups.BeforeRestorationMissionPopupViewModel;
+            var completed = popups.MissionCompletedPopupViewModel;
+            System.Action claim = () => completed.CreateViewModelForCollectButton().OnTap();
+            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+            var investment = Parts(run, "InvestmentCell0");
+            var chefery = Parts(run, "CheferyCell");
             var whatsCooking = run.Resolve<ITimeManager>().TimersHolder.WhatsCookingTimer;
             double left = whatsCooking.TimeLeft;
             Assert.Equal("Welcome_WlecomeChef", tutorial.CurrentStepId);
             Step(run, "Welcome_CloseCustomization", TapTutorialPopup);
-            Step(run, "Tapping_ChefSadComment", () => run.Resolve<GUIController>().CustomizationCanvasViewModel.CreateViewModelForFinishButton().OnTap());
+            Step(run, "Tapping_ChefSadComment", customization.CreateViewModelForFinishButton().OnTap, () => customization.IsActive);
             Step(run, "Tapping_TapToEarn", () =>
             {
                 popups.CommentaryPopupViewModel.HidePopup();
                 var blocker = Object.FindObjectOfType<ScreenBlocker>().GetComponent<ReactiveActionView>();
                 blocker.OnPointerDown(new PointerEventData(null));
                 blocker.OnPointerUp(new PointerEventData(null));
-            });
+            }, Up(popups.CommentaryPopupViewModel));
             Step(run, "Tapping_ShowTapingMission", TapTutorialPopup);
-            Assert.True(popups.BeforeRestorationMissionPopupViewModel.IsActive);
-            Step(run, "Tapping_StartTappingMission", popups.BeforeRestorationMissionPopupViewModel.HidePopup);
+            Step(run, "Tapping_StartTappingMission", mission.HidePopup, Up(mission));
             Assert.True(whatsCooking.IsRunning);
             Assert.Equal(left, whatsCooking.TimeLeft);
+            TapTheChef(run, "Tapping_ClaimTappingMission");
+            Step(run, "InvestmentOnline_ShowPopupInvestmentOnlineMission", claim, Up(completed));
+            Step(run, "InvestmentOnline_OpenInvestmentsMenu", mission.HidePopup, Up(mission));
+            Step(run, "InvestmentOnline_OpenCoffeeInvestmentCell", () => Tap(GameObject.Find("InvestmentsTabBarItem(Clone)")));
+            Step(run, "InvestmentOnline_BuyInvestmentOnline", () => Tap(GameObject.Find("InvestmentCell0")));
+            Step(run, "InvestmentOnline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOnline"]));
+            Step(run, "InvestmentOnline_ChefShowOnlineInvestment", claim, Up(completed));
+            Step(run, "InvestmentOffline_ShowPopupInvestmentOfflineMission", TapTutorialPopup);
+            Step(run, "InvestmentOffline_BuyInvestmentOffline", mission.HidePopup, Up(mission));
+            Step(run, "InvestmentOffline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOffline"]));
+            Step(run, "InvestmentOffline_ChefShowOfflineInvestment", claim, Up(completed));
+            Step(run, "TutorialEarning_ShowPopupCoinEarnMission", TapTutorialPopup);
+            Step(run, "TutorialEarning_EarnCoins", mission.HidePopup, Up(mission));
+            TapTheChef(run, "TutorialEarning_ShowCoinEarnCompleated");
+            Step(run, "Raise_Chefery_ShowPopupRiseCheferyMission", claim, Up(completed));
+            Step(run, "Raise_Chefery_OpenUpgradesMenu", mission.HidePopup, Up(mission));
+            Step(run, "Raise_Chefery_OpenCheferyCell", () => Tap(GameObject.Find("UpgradesTabBarItem(Clone)")));
+            Step(run, "Raise_Chefery_BuyCheferyLevel", () => Tap(GameObject.Find("CheferyCell")));
+            Step(run, "RaiseCheferyRewards_ShowCheferyLevelRaiseCompleted", () => Tap(chefery["BuyButton"]));
+            Step(run, "RaiseCheferyRewards_ChefShowCheferyLevel", claim, Up(completed));
+            Step(run, "RaiseCheferyRewards_ShowFlowerDecorEarnedPopup", TapTutorialPopup);
+            Step(run, "FirstCooking_WaitForWhatsCooking", popups.RestaurantDecorUnlockedPopupViewModel.HidePopup, Up(popups.RestaurantDecorUnlockedPopupViewModel));
+            Assert.True(tutorial.IsTutorialInFreeMode);
+            Assert.True(run.RunUntil(() => tutorial.CurrentStepId == "FirstCooking_ShowHowToCook", 2400), "no round of what's cooking");
+            WhatsCookingBonusView bonus = null;
+            Step(run, "FirstCooking_WaitForCookingOver", () => bonus = MiniGamesJobTests.OpenPot(run, run.Resolve<WhatsCookingManager>(), "potMiddle"));
+            Assert.True(run.RunUntil(() => bonus.gameObject.activeInHierarchy, 30), "no dish shown");
+            Get<Button>(Get<object>(bonus, "acceptButtonView"), "button").OnPointerClick(new PointerEventData(null));
+            Assert.True(run.RunUntil(() => tutorial.IsTutorialCompleted, 30), "not completed at " + tutorial.CurrentStepId);
+        }
+        using (var run = GameRun.Start(keepData: true))
+        {
+            var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+            run.RunFrames(30);
+            Assert.True(tutorial.IsTutorialCompleted);
+            Assert.True(tutorial.IsTutorialInFreeMode);
+            Assert.Null(Object.FindObjectOfType<TutorialPopupView>());
         }
     }
 
@@ -225,21 +268,41 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    static void TapTutorialPopup()
-    {
-        var popup = Object.FindObjectOfType<TutorialPopupView>();
-        if (popup != null) popup.GetComponentInChildren<Button>(true).onClick.Invoke();
-    }
+    static void TapTutorialPopup() => Object.FindObjectOfType<TutorialPopupView>().GetComponentInChildren<Button>(true).onClick.Invoke();
 
-    // Acts as the player would until the tutorial moves on to the given step.
-    static void Step(GameRun run, string next, System.Action act)
+    // A tap on the first button in the object.
+    static void Tap(GameObject o) => o.GetComponentInChildren<Button>(true).OnPointerClick(new PointerEventData(null));
+
+    // The parts the tutorial names in a menu cell, taken before the tutorial moves them.
+    static Dictionary<string, GameObject> Parts(GameRun run, string cell) => run.Resolve<GUIController>().GetComponentsInChildren<SectionElementView>(true)
+        .Single(c => c.name == cell).GetComponentsInChildren<TutorialElementPointer>(true).ToDictionary(p => p.PartName, p => p.gameObject);
+
+    static System.Func<bool> Up(BasePopupViewModel popup) => () => popup.IsActive && !popup.IsOpening;
+
+    // Acts once, as the player would, when what the step shows is up (by default the tutorial's popup), then runs until the
+    // tutorial moves on to the given step.
+    static void Step(GameRun run, string next, System.Action act, System.Func<bool> shown = null)
     {
         var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+        shown = shown ?? (() => Object.FindObjectOfType<TutorialPopupView>() is TutorialPopupView popup && Up(popup.ViewModel)());
+        bool acted = false;
         Assert.True(run.RunUntil(() =>
         {
-            if (Time.frameCount % 5 == 0) act();
+            if (!acted && shown()) { act(); acted = true; }
             return tutorial.CurrentStepId == next;
         }, 300), "stuck at " + tutorial.CurrentStepId);
+    }
+
+    // Taps the chef, as fast as the chef's coins come back, until the tutorial moves on to the given step.
+    static void TapTheChef(GameRun run, string next)
+    {
+        var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+        var chef = run.Resolve<Chef>().GetComponent<TapDetector>();
+        Assert.True(run.RunUntil(() =>
+        {
+            if (Time.frameCount % 3 == 0) chef.OnPointerClick(null);
+            return tutorial.CurrentStepId == next;
+        }, 1500), "stuck at " + tutorial.CurrentStepId);
     }
 
     static CkgCellViewModel Cell(GameRun run, List<List<CkgObject>> type, int index) =>
