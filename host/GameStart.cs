@@ -237,7 +237,7 @@ public static class GameStart
         };
         foreach (var (name, sections) in cards)
         {
-            var item = Object.Instantiate(Prefab(name + "TabBarItem", go => Pointer(Get<Component>(go.AddComponent<TabBarItemView>(), "tabBarButton"), "Button")), gui.transform);
+            var item = Object.Instantiate(Engine.Prefab(name + "TabBarItem", go => Pointer(Get<Component>(go.AddComponent<TabBarItemView>(), "tabBarButton"), "Button")), gui.transform);
             Get<List<TabBarItemView>>(menu, "tabBarItems").Add(item.GetComponent<TabBarItemView>());
             var card = new GameObject(name + "Card");
             card.transform.SetParent(menu.transform);
@@ -254,6 +254,7 @@ public static class GameStart
     // An investment cell: its online and offline parts, each with its info, its buy button and that button's bottom label.
     static void InvestmentCell(InvestmentCellView cell)
     {
+        cell.gameObject.AddComponent<UIButton>();
         foreach (var (part, button, mode) in new[] { ("onlineInvestmentCellPart", "purchaseWithCoinsButtonView", "Online"), ("offlineInvestmentCellPart", "purchaseWithStarsButtonView", "Offline") })
         {
             var view = Get<Component>(cell, part);
@@ -291,19 +292,13 @@ public static class GameStart
     // A section of cells made from one cell prefab.
     static GameObject Cells<T>(GameObject cell) where T : OneTypeElementSectionView => Element<T>(section => Set(section, "elementPrefab", cell));
 
-    // A menu element's prefab (a section or a cell), named after its view, with the content given.
-    static GameObject Element<T>(Action<T> content = null) where T : Component => Prefab(typeof(T).Name, go =>
+    // A menu element's prefab (a section or a cell), named after its view, laid out in its section, with the content given.
+    static GameObject Element<T>(Action<T> content = null) where T : Component => Engine.Prefab(typeof(T).Name, go =>
     {
+        go.AddComponent<LayoutElement>();
         var view = go.AddComponent<T>();
         content?.Invoke(view);
     });
-
-    // A prefab the scene refers to, as Unity hands it over.
-    static GameObject Prefab(string name, Action<GameObject> build)
-    {
-        Engine.RegisterPrefab(name, build);
-        return Resources.Load<GameObject>(name);
-    }
 
     // Marks a part of the object the tutorial looks up by name.
     static void Pointer(Component part, string name) => Set(part.gameObject.AddComponent<TutorialElementPointer>(), "partName", name);
