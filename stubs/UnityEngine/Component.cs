@@ -41,7 +41,9 @@ namespace UnityEngine
             {
                 if (isEnabled == value) return;
                 isEnabled = value;
-                if (this is MonoBehaviour mb && mb.awoken && go != null && go.activeInHierarchy) Engine.Call(mb, value ? "OnEnable" : "OnDisable");
+                if (!(this is MonoBehaviour mb)) return;
+                if (value) Engine.toStart.Add(mb);
+                if (mb.awoken && go != null && go.activeInHierarchy) Engine.Call(mb, value ? "OnEnable" : "OnDisable");
             }
         }
         public bool isActiveAndEnabled => Alive(this) && isEnabled && go != null && go.activeInHierarchy;

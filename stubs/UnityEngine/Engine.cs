@@ -155,6 +155,7 @@ namespace UnityEngine
         static void Awaken(MonoBehaviour mb)
         {
             mb.awoken = true;
+            toStart.Add(mb);
             Call(mb, "Awake");
             if (Object.Alive(mb) && mb.enabled && mb.go.activeInHierarchy) Call(mb, "OnEnable");
         }
@@ -168,7 +169,7 @@ namespace UnityEngine
                 {
                     if (!go.activeInHierarchy) return;
                     if (!mb.awoken) WakeOrDefer(mb);
-                    else if (mb.enabled) Call(mb, "OnEnable");
+                    else { toStart.Add(mb); if (mb.enabled) Call(mb, "OnEnable"); }
                 }
                 else if (mb.awoken)
                 {
@@ -538,9 +539,13 @@ namespace UnityEngine
             phase = 0;
         }
         static bool Live(MonoBehaviour mb) => Object.Alive(mb) && mb.awoken && mb.go.activeInHierarchy;
+        // The behaviours that have been woken, activated or enabled since the last look: only they can be due their Start.
+        internal static readonly List<MonoBehaviour> toStart = new List<MonoBehaviour>();
         static void RunStarts()
         {
-            foreach (var mb in behaviours.ToArray())
+            var due = toStart.ToArray();
+            toStart.Clear();
+            foreach (var mb in due)
                 if (!mb.started && Live(mb) && mb.enabled) { mb.started = true; Call(mb, "Start"); }
         }
         static void Each(string name)
@@ -629,7 +634,7 @@ namespace UnityEngine
             {
                 foreach (var g in gameObjects.ToArray()) if (Object.Alive(g) && g.tr.parentT == null) DestroyNow(g);
             });
-            gameObjects.Clear(); behaviours.Clear(); liveAssets.Clear(); destroyQueue.Clear(); pendingAwake.Clear(); buildScenes.Clear();
+            gameObjects.Clear(); behaviours.Clear(); liveAssets.Clear(); destroyQueue.Clear(); pendingAwake.Clear(); buildScenes.Clear(); toStart.Clear();
             scenes.Clear(); sceneOrder.Clear(); prefabs.Clear();
             while (queue.TryDequeue(out _)) { }
             lock (answers) answers.Clear();
