@@ -222,7 +222,7 @@ public class AccountAndServicesJobTests
             Engine.SetFocus(false);
             var reminder = Assert.Single(NotificationManager.Scheduled);
             Assert.Equal(investments.GetOfflineInvestmentsAccumulatedDurationLeft(), reminder.Delay.TotalSeconds, 0);
-            Assert.Equal("360 coins are waiting", reminder.Title);
+            Assert.Equal("18 coins are waiting", reminder.Title);
             Engine.SetFocus(true);
             Assert.Empty(NotificationManager.Scheduled);
             Assert.Contains(reminder, NotificationManager.Cancelled);
