@@ -287,7 +287,8 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    static void TapTutorialPopup() => Object.FindObjectOfType<TutorialPopupView>().GetComponentInChildren<Button>(true).onClick.Invoke();
+    // The tutorial popup's button, shown with its text.
+    static void TapTutorialPopup() => Object.FindObjectOfType<TutorialPopupView>().GetComponentInChildren<Button>().onClick.Invoke();
 
     // A tap on the first button in the object.
     static void Tap(GameObject o) => o.GetComponentInChildren<Button>(true).OnPointerClick(new PointerEventData(null));
