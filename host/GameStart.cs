@@ -12,8 +12,9 @@ using UnityEngine.UI;
 using Zenject;
 using Object = UnityEngine.Object;
 
-// What the Unity project holds beside the scripts: the scenes' root objects and the prefabs that carry an
-// installer. Every other serialized reference is a blank placeholder made by the engine stand-in.
+// What the Unity project holds beside the scripts: the scenes' root objects, the prefabs that carry an installer,
+// and the scene and prefab content the jobs use. Every other serialized reference is a blank placeholder made by
+// the engine stand-in.
 public static class GameStart
 {
     // The piniata prize's animator controller holds its show clip (the engine's controller takes a clip for each state played);
