@@ -21,9 +21,8 @@ public class CoreLoopJobTests
         new SaveFilesValidator(new DirectoryWrapper()).CreateSavesData(saves, false).SaveToBinary(saves, "savesValidation");
         UnityEngine.Random.InitState(seed);
         var run = GameRun.Start(keepData: true);
-        var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
-        if (!run.RunUntil(() => customization.IsActive, 100)) { run.Dispose(); Assert.Fail("no first customization"); }
-        customization.CreateViewModelForFinishButton().OnTap();
+        try { run.FinishFirstCustomization(); }
+        catch { run.Dispose(); throw; }
         return run;
     }
 

@@ -5,6 +5,7 @@ using UniRx;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Zenject;
+using Xunit;
 
 // Starts the game as the host does (GameStart.Begin), runs frames until the main scene is up, and ends it on Dispose.
 // Use it inside [Collection("Engine")]: the engine is one per process.
@@ -81,6 +82,14 @@ public sealed class GameRun : IDisposable
         c.Resolve<IBank>().AddCoins(chefery.CheferyUpgradePrice);
         c.Resolve<ITransactionHandler>().MakeTransaction(new TransactionItemData(new InGamePrice("CheferyLevelUpgrade", Currency.coins, chefery.CheferyUpgradePrice), string.Empty, null, TransactionSource.Menu));
         Engine.RunFrames(2);
+    }
+
+    // The first customization, which a new game opens, finished with the default look.
+    public void FinishFirstCustomization()
+    {
+        var customization = Resolve<GUIController>().CustomizationCanvasViewModel;
+        Assert.True(RunUntil(() => customization.IsActive, 300), "no first customization");
+        customization.CreateViewModelForFinishButton().OnTap();
     }
 
     public T Resolve<T>() => Container.Resolve<T>();

@@ -35,9 +35,7 @@ public class MiniGamesJobTests
     static GameRun StartInFreeMode()
     {
         var run = GameRun.Start();
-        var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
-        Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
-        customization.CreateViewModelForFinishButton().OnTap();
+        run.FinishFirstCustomization();
         run.Resolve<ITutorialProgress>().EnterFreeMode();
         return run;
     }

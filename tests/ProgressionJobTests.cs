@@ -133,9 +133,7 @@ public class ProgressionJobTests
         using (var run = GameRun.Start())
         {
             var c = run.Container;
-            var customization = c.Resolve<GUIController>().CustomizationCanvasViewModel;
-            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
-            customization.CreateViewModelForFinishButton().OnTap();
+            run.FinishFirstCustomization();
             var restoration = c.Resolve<RestorationManager>();
             var chefery = c.Resolve<CheferyManager>();
             var decorations = c.Resolve<DecorationManager>();

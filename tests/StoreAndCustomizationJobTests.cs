@@ -87,9 +87,7 @@ public class StoreAndCustomizationJobTests
     {
         using (var run = GameRun.Start())
         {
-            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
-            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
-            customization.CreateViewModelForFinishButton().OnTap();
+            run.FinishFirstCustomization();
             var ckg = run.Resolve<CKGManager>();
             var bank = run.Resolve<IBank>();
             bank.AddStars(10);
@@ -166,9 +164,7 @@ public class StoreAndCustomizationJobTests
     {
         using (var run = GameRun.Start())
         {
-            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
-            Assert.True(run.RunUntil(() => customization.IsActive, 300), "no first customization");
-            customization.CreateViewModelForFinishButton().OnTap();
+            run.FinishFirstCustomization();
             var bank = run.Resolve<IBank>();
             var decorations = run.Resolve<DecorationManager>();
             bank.AddStars(20);
