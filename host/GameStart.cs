@@ -85,8 +85,7 @@ public static class GameStart
             Decorations(context);
             PopupPrefabs(context);
             // Each per-country asset holds an option for every country.
-            foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == "CountryDependantAsset`2"))
-                JsonUtility.FromJsonOverwrite("{\"options\":[{\"country\":1},{\"country\":2},{\"country\":3}]}", a);
+            Options("CountryDependantAsset`2", "country", 1, 3);
         });
         Engine.RegisterScene("TravelScene", () =>
         {
@@ -166,11 +165,17 @@ public static class GameStart
 
         var microwave = prefabs.MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
         Get<GameObject>(microwave, "spinCellPrefab").AddComponent<MicrowaveSpinCellView>();
-        foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == "CurrencyDependantAsset`2"))
-            JsonUtility.FromJsonOverwrite("{\"options\":[{\"currency\":0},{\"currency\":1},{\"currency\":2},{\"currency\":3}]}", a);
+        Options("CurrencyDependantAsset`2", "currency", 0, 3);
 
         var settings = prefabs.SettingsPrefab.AddComponent<SettingsPopupViewWrapper>();
         Set(settings, "cardPrefabs", new[] { Engine.Prefab("SettingsCard", go => go.AddComponent<SettingsSettingsCardView>()) });
+    }
+
+    // Gives each asset of the kind (a per-country or per-currency asset) an option for every value from first to last.
+    static void Options(string kind, string key, int first, int last)
+    {
+        var json = "{\"options\":[" + string.Join(",", Enumerable.Range(first, last - first + 1).Select(v => "{\"" + key + "\":" + v + "}")) + "]}";
+        foreach (var a in Object.FindObjectsOfType<ScriptableObject>().Where(a => a.GetType().BaseType.Name == kind)) JsonUtility.FromJsonOverwrite(json, a);
     }
 
     // This file's folder when it was compiled: the game's data is found from there wherever the build is.
