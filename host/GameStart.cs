@@ -54,8 +54,10 @@ public static class GameStart
             new GameObject("MainSceneAdministrator").AddComponent<MainSceneAdministrator>();
             new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
             new GameObject("SceneTapDetector", typeof(TapDetector), typeof(TapHoldDetector)).tag = "SceneTapDetector";
-            // The HUD's coin, where the chef's coins fly to.
-            new GameObject("HudCoin", typeof(HUDCurrencyIcon)) { tag = Constants.HudCoinTag }.transform.SetParent(new GameObject("HUD", typeof(Canvas)).transform);
+            // The HUD: its coin, where the chef's coins fly to, and its mission line, which opens the mission popups.
+            var hud = new GameObject("HUD", typeof(Canvas)).transform;
+            new GameObject("HudCoin", typeof(HUDCurrencyIcon)) { tag = Constants.HudCoinTag }.transform.SetParent(hud);
+            new GameObject("MissionHud", typeof(MissionHudView)).transform.SetParent(hud);
             var context = SceneContextWith<MainSceneInstaller>();
             // The chef's body parts: a customizable element per part, under the chef.
             var chefParts = Get<Component>(context, "chef").transform;

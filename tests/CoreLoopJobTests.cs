@@ -191,9 +191,12 @@ public class CoreLoopJobTests
         {
             var missions = run.Resolve<MissionsManager>();
             var popups = run.Resolve<PopupsManager>();
-            var missionPopups = run.Resolve<MissionPopupsManager>();
-            Assert.True(missions.IsMissionOfTypeActive(MissionType.Tap) && missions.MissionProgressLeft == 210, "seed 1 gave another mission");
-            missionPopups.OpenPopup();
+            // The HUD's mission line shows the mission, and its tap opens the mission popup.
+            var hud = Object.FindObjectOfType<MissionHudView>();
+            var line = hud.GetComponentInChildren<TMPro.TextMeshProUGUI>();
+            void TapHud() => Engine.DeliverInput(hud.GetComponentInChildren<UnityEngine.UI.Button>().onClick.Invoke);
+            Assert.Equal("210 taps to go", line.text);
+            TapHud();
             Assert.True(popups.BeforeRestorationMissionPopupViewModel.IsActive);
             popups.BeforeRestorationMissionPopupViewModel.HidePopup();
             for (int i = 0; i < 210; i++) Tap(run.Resolve<Chef>());
@@ -201,20 +204,20 @@ public class CoreLoopJobTests
 
             int started = 0;
             missions.MissionStartStream.Subscribe(_ => started++);
-            missionPopups.OpenPopup();
+            TapHud();
             Assert.True(popups.MissionCompletedPopupViewModel.IsActive);
             run.RunFrames(30);
-            popups.MissionCompletedPopupViewModel.CreateViewModelForCollectButton().OnTap();
+            run.Tap(popups.MissionCompletedPopupViewModel.CreateViewModelForCollectButton());
             popups.CoffeeTimePopupViewModel.CreateViewModelForAcceptButton().OnTap();
             Assert.Equal(30, run.Resolve<CheferyManager>().CoinsPerTapWithAllMultipliers);
-            Assert.Equal(new object[] { 1, 0d, 0 }, new object[] { started, missions.MissionProgress, missions.AvailableMissionSkips });
+            Assert.Equal(new object[] { 1, 0d, 0, missions.MissionInfoHud }, new object[] { started, missions.MissionProgress, missions.AvailableMissionSkips, line.text });
 
             // Skips come with a restoration (as its popup restores): MissionsManager.ResetProgress skips and grants 4.
             run.Resolve<RestorationManager>().Restore();
             Assert.Equal(4, missions.AvailableMissionSkips);
-            missionPopups.OpenPopup();
+            TapHud();
             Assert.True(popups.AfterRestorationMissionsPopupViewModel.IsActive);
-            popups.AfterRestorationMissionsPopupViewModel.CreateViewModelForSkipButton().CreateActiveSkipButtonViewModel().OnTap();
+            run.Tap(popups.AfterRestorationMissionsPopupViewModel.CreateViewModelForSkipButton().CreateActiveSkipButtonViewModel());
             Assert.Equal(new object[] { 3, 3 }, new object[] { started, missions.AvailableMissionSkips });
         }
     }
