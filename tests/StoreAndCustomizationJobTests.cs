@@ -188,68 +188,15 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // A new game runs the whole tutorial, the player doing what each step asks through the popups, the chef, the menu's tab bar
-    // items and cells: welcome and customization, the tapping mission (the gameplay timers held), an investment bought online
-    // and offline, coins earned, a chefery level bought and its decoration, then in free mode the first what's cooking round.
-    // The tutorial ends completed; the next start begins with it completed.
+    // A new game runs the whole tutorial, the player doing what each step asks (PlayTutorial). The tutorial ends completed; the
+    // next start begins with it completed.
     [Fact]
     public void TheTutorialRunsToItsEndThroughTheMenuAndStaysCompleted()
     {
         using (var run = GameRun.Start())
         {
-            var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
-            var popups = run.Resolve<PopupsManager>();
-            var mission = popups.BeforeRestorationMissionPopupViewModel;
-            var completed = popups.MissionCompletedPopupViewModel;
-            System.Action claim = () => completed.CreateViewModelForCollectButton().OnTap();
-            var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
-            var investment = Parts(run, "InvestmentCell0");
-            var chefery = Parts(run, "CheferyCell");
-            var whatsCooking = run.Resolve<ITimeManager>().TimersHolder.WhatsCookingTimer;
-            double left = whatsCooking.TimeLeft;
-            Assert.Equal("Welcome_WlecomeChef", tutorial.CurrentStepId);
-            Step(run, "Welcome_CloseCustomization", TapTutorialPopup);
-            Step(run, "Tapping_ChefSadComment", customization.CreateViewModelForFinishButton().OnTap, () => customization.IsActive);
-            Step(run, "Tapping_TapToEarn", () =>
-            {
-                popups.CommentaryPopupViewModel.HidePopup();
-                var blocker = Object.FindObjectOfType<ScreenBlocker>().GetComponent<ReactiveActionView>();
-                blocker.OnPointerDown(new PointerEventData(null));
-                blocker.OnPointerUp(new PointerEventData(null));
-            }, Up(popups.CommentaryPopupViewModel));
-            Step(run, "Tapping_ShowTapingMission", TapTutorialPopup);
-            Step(run, "Tapping_StartTappingMission", mission.HidePopup, Up(mission));
-            Assert.True(whatsCooking.IsRunning);
-            Assert.Equal(left, whatsCooking.TimeLeft);
-            TapTheChef(run, "Tapping_ClaimTappingMission");
-            Step(run, "InvestmentOnline_ShowPopupInvestmentOnlineMission", claim, Up(completed));
-            Step(run, "InvestmentOnline_OpenInvestmentsMenu", mission.HidePopup, Up(mission));
-            Step(run, "InvestmentOnline_OpenCoffeeInvestmentCell", () => Tap(GameObject.Find("InvestmentsTabBarItem(Clone)")));
-            Step(run, "InvestmentOnline_BuyInvestmentOnline", () => Tap(GameObject.Find("InvestmentCell0")));
-            Step(run, "InvestmentOnline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOnline"]));
-            Step(run, "InvestmentOnline_ChefShowOnlineInvestment", claim, Up(completed));
-            Step(run, "InvestmentOffline_ShowPopupInvestmentOfflineMission", TapTutorialPopup);
-            Step(run, "InvestmentOffline_BuyInvestmentOffline", mission.HidePopup, Up(mission));
-            Step(run, "InvestmentOffline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOffline"]));
-            Step(run, "InvestmentOffline_ChefShowOfflineInvestment", claim, Up(completed));
-            Step(run, "TutorialEarning_ShowPopupCoinEarnMission", TapTutorialPopup);
-            Step(run, "TutorialEarning_EarnCoins", mission.HidePopup, Up(mission));
-            TapTheChef(run, "TutorialEarning_ShowCoinEarnCompleated");
-            Step(run, "Raise_Chefery_ShowPopupRiseCheferyMission", claim, Up(completed));
-            Step(run, "Raise_Chefery_OpenUpgradesMenu", mission.HidePopup, Up(mission));
-            Step(run, "Raise_Chefery_OpenCheferyCell", () => Tap(GameObject.Find("UpgradesTabBarItem(Clone)")));
-            Step(run, "Raise_Chefery_BuyCheferyLevel", () => Tap(GameObject.Find("CheferyCell")));
-            Step(run, "RaiseCheferyRewards_ShowCheferyLevelRaiseCompleted", () => Tap(chefery["BuyButton"]));
-            Step(run, "RaiseCheferyRewards_ChefShowCheferyLevel", claim, Up(completed));
-            Step(run, "RaiseCheferyRewards_ShowFlowerDecorEarnedPopup", TapTutorialPopup);
-            Step(run, "FirstCooking_WaitForWhatsCooking", popups.RestaurantDecorUnlockedPopupViewModel.HidePopup, Up(popups.RestaurantDecorUnlockedPopupViewModel));
-            Assert.True(tutorial.IsTutorialInFreeMode);
-            Assert.True(run.RunUntil(() => tutorial.CurrentStepId == "FirstCooking_ShowHowToCook", 2400), "no round of what's cooking");
-            WhatsCookingBonusView bonus = null;
-            Step(run, "FirstCooking_WaitForCookingOver", () => bonus = MiniGamesJobTests.OpenPot(run, run.Resolve<WhatsCookingManager>(), "potMiddle"));
-            Assert.True(run.RunUntil(() => bonus.gameObject.activeInHierarchy, 30), "no dish shown");
-            Get<Button>(Get<object>(bonus, "acceptButtonView"), "button").OnPointerClick(new PointerEventData(null));
-            Assert.True(run.RunUntil(() => tutorial.IsTutorialCompleted, 30), "not completed at " + tutorial.CurrentStepId);
+            Assert.Equal("Welcome_WlecomeChef", ((ITutorialProgress)run.Resolve<ITutorialProgressManager>()).CurrentStepId);
+            PlayTutorial(run);
         }
         using (var run = GameRun.Start(keepData: true))
         {
@@ -258,6 +205,35 @@ public class StoreAndCustomizationJobTests
             Assert.True(tutorial.IsTutorialCompleted);
             Assert.True(tutorial.IsTutorialInFreeMode);
             Assert.Null(Object.FindObjectOfType<TutorialPopupView>());
+        }
+    }
+
+    // A game left at a step that opens a menu card (saved on quitting) resumes there on the next start, with no error, and plays on:
+    // left at the offline investment's purchase, then at the chefery level's, the tutorial reaches free mode and completes.
+    [Fact]
+    public void ATutorialLeftAtAMenuStepResumesThereAndRunsToItsEnd()
+    {
+        var errors = new List<string>();
+        Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(message); };
+        Application.logMessageReceived += onLog;
+        try
+        {
+            string left = null;
+            foreach (var step in new[] { "InvestmentOffline_BuyInvestmentOffline", "Raise_Chefery_BuyCheferyLevel", null })
+                using (var run = GameRun.Start(keepData: left != null))
+                {
+                    var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+                    Assert.Equal(left ?? "Welcome_WlecomeChef", tutorial.CurrentStepId);
+                    Assert.Empty(errors);
+                    PlayTutorial(run, step);
+                    Engine.Quit();
+                    left = step;
+                }
+            Assert.Empty(errors);
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
         }
     }
 
@@ -283,15 +259,92 @@ public class StoreAndCustomizationJobTests
         }
     }
 
+    // Plays the tutorial as the player, through the popups, the chef, the menu's tab bar items and cells, from the step it is at
+    // (the steps before it passed over) until it reaches the given step before free mode, or to its end: welcome and
+    // customization, the tapping mission (the gameplay timers held), an investment bought online and offline, coins earned, a
+    // chefery level bought and its decoration, then in free mode the first what's cooking round, and completed.
+    static void PlayTutorial(GameRun run, string until = null)
+    {
+        var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
+        var popups = run.Resolve<PopupsManager>();
+        var mission = popups.BeforeRestorationMissionPopupViewModel;
+        var completed = popups.MissionCompletedPopupViewModel;
+        System.Action claim = () => completed.CreateViewModelForCollectButton().OnTap();
+        var customization = run.Resolve<GUIController>().CustomizationCanvasViewModel;
+        var investment = Parts(run, "InvestmentCell0");
+        var chefery = Parts(run, "CheferyCell");
+        var whatsCooking = run.Resolve<ITimeManager>().TimersHolder.WhatsCookingTimer;
+        double left = whatsCooking.TimeLeft;
+        string from = tutorial.CurrentStepId;
+        bool on = from == "Welcome_WlecomeChef";
+        // A step is played once the tutorial has come to the one it follows, and until the tutorial reaches the given step.
+        bool Plays(string next)
+        {
+            bool plays = on && tutorial.CurrentStepId != until;
+            on |= next == from;
+            return plays;
+        }
+        void Play(string next, System.Action act, System.Func<bool> shown = null) { if (Plays(next)) Step(run, next, act, shown); }
+        void Chef(string next) { if (Plays(next)) TapTheChef(run, next); }
+        Play("Welcome_CloseCustomization", TapTutorialPopup);
+        Play("Tapping_ChefSadComment", () => customization.CreateViewModelForFinishButton().OnTap(), () => customization.IsActive);
+        Play("Tapping_TapToEarn", () =>
+        {
+            popups.CommentaryPopupViewModel.HidePopup();
+            var blocker = Object.FindObjectOfType<ScreenBlocker>().GetComponent<ReactiveActionView>();
+            blocker.OnPointerDown(new PointerEventData(null));
+            blocker.OnPointerUp(new PointerEventData(null));
+        }, Up(popups.CommentaryPopupViewModel));
+        Play("Tapping_ShowTapingMission", TapTutorialPopup);
+        Play("Tapping_StartTappingMission", mission.HidePopup, Up(mission));
+        if (tutorial.CurrentStepId == "Tapping_StartTappingMission")
+        {
+            Assert.True(whatsCooking.IsRunning);
+            Assert.Equal(left, whatsCooking.TimeLeft);
+        }
+        Chef("Tapping_ClaimTappingMission");
+        Play("InvestmentOnline_ShowPopupInvestmentOnlineMission", claim, Up(completed));
+        Play("InvestmentOnline_OpenInvestmentsMenu", mission.HidePopup, Up(mission));
+        Play("InvestmentOnline_OpenCoffeeInvestmentCell", () => Tap(GameObject.Find("InvestmentsTabBarItem(Clone)")));
+        Play("InvestmentOnline_BuyInvestmentOnline", () => Tap(GameObject.Find("InvestmentCell0")));
+        Play("InvestmentOnline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOnline"]));
+        Play("InvestmentOnline_ChefShowOnlineInvestment", claim, Up(completed));
+        Play("InvestmentOffline_ShowPopupInvestmentOfflineMission", TapTutorialPopup);
+        Play("InvestmentOffline_BuyInvestmentOffline", mission.HidePopup, Up(mission));
+        Play("InvestmentOffline_ShowOfflineInvestmentCompleted", () => Tap(investment["ButtonOffline"]));
+        Play("InvestmentOffline_ChefShowOfflineInvestment", claim, Up(completed));
+        Play("TutorialEarning_ShowPopupCoinEarnMission", TapTutorialPopup);
+        Play("TutorialEarning_EarnCoins", mission.HidePopup, Up(mission));
+        Chef("TutorialEarning_ShowCoinEarnCompleated");
+        Play("Raise_Chefery_ShowPopupRiseCheferyMission", claim, Up(completed));
+        Play("Raise_Chefery_OpenUpgradesMenu", mission.HidePopup, Up(mission));
+        Play("Raise_Chefery_OpenCheferyCell", () => Tap(GameObject.Find("UpgradesTabBarItem(Clone)")));
+        Play("Raise_Chefery_BuyCheferyLevel", () => Tap(GameObject.Find("CheferyCell")));
+        Play("RaiseCheferyRewards_ShowCheferyLevelRaiseCompleted", () => Tap(chefery["BuyButton"]));
+        Play("RaiseCheferyRewards_ChefShowCheferyLevel", claim, Up(completed));
+        Play("RaiseCheferyRewards_ShowFlowerDecorEarnedPopup", TapTutorialPopup);
+        Play("FirstCooking_WaitForWhatsCooking", popups.RestaurantDecorUnlockedPopupViewModel.HidePopup, Up(popups.RestaurantDecorUnlockedPopupViewModel));
+        if (tutorial.CurrentStepId == until) return;
+        Assert.True(tutorial.IsTutorialInFreeMode);
+        Assert.True(run.RunUntil(() => tutorial.CurrentStepId == "FirstCooking_ShowHowToCook", 2400), "no round of what's cooking");
+        WhatsCookingBonusView bonus = null;
+        Step(run, "FirstCooking_WaitForCookingOver", () => bonus = MiniGamesJobTests.OpenPot(run, run.Resolve<WhatsCookingManager>(), "potMiddle"));
+        Assert.True(run.RunUntil(() => bonus.gameObject.activeInHierarchy, 30), "no dish shown");
+        Get<Button>(Get<object>(bonus, "acceptButtonView"), "button").OnPointerClick(new PointerEventData(null));
+        Assert.True(run.RunUntil(() => tutorial.IsTutorialCompleted, 30), "not completed at " + tutorial.CurrentStepId);
+    }
+
     // The tutorial popup's button, shown with its text.
     static void TapTutorialPopup() => Object.FindObjectOfType<TutorialPopupView>().GetComponentInChildren<Button>().onClick.Invoke();
 
     // A tap on the first button in the object.
     static void Tap(GameObject o) => o.GetComponentInChildren<Button>(true).OnPointerClick(new PointerEventData(null));
 
-    // The parts the tutorial names in a menu cell, taken before the tutorial moves them.
+    // The parts the tutorial names in a menu cell, taken before the tutorial moves them, with any it has already pulled out above its
+    // screen dimmer (a game resumed at a step that points at a cell).
     static Dictionary<string, GameObject> Parts(GameRun run, string cell) => run.Resolve<GUIController>().GetComponentsInChildren<SectionElementView>(true)
-        .Single(c => c.name == cell).GetComponentsInChildren<TutorialElementPointer>(true).ToDictionary(p => p.PartName, p => p.gameObject);
+        .Single(c => c.name == cell).GetComponentsInChildren<TutorialElementPointer>(true)
+        .Concat(Object.FindObjectOfType<TutorialScreenDimmer>().GetComponentsInChildren<TutorialElementPointer>(true)).ToDictionary(p => p.PartName, p => p.gameObject);
 
     static System.Func<bool> Up(BasePopupViewModel popup) => () => popup.IsActive && !popup.IsOpening;
 
@@ -300,7 +353,7 @@ public class StoreAndCustomizationJobTests
     static void Step(GameRun run, string next, System.Action act, System.Func<bool> shown = null)
     {
         var tutorial = (ITutorialProgress)run.Resolve<ITutorialProgressManager>();
-        shown = shown ?? (() => Object.FindObjectOfType<TutorialPopupView>() is TutorialPopupView popup && Up(popup.ViewModel)());
+        shown = shown ?? (() => Object.FindObjectOfType<TutorialPopupView>()?.ViewModel is TutorialPopupViewModel popup && Up(popup)());
         bool acted = false;
         Assert.True(run.RunUntil(() =>
         {

@@ -1,3 +1,4 @@
+using UniRx;
 using Zenject;
 
 /// <summary>
@@ -9,15 +10,17 @@ public class TutorialInitializer : ITutorialInitializer
     private readonly ITutorialTimersPauser timersPauser;
     private readonly TutorialChefPointerAPI chefPointerApi;
     private readonly TutorialScreenDimmerAPI screenDimmerApi;
+    private readonly IGameLoading gameLoading;
 
     [Inject]
     public TutorialInitializer(ITutorial tutorial, ITutorialTimersPauser timersPauser,
-        TutorialChefPointerAPI chefPointerApi, TutorialScreenDimmerAPI screenDimmerApi)
+        TutorialChefPointerAPI chefPointerApi, TutorialScreenDimmerAPI screenDimmerApi, IGameLoading gameLoading)
     {
         this.tutorial = tutorial;
         this.timersPauser = timersPauser;
         this.chefPointerApi = chefPointerApi;
         this.screenDimmerApi = screenDimmerApi;
+        this.gameLoading = gameLoading;
     }
 
     public void Initialize()
@@ -25,6 +28,6 @@ public class TutorialInitializer : ITutorialInitializer
         timersPauser.Initialize();
         chefPointerApi.Initialize();
         screenDimmerApi.Initialize();
-        tutorial.StartTutorial();
+        gameLoading.DataLoadingFinishedStream.First().Subscribe(_ => tutorial.StartTutorial());
     }
 }
