@@ -162,9 +162,11 @@ public class MiniGamesJobTests
     }
 
     // WhatsCookingManager and its view models: the pots revealed for 2 stars, the middle pot's dish (3 stars while the tutorial
-    // runs) doubled for 3 stars and collected from the doubled reward popup; the round ends and the next one is timed.
+    // runs) doubled for 3 stars and collected from the doubled reward popup; the round ends and the next one is timed. Past the
+    // tutorial the pots hold rewards and penalties: rounds are played (the middle pot's dish taken, sleep mode woken) until a pot
+    // holds a bank statement, which reads as a share of the coins below 100% and, taken, removes that share and reports it.
     [Fact]
-    public void WhatsCookingRevealingThePotsAndDoublingTheDishGrantsTwiceIt()
+    public void WhatsCookingRevealingThePotsAndDoublingTheDishGrantsTwiceItAndABankStatementTakesItsShare()
     {
         using (var run = StartInFreeMode())
         {
@@ -191,11 +193,36 @@ public class MiniGamesJobTests
             Assert.Equal(stars + 1, bank.Stars);
             Assert.False(whatsCooking.IsActive);
             Assert.True(run.Resolve<TimeManager>().TimersHolder.WhatsCookingTimer.TimeLeft >= 120);
+
+            run.Resolve<ITutorialProgress>().CompleteTutorial();
+            bank.AddCoins(400);
+            var sleep = run.Resolve<ISleepModeSystem>();
+            Modifier statement = null;
+            for (int i = 0; i < 30 && statement == null; i++)
+            {
+                run.RunUntil(() => whatsCooking.IsActive || sleep.SleepModeActive, 12000);
+                if (sleep.SleepModeActive) Tap(Object.FindObjectOfType<SleepModePopupViewWrapper>(), "confirmButton");
+                if (!whatsCooking.IsActive) continue;
+                var dishes = Get<List<Modifier>>(whatsCooking, "modifiers");
+                int pot = dishes.FindIndex(m => m.ModifierType == ModifierType.BankStatement);
+                var bonus = OpenPot(run, whatsCooking, new[] { "potLeft", "potMiddle", "potRight" }[pot < 0 ? 1 : pot]);
+                double coins = bank.Coins;
+                GameAnalyticsSDK.GameAnalytics.Events.Clear();
+                Tap(bonus, "acceptButtonView");
+                AcceptCoffeeTime(run);
+                if (pot < 0) continue;
+                statement = dishes[pot];
+                Assert.Matches(@"^You lose \d{1,2}% of your coins\.$", Get<TMPro.TextMeshProUGUI>(bonus, "bonusDescriptionLabel").text);
+                Assert.True(run.RunUntil(() => bank.Coins < coins, 300), "no coins taken");
+                Assert.Equal(coins - statement.Value * coins, bank.Coins, 6);
+                Assert.Contains($"resource Sink coins {(float)(statement.Value * coins)} gameplay BankStatement", GameAnalyticsSDK.GameAnalytics.Events);
+            }
+            Assert.NotNull(statement);
         }
     }
 
-    // MicrowavePopupViewModel: the free spin cell's button spins, the congratulations' claim grants the reward the reel landed on
-    // and the free spin's cooldown starts.
+    // MicrowavePopupViewModel: the odds button shows a row for each of the rules' odds; the free spin cell's button spins, the
+    // congratulations' claim grants the reward the reel landed on and the free spin's cooldown starts.
     [Fact]
     public void MicrowaveFreeSpinGrantsTheRewardItLandsOn()
     {

@@ -34,11 +34,10 @@ public class BankStatementModifier : Modifier
         base.StartUsingModifier();
         if (IsNegative)
         {
-            // The amount is read again after removal, so the reported value can differ from the
-            // amount removed.
-            bank.RemoveCoins(ValueWithBonus);
+            var removed = ValueWithBonus;
+            bank.RemoveCoins(removed);
             AnalyticsEventReportingSystem.ReportAnalyticsEvent(
-                new RemoveResourceAnalyticsEvent(Currency.coins.ToString(), ValueWithBonus, GameAnalyticsResourceEventType.gameplay.ToString(),
+                new RemoveResourceAnalyticsEvent(Currency.coins.ToString(), removed, GameAnalyticsResourceEventType.gameplay.ToString(),
                     ModifierType.ToString()));
         }
         else
