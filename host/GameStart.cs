@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Spine.Unity;
+using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -146,8 +147,9 @@ public static class GameStart
     }
 
     // The popup prefabs' content: cookies of fortune (its view, three cookies on its plate, the trash item with its collider),
-    // the microwave (its view and spin cell, whose looks hold an option for each currency) and the settings (its view and the
-    // settings card, whose options, connect and restore views are its placeholders).
+    // the microwave (its view and spin cell, whose looks hold an option for each currency, and its odds view's six rows, one for
+    // each of the rules' odds, each with a label for the odds and for the free and royale rewards) and the settings (its view
+    // and the settings card, whose options, connect and restore views are its placeholders).
     static void PopupPrefabs(MainSceneInstaller context)
     {
         var prefabs = Get<PopupsOnDemandCreator>(Get<Component>(context, "popupsManager"), "popupsCreator");
@@ -165,6 +167,14 @@ public static class GameStart
 
         var microwave = prefabs.MicrowavePrefab.AddComponent<MicrowavePopupViewWrapper>();
         Get<GameObject>(microwave, "spinCellPrefab").AddComponent<MicrowaveSpinCellView>();
+        var odds = Get<MicrowaveOddsViewWrapper>(microwave, "oddsView");
+        for (int i = 0; i < 6; i++)
+            foreach (var column in new[] { "oddsLabels", "rewardFreeLabels", "rewardRoyaleLabels" })
+            {
+                var label = new GameObject(column + i).AddComponent<TextMeshProUGUI>();
+                label.transform.SetParent(odds.transform, false);
+                Get<List<TextMeshProUGUI>>(odds, column).Add(label);
+            }
         Options("CurrencyDependantAsset`2", "currency", 0, 3);
 
         var settings = prefabs.SettingsPrefab.AddComponent<SettingsPopupViewWrapper>();

@@ -231,6 +231,15 @@ public class MiniGamesJobTests
             var microwave = run.Resolve<IMicrowaveManager>();
             var added = Added(run);
             run.Resolve<IPopupsManager>().MicrowavePopupViewModel.OpenPopup();
+            var popup = Object.FindObjectOfType<MicrowavePopupViewWrapper>();
+            var odds = Get<MicrowaveOddsViewWrapper>(popup, "oddsView");
+            Tap(popup, "oddsButton");
+            Assert.True(odds.ViewModel.IsActive);
+            Func<string, string[]> column = name => Get<List<TMPro.TextMeshProUGUI>>(odds, name).Select(l => l.text.Split(' ')[0]).ToArray();
+            Assert.Equal(new[] { "1:3", "1:4", "1:5", "1:7", "1:14", "1:33" }, column("oddsLabels"));
+            Assert.Equal(new[] { "120", "300", "2", "300", "1", "3" }, column("rewardFreeLabels"));
+            Assert.Equal(new[] { "5", "10", "20", "30", "50", "100" }, column("rewardRoyaleLabels"));
+            odds.ViewModel.HidePopup();
             var free = Object.FindObjectsOfType<MicrowaveSpinCellView>().Single(c => Get<object>(c, "viewModel") is MicrowaveSpinCellFreeViewModel);
             Tap(free, "button");
             var reward = microwave.ChosenModifier;
