@@ -81,7 +81,8 @@ public class StoreAndCustomizationJobTests
         }
     }
 
-    // CKG cells: buy a hat with stars and show it (the chef's remark on it), claim the machete the second chefery level earns.
+    // CKG cells: buy a hat with stars and show it (the chef's remark on it), claim the machete the second chefery level earns;
+    // the recipe it earns names its bonus and the country it counts in.
     [Fact]
     public void BuyingAndClaimingGear()
     {
@@ -113,6 +114,9 @@ public class StoreAndCustomizationJobTests
             knife.DidTapPurchaseButton();
             Assert.Equal(CkgState.Owned, knife.State);
             Assert.Equal(new[] { 1, 100, 102 }, new[] { ckg.Hats, ckg.Knives, ckg.Pets }.SelectMany(t => t.SelectMany(x => x)).Where(x => x.IsUnlocked).Select(x => x.Index));
+            var recipe = new RecipeSectionViewModel(new OneTypeElementSectionViewModel(0), ckg, run.Resolve<TravelAgency>(), run.Resolve<FocusingCenter>(),
+                run.Resolve<IScriptLocalization>(), run.Resolve<IAudioManager>()).CellViewModel(0);
+            Assert.Equal("+10% \n<size=-20px>online investment income in Italy", recipe.BonusString);
         }
     }
 
