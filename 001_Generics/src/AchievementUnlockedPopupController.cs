@@ -142,13 +142,14 @@ public class AchievementUnlockedPopupController : MonoBehaviour
         if (!tutorialProgress.AreMissionsOver) return;
 
         // Focuses the achievement only after all other popups have closed.
-        popupsManager.CloseAllActivePopups(() => { achievementManager.FocusOnAchievement(currentAchievementIdentifier);});
-        ClosePopup();
+        var tappedIdentifier = currentAchievementIdentifier;
+        popupsManager.CloseAllActivePopups(() => { achievementManager.FocusOnAchievement(tappedIdentifier);});
+        ShowNext();
     }
 
     /// <summary>
-    /// Counts active blockers; a false from a stream that never sent true drops the count below
-    /// zero and holds banners back until a later true.
+    /// Counts active blockers; a false from a stream that never sent true is ignored, so the count
+    /// never drops below zero.
     /// </summary>
     private void BlockPopups(bool isBlocked)
     {
@@ -156,7 +157,7 @@ public class AchievementUnlockedPopupController : MonoBehaviour
         {
             popupBlockersCount++;
         }
-        else
+        else if (popupBlockersCount > 0)
         {
             popupBlockersCount--;
         }
