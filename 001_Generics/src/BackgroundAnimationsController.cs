@@ -43,9 +43,9 @@ public class BackgroundAnimationsController : MonoBehaviour
 
     void Start()
     {
-        // Capacity is the size of the backing array and can be larger than the number of
-        // animations. With no animations at all, nothing is ever played.
-        int animationsCount = skeletonAnimation.Skeleton.Data.Animations.Capacity;
+        // Count is the number of animations, not the size of the backing array.
+        // With no animations at all, nothing is ever played.
+        int animationsCount = skeletonAnimation.Skeleton.Data.Animations.Count;
 
         if (animationsCount == 1)
         {
