@@ -25,10 +25,9 @@ public class BeforeRestorationMissionsPopupView<T> : BasePopupWithDisablingLayer
     public override void SetViewModel(T viewModel) {
         base.SetViewModel(viewModel);
 
-        // These subscriptions are not disposed, so each call to SetViewModel adds another pair of
-        // listeners.
-        viewModel.MissionStartStream.Subscribe(_ => SetInfo());
-        viewModel.MissionProgressChangeStream.Subscribe(_ => SetProgressLabel());
+        // Held in the base's disposeBag, which is cleared on the next SetViewModel and on destroy.
+        disposeBag.AddDisposable(viewModel.MissionStartStream.Subscribe(_ => SetInfo()));
+        disposeBag.AddDisposable(viewModel.MissionProgressChangeStream.Subscribe(_ => SetProgressLabel()));
 
         SetInfo();
     }
