@@ -47,10 +47,9 @@ public class BoilingCoinsModifier : Modifier
     {
         if (other is BoilingCoinsModifier)
         {
-            // Summing scaled values and then scaling the result again in the new modifier
-            // multiplies by income twice: 10 and 5 at income 3 give 45, paid as 135. The bonus
-            // multiplier also resets to 1.
-            var value = ValueWithBonus + other.ValueWithBonus;
+            // Sum the unscaled values (bonus included); the new modifier applies the income
+            // scale once.
+            var value = base.ValueWithBonus + other.Value * other.BonusMultiplier;
             return new BoilingCoinsModifier(Name, NameWithValues, Description, value, IconPath, resourcesLoader, bank, investmentsDataSource);
         }
         return base.Combine(other);
