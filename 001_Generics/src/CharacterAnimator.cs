@@ -22,7 +22,7 @@ public class CharacterAnimator
     {
         // Layer 1 is the arm layer. The chop clip restarts only once the current one has played
         // out, so rapid taps don't snap the arm back mid-swing.
-        if (animator.GetCurrentAnimatorStateInfo(1).normalizedTime >= animator.GetCurrentAnimatorStateInfo(1).length)
+        if (animator.GetCurrentAnimatorStateInfo(1).normalizedTime >= 1f)
             animator.Play("ChoppingArmBlendTree", 1, 0f);
         // A real tap stops the simulated blending chop loop.
         timer.DisableCountdown();
@@ -30,7 +30,7 @@ public class CharacterAnimator
 
     public void StartMockingChopsOnBlending()
     {
-        if (animator.GetCurrentAnimatorStateInfo(1).normalizedTime >= animator.GetCurrentAnimatorStateInfo(1).length)
+        if (animator.GetCurrentAnimatorStateInfo(1).normalizedTime >= 1f)
             animator.Play("BlendingArmBlendTree", 1, 0f);
         timer.StartCountdown();
     }
