@@ -42,8 +42,6 @@ public class ChefCompressionImpl : IChefCompression
             fileStream.Write(BitConverter.GetBytes(numberOfSavedFiles), 0, sizeof(int));
             foreach (string filePath in filesInDirectory)
             {
-                // Only file names are stored, so files in subdirectories are read from the top
-                // directory and same-named files collide.
                 EncodeFile(directoryToCompress, Path.GetFileName(filePath), fileStream);
             }
 
@@ -70,10 +68,14 @@ public class ChefCompressionImpl : IChefCompression
         return new HMACSHA256(computeKey()).ComputeHash(bytes);
     }
 
+    /// <summary>
+    /// Only the top directory's files are saves; its Temp and Backup subdirectories hold copies
+    /// under the same names, and the package stores bare file names.
+    /// </summary>
     private string[] SavableFilesInDirectory(string path)
     {
         return Directory
-            .GetFiles(path, "*.*", SearchOption.AllDirectories)
+            .GetFiles(path, "*.*", SearchOption.TopDirectoryOnly)
             .ToList()
             .FindAll(filePath => (File.GetAttributes(filePath) & FileAttributes.Hidden) == 0)
             .ToArray();
