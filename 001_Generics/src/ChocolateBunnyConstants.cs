@@ -41,9 +41,6 @@ public class ChocolateBunnyConstants
     public const float ChanceToStay = 0.2f;
     public const float ChanceToStartWalking = 0.1f;
     public const float ChanceToWalkMore = 0.5f;
-    /// <summary>
-    /// This is the only entry in its group, so walking always ends in idle whatever this weight is.
-    /// </summary>
     public const float ChanceToStopWalking = 1f;
     public const float ChanceToJuggleMore = 0.7f;
     public const float ChanceToStopJuggling = 0.3f;

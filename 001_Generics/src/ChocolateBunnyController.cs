@@ -285,6 +285,7 @@ public class ChocolateBunnyController : PetController
 
         movementOnChanceStates = new List<StateWithProbability>
         {
+            new StateWithProbability(idleMovementState, chanceToWalkMore),
             new StateWithProbability(idleState, chanceToStopWalking)
         };
 
@@ -389,5 +390,6 @@ public class ChocolateBunnyController : PetController
     {
         // Stops the running state's coroutine and input mapping when the object is destroyed.
         stateManager.CurrentState.OnExit();
+        resetTimeStream?.Dispose();
     }
 }
