@@ -176,17 +176,19 @@ public class CloudSaveSynchronization : ICloudSaveSynchronization
         }
         catch (global::System.Exception)
         {
-            observer.OnError(new global::System.Exception("Save is incomplete or forged. Game will start over."));
-            directoryWrapper.DeleteFilesInDirectory(SavePaths.SavesDirectoryPath);
-            directoryWrapper.DeleteDirectory(SavePaths.SavesDirectoryPath);
+            // The device's saves are put back before the observer hears of the failure, since an
+            // observer without an error handler rethrows.
             File.Delete(tempSavesPackageAbsolutePath);
+            RestoreOldSaves();
+            observer.OnError(new global::System.Exception("Save is incomplete or forged."));
+            return;
         }
-        // The server is contacted even after a failed unpack, so the observer may receive OnError
-        // more than once.
+        // The server is contacted only after a successful unpack.
         installationInfo.GetInstallationToken().SelectMany( token =>
         {
             return ObservableWWW.PostWWW(migrationPostUrl, new byte[1], GetHeaders(token));
         }).Subscribe(Unit => { }, Error => {
+            RestoreOldSaves();
             observer.OnError(Error);
         }, () =>
         {
