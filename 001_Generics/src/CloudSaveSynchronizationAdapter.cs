@@ -4,14 +4,16 @@ using ALRITRA;
 using System;
 
 /// <summary>
-/// Forwards every call to the wrapped instance; its own SynchronizationInProgress is never set
-/// here, so it always reads false.
+/// Forwards every call to the wrapped instance, including SynchronizationInProgress.
 /// </summary>
 public class CloudSaveSynchronizationAdapter : ICloudSaveSynchronization
 {
     private CloudSaveSynchronization cloudSaveSynchronization;
 
-    public bool SynchronizationInProgress { get; private set; }
+    public bool SynchronizationInProgress
+    {
+        get { return cloudSaveSynchronization.SynchronizationInProgress; }
+    }
 
     public CloudSaveSynchronizationAdapter(CloudSaveSynchronization cloudSaveSynchronization)
     {
