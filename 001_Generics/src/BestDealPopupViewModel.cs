@@ -147,8 +147,7 @@ public class BestDealPopupViewModel : BasePopupViewModel, ITransactionPopup
     public void HideTransactionPopup(Action onPopupClose)
     {
         this.onPopupClose = onPopupClose;
-        // Calls the base hide directly so the new callback is kept and not run here.
-        base.HidePopup();
+        HidePopup();
     }
 
     public override void HidePopup()

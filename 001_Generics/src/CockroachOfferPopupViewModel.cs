@@ -115,7 +115,7 @@ public class CockroachOfferPopupViewModel : BasePopupViewModel, ITransactionPopu
 
     public void HideTransactionPopup(Action onPopupClose) {
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     public override void HidePopup() {

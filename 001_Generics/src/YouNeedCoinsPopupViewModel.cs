@@ -41,7 +41,7 @@ public class YouNeedCoinsPopupViewModel : TwoOptionsPopupViewModel, ITransaction
     public void HideTransactionPopup(Action onPopupClose)
     {
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     protected override void OnAccept()
