@@ -107,8 +107,9 @@ public class CofBigReceiptView : MonoBehaviour {
   void StartHiding() {
     ViewModel.DidStartHiding();
     animator.Play(hideAnimationName);
-    // The length is read from the state playing before Play takes effect, so the delay may be the
-    // previous clip's length.
+    // Updating the animator by zero time applies Play, so the length read below is the hide
+    // clip's length.
+    animator.Update(0f);
     StartCoroutine(DisableViewAfterDelay(animator.GetCurrentAnimatorStateInfo(0).length));
   }
 

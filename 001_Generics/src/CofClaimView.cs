@@ -47,6 +47,9 @@ public class CofClaimView : MonoBehaviour, IPointerClickHandler
         bonusDescriptionLabel.text = ViewModel.RewardDescription;
         puzzleIconContainer.SetActive(ViewModel.RewardIsPuzzle);
         animator.Play(ViewModel.AnimationName);
+        // Updating the animator by zero time applies Play, so the delay below is this item's clip
+        // length.
+        animator.Update(0f);
         // Marked as playing before the timer starts, so a tap during the animation finishes it
         // instead of advancing.
         ViewModel.AnimationStarted();

@@ -50,6 +50,7 @@ namespace UnityEngine
             var clip = runtimeAnimatorController.Clip(l.state);
             return new AnimatorStateInfo { stateName = l.state, length = clip.length, normalizedTime = l.offset + (float)((Time.t - l.start) * speed / Math.Max(clip.length, 1e-4f)) };
         }
+        public void Update(float deltaTime) { foreach (var l in layers.Values) l.start -= deltaTime; }
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new[] { new AnimatorClipInfo { clip = runtimeAnimatorController.Clip(L(layerIndex).state), weight = 1f } };
         public bool IsInTransition(int layerIndex) => false;
         public int GetLayerIndex(string layerName) { var i = layerNames.IndexOf(layerName); if (i < 0) { layerNames.Add(layerName); i = layerNames.Count - 1; } return i; }
