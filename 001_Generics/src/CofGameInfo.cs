@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -35,7 +36,7 @@ public class CofGameInfo
     public DateTime Next
     {
         // Parses next on every access and converts it to UTC. An unparsable string throws.
-        get { return DateTime.Parse(next).ToUniversalTime(); }
+        get { return DateTime.Parse(next, CultureInfo.InvariantCulture).ToUniversalTime(); }
     }
 
     public CofGameState State
