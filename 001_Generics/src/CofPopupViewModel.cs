@@ -761,9 +761,11 @@ public class CofPopupViewModel: BasePopupWithDisablingLayerViewModel
         UpdateCards(CofLevelCardsHolderViewState.Hidden);
         UpdateCookies(CofCookiesViewState.Hidden);
         UpdateBigReceipt(CofBigReceiptViewState.Hide);
-        // A hidden cookie view is built from the last reward, so this assumes the reward list
-        // holds at least one entry.
-        updateCookieSubject.OnNext(CreateCookieViewModel(false));
+        // A hidden cookie view only resets the cookie view (a tapped cookie zooms in before the
+        // server answers), so with no reward yet it is built without one.
+        updateCookieSubject.OnNext(currentGameInfo.State.Rewards.IsNullOrEmpty()
+            ? new CofCookieViewModel(false, null, audioManager)
+            : CreateCookieViewModel(false));
         cofManager.StartCofGame();
     }
     #endregion
