@@ -34,8 +34,8 @@ public class CofReceiptView : MonoBehaviour {
   }
 
   void RemoveExistingItems() {
-    // Skipped when inactive; the instantiation below still adds slots, so slots can pile up.
-    if (isActiveAndEnabled && content.transform.childCount > 0) {
+    // Old slots are cleared even when inactive, so the instantiation below starts from none.
+    if (content.transform.childCount > 0) {
       content.DestroyAllChildrenImmediately();
     }
   }
