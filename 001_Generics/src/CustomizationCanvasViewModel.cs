@@ -265,13 +265,17 @@ public class CustomizationCanvasViewModel : ICustomizationCanvasViewModel
     }
 
     /// <summary>
-    /// True on a gender change, a missing key or a differing element or color; differing dictionary
-    /// sizes skip the loop and give false.
+    /// True on a gender change, differing dictionary sizes, a missing key or a differing element
+    /// or color.
     /// </summary>
     private bool HasCharacterChanged()
     {
         bool result = false;
         if (Gender != customizationManager.Gender)
+        {
+            return result = true;
+        }
+        if (previewedElementsData.Count != customizationManager.ActiveElementsData.Count)
         {
             return result = true;
         }
