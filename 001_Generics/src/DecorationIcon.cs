@@ -35,6 +35,6 @@ public class DecorationIcon : MonoBehaviour
         iconImage.material = isWhite ? lockedIconMaterial : null;
 
         iconBackgroundImage.sprite = isWhite ? lockedBackgroundSprite : unlockedBackgroundSprite;
-        iconBackgroundImage.color = color;
+        iconImage.color = color;
     }
 }
