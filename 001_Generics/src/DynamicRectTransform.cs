@@ -38,11 +38,11 @@ public class DynamicRectTransform : MonoBehaviour
             (int) rectTransformData.VerticalAnchorsMode == 0 ? rectTransformData.TopOffset : 0);
 
         // set position
-        rectTransform.anchoredPosition = new Vector2((int) rectTransformData.HorizontalAnchorsMode == 0 ? 0 : rectTransformData.PositionX,
-            (int) rectTransformData.VerticalAnchorsMode == 0 ? 0 : rectTransformData.PositionY);
+        rectTransform.anchoredPosition = new Vector2((int) rectTransformData.HorizontalAnchorsMode == 0 ? rectTransform.anchoredPosition.x : rectTransformData.PositionX,
+            (int) rectTransformData.VerticalAnchorsMode == 0 ? rectTransform.anchoredPosition.y : rectTransformData.PositionY);
 
         // set width and height
-        rectTransform.sizeDelta = new Vector2((int) rectTransformData.HorizontalAnchorsMode == 0 ? 0 : rectTransformData.Width, 
-            (int) rectTransformData.VerticalAnchorsMode == 0 ? 0 : rectTransformData.Height);
+        rectTransform.sizeDelta = new Vector2((int) rectTransformData.HorizontalAnchorsMode == 0 ? rectTransform.sizeDelta.x : rectTransformData.Width, 
+            (int) rectTransformData.VerticalAnchorsMode == 0 ? rectTransform.sizeDelta.y : rectTransformData.Height);
     }
 }
