@@ -121,11 +121,11 @@ public class ExtraSceneryCellViewModel : DecorationCellViewModel
     #region Decoration Logic State 
 
     /// <summary>
-    /// Marks the cell Disabled yet places the decoration and shows restaurant view 1.
+    /// Marks the cell Active, places the decoration and shows restaurant view 1.
     /// </summary>
     void SetActiveStateJustAfterUnlock()
     {
-        CurrentState = DecorationCellState.Disabled;
+        CurrentState = DecorationCellState.Active;
         PushStateIndexOnStream(CurrentState);
         decorationManager.ChangeDecorationElement(model);
         popupsManager.RestaurantViewPopup.ViewModel.ShowRestaurantView(1);
