@@ -29,8 +29,14 @@ public class FirebaseImpl : IFirebaseImpl {
             }
             Firebase.FirebaseApp.CheckAndFixDependenciesAsync().ContinueWith(task =>
             {
-                // Reading Result rethrows if the dependency check itself faulted, and the observer
-                // is then never notified.
+                // Reading Result rethrows if the dependency check itself faulted, so that case is
+                // reported to the observer before Result is read.
+                if (task.IsFaulted || task.IsCanceled)
+                {
+                    Initialized = false;
+                    observer.OnError(task.Exception != null ? (global::System.Exception)task.Exception : new global::System.OperationCanceledException());
+                    return;
+                }
                 var dependencyStatus = task.Result;
                 if (dependencyStatus != Firebase.DependencyStatus.Available)
                 {
