@@ -96,7 +96,7 @@ public class GridLayoutGroupScaling : GridLayoutGroup
                 // Each extra column lowers the row count, which makes each cell taller. The loop
                 // stops once the height reaches MinCellSize.y. It can also stop when rows reaches
                 // 1 and the cells are as tall as they can get.
-                while (ShouldRecountConstraint && GetCellSize().y < MinCellSize.y)
+                while (ShouldRecountConstraint && rows > 1 && GetCellSize().y < MinCellSize.y)
                 {
                     cols++;
                     rows = Mathf.CeilToInt(transform.childCount / (float) cols);
@@ -111,8 +111,8 @@ public class GridLayoutGroupScaling : GridLayoutGroup
                 cols = Mathf.CeilToInt(transform.childCount / (float) rows);
 
                 // This mirrors the column case: adding rows lowers the column count, so the cells
-                // get wider until they reach MinCellSize.x.
-                while (ShouldRecountConstraint && GetCellSize().x < MinCellSize.x)
+                // get wider until they reach MinCellSize.x or cols reaches 1.
+                while (ShouldRecountConstraint && cols > 1 && GetCellSize().x < MinCellSize.x)
                 {
                     rows++;
                     cols = Mathf.CeilToInt(transform.childCount / (float) rows);
