@@ -32,13 +32,12 @@ public class InAppPurchaseFailedPopupViewModel : InfoPopupViewModel, ITransactio
     }
 
     /// <summary>
-    /// Calls the base hide directly; the override below then does not run, so the callback passed
-    /// here is stored but not invoked in this call.
+    /// Stores the callback passed here and hides through the override below, which invokes it.
     /// </summary>
     public void HideTransactionPopup(Action onPopupClose)
     {
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     /// <summary>
