@@ -67,11 +67,12 @@ public class InvestmentCellViewModel : SectionElementViewModel
 
         OfflineMaxedHandlerViewModel = new OfflineMaxedHandlerViewModel(false, OfflineMaxedHandlerState());
         
-        // An element state change overrides the maxed overlay with an active or inactive variant,
-        // whatever the model says.
+        // An element state change gives the maxed-without-upgrade overlay an active or inactive variant;
+        // other model states are kept.
         elementStateChange.Subscribe(x =>
         {
-            OfflineMaxedHandlerViewModel.SetState(OfflineMaxedActiveState(x));
+            var modelState = OfflineMaxedHandlerState();
+            OfflineMaxedHandlerViewModel.SetState(modelState == OfflineMaxedHandlerViewState.MaxedNoConstant ? OfflineMaxedActiveState(x) : modelState);
         });
         
         model.InvestmentOfflineDataChangeStream.Subscribe(_ =>
