@@ -141,13 +141,15 @@ public class InvestmentsDataSource : IInvestmentsDataSource
 
 	public Sprite BestInvestmentIcon()
 	{
-		// Throws when nothing is owned, because BestInvestmentID is then -1.
-		return investments[BestInvestmentID].Icon;
+		// Returns null when nothing is owned, because BestInvestmentID is then -1.
+		var bestId = BestInvestmentID;
+		return bestId < 0 ? null : investments[bestId].Icon;
 	}
 
 	public string BestInvestmentName()
 	{
-		return investments[BestInvestmentID].Name;
+		var bestId = BestInvestmentID;
+		return bestId < 0 ? string.Empty : investments[bestId].Name;
 	}
 
 	private int FindBestInvestment()
