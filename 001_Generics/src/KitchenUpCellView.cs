@@ -39,16 +39,19 @@ public class KitchenUpCellView : SectionElementView
 
     protected KitchenUpCellViewModel kitchenUpCellViewModel;
 
+    private readonly CompositeDisposable viewModelSubscriptions = new CompositeDisposable();
+
 
     public override void SetViewModel(SectionElementViewModel viewModel)
     {
         base.SetViewModel(viewModel);
 
+        viewModelSubscriptions.Clear();
         kitchenUpCellViewModel = (KitchenUpCellViewModel)viewModel;
         // Subscribe before reading CurrentState, because the state was first pushed in the view
         // model constructor, before any view listened.
-        kitchenUpCellViewModel.KitchenUpStateChangeStream.Subscribe(SetState);
-        kitchenUpCellViewModel.KitchenUpProgressChangeStream.Subscribe(SetButtonLabel);
+        kitchenUpCellViewModel.KitchenUpStateChangeStream.TakeUntilDestroy(this).Subscribe(SetState).AddTo(viewModelSubscriptions);
+        kitchenUpCellViewModel.KitchenUpProgressChangeStream.TakeUntilDestroy(this).Subscribe(SetButtonLabel).AddTo(viewModelSubscriptions);
         kitchenUpButton.SetViewModel(kitchenUpCellViewModel.CreateKitchenUpButtonViewModel());
         // Applies the current state once, since earlier state changes went out with no listener.
         SetState(kitchenUpCellViewModel.CurrentState);
