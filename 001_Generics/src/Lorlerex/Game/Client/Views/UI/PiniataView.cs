@@ -85,6 +85,8 @@ namespace Lorlerex.Game.Client.Views.UI
         private void ShowPiniata(Vector3 handlePosition)
         {
             ViewModel.ResetPiniataDurability();
+            piniataTapDetector.OnTap.RemoveAllListeners();
+            piniataTapDetector.OnTap.AddListener((x) => { ViewModel.HitPiniata(cameraForPiniata.ScreenToWorldPoint(x)); });
             piniataAnimationPlayer.RunAnimation(piniataIdleAnimationName, false);
             gameObject.transform.position = handlePosition + showHidePositionOffset;
             // A running slide is stopped first so that two coroutines never pull the handle
