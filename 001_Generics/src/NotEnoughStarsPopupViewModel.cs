@@ -53,7 +53,7 @@ public class NotEnoughStarsPopupViewModel : TwoOptionsPopupViewModel, ITransacti
     /// </summary>
     public void HideTransactionPopup(Action onPopupClose) {
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     public override void HidePopup() {
