@@ -34,8 +34,8 @@ public class OfflineInvestmentCellPartView : MonoBehaviour
 		disposeBag.AddDisposable(viewModel.OfflineInvestmentDataChangeStream.Subscribe(_ => {
 			SetOfflineData();
 		}));
-		// Creates a new count indicator on every call, so calling SetViewModel twice leaves two
-		// indicators under the parent.
+		// Creates the count indicator on the first call only; later calls rebind the existing
+		// indicator under the parent.
 		InitializeCountIndicator(viewModel);
 		// Draws once immediately because the data stream is a plain Subject and replays nothing to
 		// a new subscriber.
@@ -43,11 +43,15 @@ public class OfflineInvestmentCellPartView : MonoBehaviour
 	}
 
 	private void InitializeCountIndicator(OfflineInvestmentCellPartViewModel viewModel) {
+		if (countIndicatorView != null) {
+			countIndicatorView.SetViewModel(viewModel.CreateCountIndicatorViewModel());
+			return;
+		}
 		var countIndicator = Instantiate(countIndicatorPrefab);
 		// Passing false keeps the prefab's local layout instead of preserving its world position
 		// under the new parent.
 		countIndicator.transform.SetParent(countIndicatorParent, false);
-		var countIndicatorView = countIndicator.GetComponent<CountIndicatorView>();
+		countIndicatorView = countIndicator.GetComponent<CountIndicatorView>();
 		countIndicatorView.SetViewModel(viewModel.CreateCountIndicatorViewModel());
 	}
 

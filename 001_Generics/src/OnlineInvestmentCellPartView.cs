@@ -37,14 +37,18 @@ public class OnlineInvestmentCellPartView : MonoBehaviour
 		// Initial draw, since the data stream replays nothing; it overrides the label state from
 		// the can-purchase replay with the ownership-based one until the next can-purchase change.
 		SetOnlineData();
-		// Adds a new indicator on every call, like the offline view.
+		// Creates the indicator on the first call only and rebinds it later, like the offline view.
 		InitializeCountIndicator(viewModel);
 	}
 
 	private void InitializeCountIndicator(OnlineInvestmentCellPartViewModel viewModel) {
+		if (countIndicatorView != null) {
+			countIndicatorView.SetViewModel(viewModel.CreateCountIndicatorViewModel());
+			return;
+		}
 		var countIndicator = Instantiate(countIndicatorPrefab);
 		countIndicator.transform.SetParent(countIndicatorParent, false);
-		var countIndicatorView = countIndicator.GetComponent<CountIndicatorView>();
+		countIndicatorView = countIndicator.GetComponent<CountIndicatorView>();
 		countIndicatorView.SetViewModel(viewModel.CreateCountIndicatorViewModel());
 	}
 
