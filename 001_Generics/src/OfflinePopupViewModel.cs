@@ -45,7 +45,7 @@ public class OfflinePopupViewModel : InfoPopupViewModel, ITransactionPopup {
                 
     public void HideTransactionPopup(Action onPopupClose) {
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     /// <summary>
