@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using UniRx;
 using System;
@@ -8,12 +9,14 @@ public class OneShotAudioPlayer : IAudioPlayer
 	private Subject<ISound> soundPlayedSubject = new Subject<ISound>();
 	public IObservable<ISound> SoundPlayedStream { get { return soundPlayedSubject; } }
 
+	private Dictionary<AudioSource, Coroutine> playingCoroutines = new Dictionary<AudioSource, Coroutine>();
+
 	public void Play(ISound sound)
 	{
 		sound.AudioSource.loop = false;
 
 		// Runs on CoroutineRunner because this player is not a MonoBehaviour.
-		CoroutineRunner.Instance.StartCoroutine(PlayOneShot(sound));
+		playingCoroutines[sound.AudioSource] = CoroutineRunner.Instance.StartCoroutine(PlayOneShot(sound));
 	}
 
 	private IEnumerator PlayOneShot(ISound sound)
@@ -25,6 +28,8 @@ public class OneShotAudioPlayer : IAudioPlayer
 		// WaitForSeconds uses scaled time, so a lower Time.timeScale delays the callback and the
 		// release.
 		yield return new WaitForSeconds(sound.Clip.length);
+
+		playingCoroutines.Remove(sound.AudioSource);
 
 		if(HasCallbackAndWasNotInterrupted(sound))
 			sound.OnEndPlay();
@@ -40,6 +45,13 @@ public class OneShotAudioPlayer : IAudioPlayer
 
 	public void Interrupt(ISound sound)
 	{
+		Coroutine pending;
+		if(playingCoroutines.TryGetValue(sound.AudioSource, out pending))
+		{
+			CoroutineRunner.Instance.StopCoroutine(pending);
+			playingCoroutines.Remove(sound.AudioSource);
+		}
+
 		sound.AudioSource.clip = null;
 
 		sound.AudioSource.Stop();
