@@ -28,8 +28,9 @@ public class OpenClosePopupAnimationPlayer : IPopupAnimationPlayer
     public void PlayOpenAnimation()
     {
         animator.Play(openAnimationName);
-        // The length is read right after Play and is taken from the state the Animator reports on
-        // layer 0, which may not yet be the requested one.
+        // The Animator is updated by zero time after Play so that layer 0 reports the requested
+        // state when its length is read.
+        animator.Update(0f);
         var coroutine = WaitForAnimationEnd(animator.GetCurrentAnimatorStateInfo(0).length, () => openAnimationEndSubject.OnNext(Unit.Default));
         CoroutineRunner.Start(coroutine);
     }
