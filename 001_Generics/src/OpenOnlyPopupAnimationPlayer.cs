@@ -29,6 +29,7 @@ public class OpenOnlyPopupAnimationPlayer : IPopupAnimationPlayer
         animator.SetFloat("Visible", 1);
         // Restarts the open state from its beginning on layer 0 even if it is already playing.
         animator.Play(openAnimationString, 0, 0);
+        animator.Update(0);
 
         var coroutine = WaitForAnimationEnd(animator.GetCurrentAnimatorStateInfo(0).length, () => openAnimationEndSubject.OnNext(Unit.Default));
         CoroutineRunner.Start(coroutine);
