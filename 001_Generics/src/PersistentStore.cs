@@ -120,12 +120,12 @@ public class PersistentStore : MonoBehaviour, ILoadable, IGameSaving, IGameLoadi
         SubscribeForEventsForcingSave();
 
         var timer = gameObject.AddComponent<Timer>();
-        // Two minutes, in seconds (2 * 60 = 120). The callback saves and then restarts the
-        // countdown, so it repeats.
+        // Two minutes, in seconds (2 * 60 = 120). The callback restarts the countdown and then
+        // saves, so it repeats even after a save that throws.
         timer.Initialize(timeManager, 2 * 60, () =>
         {
-            Save();
             timer.StartCountdown();
+            Save();
         });
         timer.StartCountdown();
     }
@@ -247,6 +247,8 @@ public class PersistentStore : MonoBehaviour, ILoadable, IGameSaving, IGameLoadi
         // is in progress. A save requested then is dropped.
         if (isSaving || cloudSaveSynchronization.SynchronizationInProgress) return;
         isSaving = true;
+        try
+        {
 
         // Current saves move to the backup folder before anything is written. If the save fails
         // partway, backup holds the last complete set.
@@ -282,8 +284,19 @@ public class PersistentStore : MonoBehaviour, ILoadable, IGameSaving, IGameLoadi
 
         // Temp becomes the live folder; backup and temp are then removed.
         CleanupAfterSave();
-        
-        isSaving = false;
+        }
+        catch
+        {
+            // Puts the last complete set back in place, as the start does after an interrupted save
+            // (Backup and Temp lie inside the live folder, so that folder itself never goes away).
+            DirectoryExtension.MoveIfExistsOverwriting(SavePaths.BackupSavesDirectoryPath, SavePaths.SavesDirectoryPath);
+            DirectoryExtension.DeleteIfExists(SavePaths.TempSavesDirectoryPath);
+            throw;
+        }
+        finally
+        {
+            isSaving = false;
+        }
     }
 
     private void MergeBackupWithTemp()
