@@ -37,7 +37,7 @@ public class PhoneTimer : PauseCountingTimer
 
         // First() takes a single load notification, so the pausing subscriptions are set up only
         // once even if loading finishes again.
-        gameLoading.DataLoadingFinishedStream.First().Subscribe(_ => OnGameLoad());
+        disposeBag.AddDisposable(gameLoading.DataLoadingFinishedStream.First().Subscribe(_ => OnGameLoad()));
 
     }
 

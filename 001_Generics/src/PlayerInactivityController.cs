@@ -36,12 +36,12 @@ public class PlayerInactivityController : UnityEngine.MonoBehaviour
 
 		// Setup waits for data loading, since TimersHolder and the customization state are only
 		// valid afterwards; First() keeps it to a single run.
-		gameLoading.DataLoadingFinishedStream
+		disposeBag.AddDisposable(gameLoading.DataLoadingFinishedStream
 			.First()
 			.Subscribe(_ =>
 			{
 				Initialize(rules.InactivityCheckInPopupCooldown);
-			});
+			}));
 	}
 
 	private void Initialize(float inactivityCheckCooldown)

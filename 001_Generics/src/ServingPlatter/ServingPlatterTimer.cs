@@ -36,7 +36,7 @@ namespace ServingPlatter
             this.debugManager = debugManager;
             // Pause rules are wired only once data loading finishes; before that the timer does
             // not pause.
-            gameLoading.DataLoadingFinishedStream.First().Subscribe(_ => InitializeRules());
+            disposeBag.AddDisposable(gameLoading.DataLoadingFinishedStream.First().Subscribe(_ => InitializeRules()));
         }
 
         public void Initialize(TimeManager timeManager, double timeToCountdown, Action onCountdownFinish = null)
