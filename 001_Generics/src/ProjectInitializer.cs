@@ -29,8 +29,8 @@ public class ProjectInitializer
         ErrorReporting.Initialize();
         AnalyticsEventReportingSystem.Initialize();
         
-        // Readiness is sent only on completion. On error just a log line is written and the stream
-        // never fires, so waiting subscribers stay pending.
+        // Readiness is sent only on completion. On error a log line is written and the stream
+        // forwards the error to waiting subscribers.
         Observable
             .Zip(new[]
             {
@@ -38,6 +38,6 @@ public class ProjectInitializer
             }).ObserveOnMainThread().Subscribe(Unit =>
             {
                 
-            }, Error => { Debug.Log("Project failed to initialize."); }, () =>{initializeSubject.OnNext(Unit.Default);});
+            }, Error => { Debug.Log("Project failed to initialize."); initializeSubject.OnError(Error); }, () =>{initializeSubject.OnNext(Unit.Default);});
     }
 }
