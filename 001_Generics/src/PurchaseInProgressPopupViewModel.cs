@@ -37,10 +37,10 @@ public class PurchaseInProgressPopupViewModel : BasePopupViewModel, ITransaction
 
     public void HideTransactionPopup(Action onPopupClose)
     {
-        // Stores the callback, then hides through the base method; the override below runs the
+        // Stores the callback, then hides through the override below, which runs the
         // callback when the popup closes.
         this.onPopupClose = onPopupClose;
-        base.HidePopup();
+        HidePopup();
     }
 
     public override void HidePopup()
