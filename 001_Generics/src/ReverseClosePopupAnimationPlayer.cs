@@ -29,9 +29,9 @@ public class ReverseClosePopupAnimationPlayer : IPopupAnimationPlayer
     public void PlayOpenAnimation()
     {
         Animate(true);
-        // Waits only for the part of the clip still to run: a 0.5 s clip at progress 0.4 waits 0.2
+        // Waits only for the part of the clip still to run: a 0.5 s clip at progress 0.4 waits 0.3
         // s.
-        animationIEnumerator = WaitForAnimationEnd(animator.GetCurrentAnimatorStateInfo(0).length * clampedAnimationProgress, () => openAnimationEndSubject.OnNext(Unit.Default));
+        animationIEnumerator = WaitForAnimationEnd(animator.GetCurrentAnimatorStateInfo(0).length * (1f - clampedAnimationProgress), () => openAnimationEndSubject.OnNext(Unit.Default));
         animationCoroutine = CoroutineRunner.Start(animationIEnumerator);
     }
 
