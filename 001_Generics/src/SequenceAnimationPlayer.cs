@@ -76,6 +76,7 @@ public class SequenceAnimationPlayer: IAnimationPlayer
     /// </summary>
     public void RunPlayer()
     {
+        StopAnimationCoroutine();
         currentAnimationIndex = 0;
         RunNextAnimation();
     }
