@@ -40,6 +40,7 @@ public class Sequencer
         isRunning = true;
         this.shouldRepeat = shouldRepeat;
         PerformNextAction();
+        ResetIndexIfOutOfRange();
     }
 
     public void ClearSequence()
