@@ -81,7 +81,7 @@ namespace ServingPlatter
 			StartFading();
 			// Waits for the length of the clip that is current in this frame before destroying the
 			// platter.
-			yield return new WaitForSeconds(animator.GetCurrentAnimatorClipInfo(0).Length);
+			yield return new WaitForSeconds(animator.GetCurrentAnimatorClipInfo(0)[0].clip.length);
 			servingPlatterManager.DestroyCurrentPlatter();
 		}
 
