@@ -7,10 +7,12 @@ namespace ServingPlatter
         [SerializeField] private ServingPlatterStandardLabels standardLabels;
         [SerializeField] private VipBreakfastLabels vipBreakfastLabels;
         private Canvas labelsCanvas;
+        private Vector3 baseCanvasScale;
 
         private void Awake()
         {
             labelsCanvas = GetComponent<Canvas>();
+            baseCanvasScale = labelsCanvas.transform.localScale;
         }
 
         /// <summary>
@@ -20,9 +22,9 @@ namespace ServingPlatter
         public void SetSideForCanvas(float scaleFactor)
         {
             labelsCanvas.transform.localScale = new Vector3(
-                scaleFactor * transform.localScale.x,
-                transform.localScale.y,
-                transform.localScale.z);
+                scaleFactor * baseCanvasScale.x,
+                baseCanvasScale.y,
+                baseCanvasScale.z);
         }
 
         /// <summary>
