@@ -12,31 +12,33 @@ public class SpineGraphicEventListener
     private readonly AnimationState                  animationState;
     private readonly List<SpineGraphicEventEntry>    events = new List<SpineGraphicEventEntry>();
     private readonly SpineEvent                      spineEvent;
+    private readonly Action<TrackEntry>              handler;
         
         
     public SpineGraphicEventListener(AnimationState animationState, SpineEvent spineEvent)
     {
         this.animationState = animationState;
         this.spineEvent     = spineEvent;
+        this.handler        = CreateHandler(new WeakReference<SpineGraphicEventListener>(this));
 
         // Exactly one AnimationState delegate is hooked, chosen by spineEvent; the finalizer must
         // unhook the same one.
         switch (spineEvent)
         {
             case SpineEvent.Start:
-                animationState.Start += HandleEvent;
+                animationState.Start += handler.Invoke;
                 break;
             case SpineEvent.Interrupt:
-                animationState.Interrupt += HandleEvent;
+                animationState.Interrupt += handler.Invoke;
                 break;
             case SpineEvent.End:
-                animationState.End += HandleEvent;
+                animationState.End += handler.Invoke;
                 break;
             case SpineEvent.Dispose:
-                animationState.Dispose += HandleEvent;
+                animationState.Dispose += handler.Invoke;
                 break;
             case SpineEvent.Complete:
-                animationState.Complete += HandleEvent;
+                animationState.Complete += handler.Invoke;
                 break;
             default:
                 // Any SpineEvent value without a delegate here fails at construction rather than
@@ -54,19 +56,19 @@ public class SpineGraphicEventListener
         switch (spineEvent)
         {
             case SpineEvent.Start:
-                animationState.Start -= HandleEvent;
+                animationState.Start -= handler.Invoke;
                 break;
             case SpineEvent.Interrupt:
-                animationState.Interrupt -= HandleEvent;
+                animationState.Interrupt -= handler.Invoke;
                 break;
             case SpineEvent.End:
-                animationState.End -= HandleEvent;
+                animationState.End -= handler.Invoke;
                 break;
             case SpineEvent.Dispose:
-                animationState.Dispose -= HandleEvent;
+                animationState.Dispose -= handler.Invoke;
                 break;
             case SpineEvent.Complete:
-                animationState.Complete -= HandleEvent;
+                animationState.Complete -= handler.Invoke;
                 break;
             default:
                 throw new ArgumentOutOfRangeException(nameof(spineEvent), spineEvent, null);
@@ -80,6 +82,15 @@ public class SpineGraphicEventListener
     public void Subscribe(SpineGraphicEventEntry entry)
     {
         events.Add(entry);
+    }
+
+    private static Action<TrackEntry> CreateHandler(WeakReference<SpineGraphicEventListener> weakSelf)
+    {
+        return entry =>
+        {
+            SpineGraphicEventListener listener;
+            if (weakSelf.TryGetTarget(out listener)) listener.HandleEvent(entry);
+        };
     }
 
     private void HandleEvent(TrackEntry entry)
