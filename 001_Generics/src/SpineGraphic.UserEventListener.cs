@@ -22,6 +22,8 @@ public class SpineGraphicUserEventListener
     {
         // Dictionary.Add throws if the same event name is subscribed twice without clearing first.
         events.Add(eventName, onEvent);
+        animationState.Event -= HandleEvent;
+        animationState.Event += HandleEvent;
     }
 
     private void HandleEvent(TrackEntry entry, Event e)
@@ -35,6 +37,7 @@ public class SpineGraphicUserEventListener
     public void UnsubscribeAllEvents()
     {
         events.Clear();
+        OnDestroy();
     }
 
     private void OnDestroy()
