@@ -23,6 +23,7 @@ public class StoreItemCellView : SectionElementView
     private TextMeshProUGUI costLabel;
 
     protected StoreItemCellViewModel storeItemCellViewModel;
+    private readonly SerialDisposable bonusSubscription = new SerialDisposable();
 
     public override void SetViewModel(SectionElementViewModel viewModel)
     {
@@ -31,7 +32,7 @@ public class StoreItemCellView : SectionElementView
         // first with the uncast model.
         storeItemCellViewModel = (StoreItemCellViewModel)viewModel;
 
-        storeItemCellViewModel.BonusObtainedStream.Subscribe(SetBonusInfo);
+        bonusSubscription.Disposable = storeItemCellViewModel.BonusObtainedStream.Subscribe(SetBonusInfo).AddTo(this);
         purchaseButton.SetViewModel(storeItemCellViewModel.CreatePurchaseButtonViewModel());
 
         SetStoreItemInfo();
