@@ -55,7 +55,7 @@ public class TimeFormatter
 
         for (var i = 0; i < timeAbbreviations3letters.Length; i++) {
             var remainder = timeLeft % 60f;
-            var timeInIndex = timeLeft >= 60f ? remainder : timeLeft;
+            var timeInIndex = timeLeft >= 60f && i < timeAbbreviations3letters.Length - 1 ? remainder : timeLeft;
             var timeAbbreviation = timeAbbreviations3letters[i].ToLower();
             var spacing = i == 0 ? string.Empty : " ";
             
@@ -105,13 +105,14 @@ public class TimeFormatter
         var timeLeft = Mathf.Round(timeInSeconds);
 
         for (var i = 0; i < timeAbbrevations.Length; i++) {
-            var remainder = timeLeft % 60f;
-            var timeInIndex = timeLeft >= 60f ? remainder : timeLeft;
+            var unitSize = i < 2 ? 60f : 24f;
+            var remainder = timeLeft % unitSize;
+            var timeInIndex = timeLeft >= unitSize && i < timeAbbrevations.Length - 1 ? remainder : timeLeft;
             var timeAbbreviation = timeAbbrevations[i].ToLower();
             
             finalString = string.Format("{0}{1}{2}{3}", timeInIndex, timeAbbreviation, spacing, finalString);
             
-            timeLeft = Mathf.Max(Mathf.FloorToInt(timeLeft / 60f), 0);
+            timeLeft = Mathf.Max(Mathf.FloorToInt(timeLeft / unitSize), 0);
             if (timeLeft <= 0f && minimal) {
                 break;
             }
