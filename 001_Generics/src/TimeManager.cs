@@ -127,7 +127,7 @@ public class TimeManager : MonoBehaviour, ITimeManager, IUpdateBroadcaster
     {
         TimeSpentInCountry                    = 0;
         TimeElapsedFromLastSessionInCountry   = 0;
-        lastMinimizeTime                      = 0;
+        lastMinimizeTime                      = internalTimer.KernelTime;
     }
 
     private void LoadCountryDataBasedOnSave()
@@ -135,9 +135,9 @@ public class TimeManager : MonoBehaviour, ITimeManager, IUpdateBroadcaster
         TimeSpentInCountry                   = timeCountrySaveLoadData.TimeSpentInCountry;
         TimeElapsedFromLastSessionInCountry  = (loadDate - timeCountrySaveLoadData.CountrySaveDate).TotalSeconds;
             
-        // Seeds the minimize reference with an elapsed-seconds value, whereas focus loss later
-        // stores KernelTime.
-        lastMinimizeTime = TimeElapsedFromLastSessionInCountry;
+        // Seeds the minimize reference with KernelTime, the same clock that focus loss later
+        // stores.
+        lastMinimizeTime = internalTimer.KernelTime;
     }
         
     private void OnApplicationFocusChange(bool focus)
