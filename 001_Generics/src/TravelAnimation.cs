@@ -151,12 +151,12 @@ public class TravelAnimation : MonoBehaviour {
 	}
 
     /// <summary>
-    /// The departure subscription is made before MovePlaneOut because MovePlaneOut itself emits on
-    /// PlaneStopStream straight away.
+    /// MovePlaneOut itself emits on PlaneStopStream straight away, so the departure subscription
+    /// skips that emission and reacts only when the plane has left the screen.
     /// </summary>
     private IEnumerator FinishTravelAnimationCoroutine(System.Action onTravelAnimationFinish = null) {
         yield return new WaitForSeconds(delayOnTravelFinish);
-        planeStopSubscription = planeVehicle.PlaneStopStream.Subscribe(_ => { StartCoroutine(OnPlaneScreenLeave(onTravelAnimationFinish));});
+        planeStopSubscription = planeVehicle.PlaneStopStream.Skip(1).Subscribe(_ => { StartCoroutine(OnPlaneScreenLeave(onTravelAnimationFinish));});
         planeVehicle.MovePlaneOut();
 		planeFlightSfxCreator.DesactivateSoundWithoutStream(Unit.Default);
 
