@@ -20,6 +20,8 @@ public class TutorialOwnInvestmentOnlineMission : Mission, IIdentifiable
         this.MissionType = MissionType.OwnInvestments;
         this.investmentID = investmentID;
         this.count = count;
+        InvestmentToOwnID = investmentID;
+        InvestmentToOwnCount = count;
         Identifier = id;
     }
 
