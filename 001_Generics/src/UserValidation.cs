@@ -47,12 +47,13 @@ public class UserValidation
                 return Disposable.Empty;
             }
 
-            // The outcome is emitted only when the security check returns. The subscription is not
-            // kept, so disposing the result does not cancel the request.
+            // The outcome is emitted only when the security check returns; any other failure of the
+            // token lookup or the request counts as a failed request (status 0). The subscription is
+            // not kept, so disposing the result does not cancel the request.
             userSecurity.CallSecurityCheck().Subscribe(code =>
             {
                 this.ProcessSecurityCheckResult(code, observer);
-            });
+            }, error => this.ProcessSecurityCheckResult(0, observer));
 
             return Disposable.Empty;
         });
