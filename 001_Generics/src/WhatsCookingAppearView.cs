@@ -47,9 +47,10 @@ public class WhatsCookingAppearView : MonoBehaviour
     private void Animate()
     {
         appearAnimator.Play(AppearStartAnimationName);
+        appearAnimator.Update(0f);
 
-        // Reads the state length on the same frame as Play, so the wait uses whatever state the
-        // animator reports then.
+        // Applies Play before reading the state length, so the wait uses the newly started
+        // state.
         var animationEndCoroutine = WaitForAnimationEnd(appearAnimator.GetCurrentAnimatorStateInfo(0).length, NotifyAboutShowAnimationEnd);
         StartCoroutine(animationEndCoroutine);
     }
@@ -67,6 +68,7 @@ public class WhatsCookingAppearView : MonoBehaviour
         ViewModel.CoveredWholeScreen();
 
         appearAnimator.Play(AppearEndAnimationName);
+        appearAnimator.Update(0f);
 
         var animationEndCoroutine = WaitForAnimationEnd(appearAnimator.GetCurrentAnimatorStateInfo(0).length, NotifyOpenCloseAnimationEnd);
         StartCoroutine(animationEndCoroutine);
