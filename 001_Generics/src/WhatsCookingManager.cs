@@ -166,6 +166,7 @@ public class WhatsCookingManager : MonoBehaviour, IWhatsCookingManager
 
     private void StartNewWhatsCooking()
     {
+        advertisementWatched = false;
         EnableView(modifiersDrawer.PickRandomRewards());
     }
 
