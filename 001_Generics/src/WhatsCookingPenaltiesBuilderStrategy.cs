@@ -56,11 +56,12 @@ public class WhatsCookingPenaltiesBuilderStrategy : IModifiersBuilderStrategy
 
         double chanceForEachElement = CalculateChanceForEachElement(data.MinMultiplier, data.MaxMultiplier, data.MultiplierStep, data.Chance);
 
-        // The floating-point step can build up error, so the last value may be skipped while the
-        // chance was still divided by the full count. The type's weights then total less than its
-        // configured chance.
-        for(double i = data.MinMultiplier; i <= data.MaxMultiplier; i+= data.MultiplierStep) 
+        // Each value is computed from an integer step index, so floating-point error cannot build up
+        // and skip the last value while the chance was divided by the full count.
+        int lastStepIndex = (int)System.Math.Floor((data.MaxMultiplier - data.MinMultiplier) / data.MultiplierStep + 1e-9);
+        for(int stepIndex = 0; stepIndex <= lastStepIndex; stepIndex++) 
         {
+            double i = data.MinMultiplier + stepIndex * data.MultiplierStep;
             addedModifiers.Add(new DrawableModifier(CreateCoinsLoseModifierData(i), (float)chanceForEachElement));
         }
         return addedModifiers;
