@@ -95,7 +95,7 @@ public class WhatsCookingPotView : MonoBehaviour
 
     private void SetBubbleArrowActive()
     {
-        bubbleArrow.SetActive(true);
+        if (bubbleArrow != null) bubbleArrow.SetActive(true);
     }
 
     private void OnPotSelection()
@@ -143,7 +143,7 @@ public class WhatsCookingPotView : MonoBehaviour
     {
         lidAnimator.SetTrigger(PotNoInteractionTrigger);
         ViewModel.ShowBubbleArrow();
-        bubbleArrowController.PlayBubbleArrowAnimation();
+        if (bubbleArrowController != null) bubbleArrowController.PlayBubbleArrowAnimation();
     }
 
     public void PlayNewAnimation()
