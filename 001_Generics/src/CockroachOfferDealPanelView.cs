@@ -39,6 +39,7 @@ public class CockroachOfferDealPanelView<T> : MonoBehaviour where T : CockroachO
 
 	#region Members
 	private IDisposable dataFetchSubscription;
+	private IDisposable bonusObtainedSubscription;
 	IResourcesLoader resourcesLoader;
 	#endregion
 
@@ -54,7 +55,9 @@ public class CockroachOfferDealPanelView<T> : MonoBehaviour where T : CockroachO
 	{
 		ViewModel = viewModel;
 		this.resourcesLoader = resourcesLoader;
-		viewModel.BonusObtainedStream.Subscribe(SetBonusBadge);
+		if (bonusObtainedSubscription != null)
+			bonusObtainedSubscription.Dispose();
+		bonusObtainedSubscription = viewModel.BonusObtainedStream.Subscribe(SetBonusBadge).AddTo(this);
 		panelButton.SetViewModel(ViewModel.CreateViewModelForPanelButton());
 		SetPanelInfo();
 	}

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UniRx;
@@ -28,6 +29,7 @@ public class WorseDealPanelView<T> : MonoBehaviour where T : WorseDealPanelViewM
 	#region Members
 
 	private IResourcesLoader resourcesLoader;
+	private IDisposable bonusObtainedSubscription;
 
 	#endregion
 
@@ -46,7 +48,9 @@ public class WorseDealPanelView<T> : MonoBehaviour where T : WorseDealPanelViewM
 		panelButton.SetViewModel(ViewModel.CreateViewModelForPanelButton());
 		// Subscribed before SetPanelInfo, so a value the stream pushes at once can set the badge
 		// before the labels fill in.
-		viewModel.BonusObtainedStream.Subscribe(SetBonusActive);
+		if (bonusObtainedSubscription != null)
+			bonusObtainedSubscription.Dispose();
+		bonusObtainedSubscription = viewModel.BonusObtainedStream.Subscribe(SetBonusActive).AddTo(this);
 		SetPanelInfo();
 	}
 
