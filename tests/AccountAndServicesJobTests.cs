@@ -103,6 +103,32 @@ public class AccountAndServicesJobTests
         Assert.Equal(cloudCoins, main.Resolve<IBank>().Coins, 3);
     });
 
+    // LogInPopupViewModel: when the game's server is lost before the move is told to it, the device's progress is put back and saving goes on.
+    [Fact]
+    public void LoggingInWhenTheServerIsLostKeepsTheDevicesProgress() => Play(run =>
+    {
+        const string email = "login-lost@example.com";
+        var bank = run.Resolve<IBank>();
+        run.Resolve<IGameSaving>().Save();
+        var popups = SignUp(run, email);
+        run.Resolve<IFirebaseImpl>().Authentication.LogOut();
+
+        ConnectButton(run).OnTap();
+        popups.AccountOptionsPopupViewModel.CreateLogInButtonViewModel().OnTap();
+        var logIn = popups.LogInPopupViewModel;
+        logIn.EmailUpdated(email);
+        logIn.PasswordUpdated(Password);
+        run.Tap(logIn.CreateViewModelForAcceptButton());
+        Assert.True(run.RunUntil(() => popups.AccountConnectionTwoOptionsPopupViewModel.IsActive, 300), "no choice to log in and erase");
+        GameStart.End();
+        run.Tap(popups.AccountConnectionTwoOptionsPopupViewModel.CreateViewModelForAcceptButton());
+        run.RunFrames(300);
+
+        bank.AddStars(1);
+        run.Resolve<IGameSaving>().Save();
+        Assert.Equal(bank.Stars, SaveLoadExtensions.LoadBinarySaveWithMigations<SharedGameSaveV1>("sharedGameSave", new System.Collections.Generic.List<MigrationData>()).BankSharedSaveLoadData.Stars);
+    });
+
     // ResetPasswordPopupViewModel, opened from the log-in popup's "forgot": the reset mail is asked for and the confirmation shows.
     [Fact]
     public void ResettingAPasswordAsksForTheMailAndConfirms() => Play(run =>
