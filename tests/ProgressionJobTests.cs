@@ -94,6 +94,37 @@ public class ProgressionJobTests
         }
     }
 
+    // AchievementUnlockedPopupController: of achievements unlocked together, tapping the first banner brings the next one.
+    [Fact]
+    public void TappingAnAchievementBannerShowsTheNextOne()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            run.FinishFirstCustomization();
+            run.Resolve<ITutorialProgress>().AfterMissionsOver();
+            var achievements = c.Resolve<AchievementManager>().AchievementsDataSource;
+            var investments = c.Resolve<InvestmentsDataSource>();
+            var espresso = (InvestmentAchievement)achievements.CountryAchievements[0];
+            int tomato = Enumerable.Range(0, investments.InvestmentsCount).Single(i => investments.GetInvestmentTag(i) == "INVESTMENTS/ITALY/TOMATO_FIELDS");
+            foreach (var id in new[] { espresso.InvestmentId, tomato })
+            {
+                c.Resolve<IBank>().AddCoins(investments.GetOnlineInvestmentPrice(id).Amount);
+                new OnlineInvestmentCellPartViewModel(investments, id, c.Resolve<IAudioManager>()).CreateViewModelForPurchaseWithCoinsButton().OnTap();
+            }
+            run.RunFrames(2);
+            var banner = c.Resolve<PopupsManager>().AchievementUnlockedPopupController;
+            var name = GameStart.Get<TMPro.TextMeshProUGUI>(banner, "achievementNameText");
+            Assert.True(banner.gameObject.activeSelf);
+            Assert.Equal(espresso.Names[0], name.text);
+
+            var pan = GameStart.Get<UnityEngine.UI.Button>(banner, "buttonPan");
+            Engine.DeliverInput(() => ((UnityEngine.EventSystems.IPointerDownHandler)pan.GetComponent<UniRx.Triggers.ObservablePointerDownTrigger>()).OnPointerDown(null));
+            Assert.True(banner.gameObject.activeSelf, "the next banner did not show");
+            Assert.NotEqual(espresso.Names[0], name.text);
+        }
+    }
+
     [Fact]
     public void TravelsToAnotherCountryAndBack()
     {
