@@ -161,6 +161,31 @@ public class MiniGamesJobTests
         }
     }
 
+    // CofPopupViewModel: the server refuses a fresh game's first cookie (the game went on elsewhere, here through CofManager),
+    // so the curtains close and the game starts again at the server's level, with the tapped cookie's zoom undone.
+    [Fact]
+    public void CookiesOfFortuneRefusedFirstCookieRestartsTheGame()
+    {
+        using (var run = GameRun.Start())
+        {
+            var screens = new CofScreens(run.Resolve<IPopupsManager>().CofPopupViewModel);
+            var cof = (CofManager)run.Resolve<ICofManager>();
+            cof.StartCofGame();
+            Assert.True(run.RunUntil(() => screens.Welcome != null, 300), "no welcome");
+            screens.Welcome.CreateButtonViewModel().OnTap();
+            Assert.True(run.RunUntil(() => screens.Cookies != null, 300), "no cookies");
+            bool elsewhere = false;
+            cof.PostSelectedCookie(1, 1, _ => elsewhere = true, null, null);
+            Assert.True(run.RunUntil(() => elsewhere, 300), "no cookie elsewhere");
+            var cookieView = Get<CofCookieView>(Object.FindObjectOfType<CofPopupViewWrapper>(), "cookieView");
+            screens.Cookies.CreateCookieSmallViewModel(0, CofCookieSmallViewState.Active).CreateButtonViewModel().OnTap();
+            Assert.True(cookieView.gameObject.activeSelf);
+            screens.Cookies = null;
+            Assert.True(run.RunUntil(() => screens.Cookies != null, 600), "no restart");
+            Assert.False(cookieView.gameObject.activeSelf);
+        }
+    }
+
     // WhatsCookingManager and its view models: the pots revealed for 2 stars, the middle pot's dish (3 stars while the tutorial
     // runs) doubled for 3 stars and collected from the doubled reward popup; the round ends and the next one is timed. Past the
     // tutorial the pots hold rewards and penalties: rounds are played (the middle pot's dish taken, sleep mode woken) until a pot
