@@ -57,6 +57,34 @@ public class ProgressionJobTests
         }
     }
 
+    // A save that throws (the install token gone from the saves) leaves the last save in place, and the next save goes through.
+    [Fact]
+    public void AFailedSaveKeepsTheLastSaveAndTheNextSaveGoesThrough()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var chefery = c.Resolve<CheferyManager>();
+            var saving = c.Resolve<IGameSaving>();
+            RaiseChefery(c, 3);
+            saving.Save();
+            var saved = chefery.CheferyLevelForCalculations;
+            var token = Path.Combine(run.SavesFolder, "installation_token.dat");
+            var tokenBytes = File.ReadAllBytes(token);
+            File.Delete(token);
+
+            RaiseChefery(c, 4);
+            Assert.ThrowsAny<IOException>(() => saving.Save());
+            Assert.True(File.Exists(Path.Combine(run.SavesFolder, "italySave")), "the last save is gone");
+            Assert.Equal(saved, Saved<CountrySaveV1>("italySave").CheferySaveLoadData.CheferyLevel);
+
+            File.WriteAllBytes(token, tokenBytes);
+            saving.Save();
+            Assert.Equal(chefery.CheferyLevelForCalculations, Saved<CountrySaveV1>("italySave").CheferySaveLoadData.CheferyLevel);
+            Assert.NotEqual(saved, chefery.CheferyLevelForCalculations);
+        }
+    }
+
     [Fact]
     public void UnlocksAnAchievement()
     {
