@@ -153,6 +153,26 @@ public class ProgressionJobTests
         }
     }
 
+    // The travel screen lifts only once the plane has flown off: it stops on arrival, at its departure and off the screen first.
+    [Fact]
+    public void TheTravelScreenLiftsOnlyAfterThePlaneHasFlownOff()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var popup = c.Resolve<PopupsManager>().TravelPopupViewModel;
+            popup.SelectCountry(Country.china);
+            popup.CreateViewModelForTravelButton().OnTap();
+            TravelSceneAdministrator travel = null;
+            Assert.True(run.RunUntil(() => (travel = Object.FindObjectOfType<TravelSceneAdministrator>()) != null, 300), "no travel scene");
+            int stops = 0, stopsWhenHidden = -1;
+            GameStart.Get<PlaneVehicle>(GameStart.Get<TravelAnimation>(travel, "travelAnimation"), "planeVehicle").PlaneStopStream.Subscribe(_ => stops++);
+            travel.LoadingScreenStateStream.Where(x => x == LoadingScreenState.Hidden).Subscribe(_ => stopsWhenHidden = stops);
+            Assert.NotNull(GameRun.NextMainScene(c, "TravelScene", 1500));
+            Assert.Equal(3, stopsWhenHidden);
+        }
+    }
+
     [Fact]
     public void TravelsToAnotherCountryAndBack()
     {
