@@ -57,6 +57,34 @@ public class ProgressionJobTests
         }
     }
 
+    // A save that throws (the install token gone from the saves) leaves the last save in place, and the next save goes through.
+    [Fact]
+    public void AFailedSaveKeepsTheLastSaveAndTheNextSaveGoesThrough()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var chefery = c.Resolve<CheferyManager>();
+            var saving = c.Resolve<IGameSaving>();
+            RaiseChefery(c, 3);
+            saving.Save();
+            var saved = chefery.CheferyLevelForCalculations;
+            var token = Path.Combine(run.SavesFolder, "installation_token.dat");
+            var tokenBytes = File.ReadAllBytes(token);
+            File.Delete(token);
+
+            RaiseChefery(c, 4);
+            Assert.ThrowsAny<IOException>(() => saving.Save());
+            Assert.True(File.Exists(Path.Combine(run.SavesFolder, "italySave")), "the last save is gone");
+            Assert.Equal(saved, Saved<CountrySaveV1>("italySave").CheferySaveLoadData.CheferyLevel);
+
+            File.WriteAllBytes(token, tokenBytes);
+            saving.Save();
+            Assert.Equal(chefery.CheferyLevelForCalculations, Saved<CountrySaveV1>("italySave").CheferySaveLoadData.CheferyLevel);
+            Assert.NotEqual(saved, chefery.CheferyLevelForCalculations);
+        }
+    }
+
     [Fact]
     public void UnlocksAnAchievement()
     {
@@ -91,6 +119,57 @@ public class ProgressionJobTests
             run.RunFrames(2);
             Assert.True(achievements.FindAchievement((int)Constants.IdGoals.TOMATO_FIELDS_LEVEL_1).IsUnlocked);
             Assert.False(achievements.FindAchievement((int)Constants.IdGoals.CHICKEN_ECOFARM_LEVEL_1).IsUnlocked);
+        }
+    }
+
+    // AchievementUnlockedPopupController: of achievements unlocked together, tapping the first banner brings the next one.
+    [Fact]
+    public void TappingAnAchievementBannerShowsTheNextOne()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            run.FinishFirstCustomization();
+            run.Resolve<ITutorialProgress>().AfterMissionsOver();
+            var achievements = c.Resolve<AchievementManager>().AchievementsDataSource;
+            var investments = c.Resolve<InvestmentsDataSource>();
+            var espresso = (InvestmentAchievement)achievements.CountryAchievements[0];
+            int tomato = Enumerable.Range(0, investments.InvestmentsCount).Single(i => investments.GetInvestmentTag(i) == "INVESTMENTS/ITALY/TOMATO_FIELDS");
+            foreach (var id in new[] { espresso.InvestmentId, tomato })
+            {
+                c.Resolve<IBank>().AddCoins(investments.GetOnlineInvestmentPrice(id).Amount);
+                new OnlineInvestmentCellPartViewModel(investments, id, c.Resolve<IAudioManager>()).CreateViewModelForPurchaseWithCoinsButton().OnTap();
+            }
+            run.RunFrames(2);
+            var banner = c.Resolve<PopupsManager>().AchievementUnlockedPopupController;
+            var name = GameStart.Get<TMPro.TextMeshProUGUI>(banner, "achievementNameText");
+            Assert.True(banner.gameObject.activeSelf);
+            Assert.Equal(espresso.Names[0], name.text);
+
+            var pan = GameStart.Get<UnityEngine.UI.Button>(banner, "buttonPan");
+            Engine.DeliverInput(() => ((UnityEngine.EventSystems.IPointerDownHandler)pan.GetComponent<UniRx.Triggers.ObservablePointerDownTrigger>()).OnPointerDown(null));
+            Assert.True(banner.gameObject.activeSelf, "the next banner did not show");
+            Assert.NotEqual(espresso.Names[0], name.text);
+        }
+    }
+
+    // The travel screen lifts only once the plane has flown off: it stops on arrival, at its departure and off the screen first.
+    [Fact]
+    public void TheTravelScreenLiftsOnlyAfterThePlaneHasFlownOff()
+    {
+        using (var run = GameRun.Start())
+        {
+            var c = run.Container;
+            var popup = c.Resolve<PopupsManager>().TravelPopupViewModel;
+            popup.SelectCountry(Country.china);
+            popup.CreateViewModelForTravelButton().OnTap();
+            TravelSceneAdministrator travel = null;
+            Assert.True(run.RunUntil(() => (travel = Object.FindObjectOfType<TravelSceneAdministrator>()) != null, 300), "no travel scene");
+            int stops = 0, stopsWhenHidden = -1;
+            GameStart.Get<PlaneVehicle>(GameStart.Get<TravelAnimation>(travel, "travelAnimation"), "planeVehicle").PlaneStopStream.Subscribe(_ => stops++);
+            travel.LoadingScreenStateStream.Where(x => x == LoadingScreenState.Hidden).Subscribe(_ => stopsWhenHidden = stops);
+            Assert.NotNull(GameRun.NextMainScene(c, "TravelScene", 1500));
+            Assert.Equal(3, stopsWhenHidden);
         }
     }
 
