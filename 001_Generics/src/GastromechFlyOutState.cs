@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.Events;
 
 /// <summary>
-/// Flies off screen to the left and then hands over to the fly-in state.
+/// Flies off screen on the side the pet faces and then hands over to the fly-in state.
 /// </summary>
 public class GastromechFlyOutState : BaseState<PetController>
 {
@@ -41,8 +41,7 @@ public class GastromechFlyOutState : BaseState<PetController>
         float offsetX = GastromechConstants.MovementBoundOffset;
         // Example: left edge at -400, offset 80 and scale 1 give 480; the result changes sign with
         // the x scale of the pet.
-        float restaurantLeftBoundsWithOffset = -spineXScale * (leftBound - offsetX);
-        return restaurantLeftBoundsWithOffset;
+        return -spineXScale * (leftBound - offsetX);
     }
 
     private void SetMovementValues()
