@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using I2.Loc;
 
 /// <summary>
-/// The chef-level reward lesson. It shows the chef-level earnings, the flower decoration reward and
-/// then the completion.
+/// The chef-level reward lesson. It shows the completion, then the chef-level earnings and the
+/// flower decoration reward.
 /// </summary>
 public class TutorialRaiseCheferyRewards : TutorialSection  {
 
