@@ -56,12 +56,9 @@ public class WhatsCookingPenaltiesBuilderStrategy : IModifiersBuilderStrategy
 
         double chanceForEachElement = CalculateChanceForEachElement(data.MinMultiplier, data.MaxMultiplier, data.MultiplierStep, data.Chance);
 
-        // Each value is computed from an integer step index, so floating-point error cannot build up
-        // and skip the last value while the chance was divided by the full count.
-        int lastStepIndex = (int)System.Math.Floor((data.MaxMultiplier - data.MinMultiplier) / data.MultiplierStep + 1e-9);
-        for(int stepIndex = 0; stepIndex <= lastStepIndex; stepIndex++) 
+        // Every step from min to max is drawn, so the chance divided by the full count adds up.
+        foreach(double i in DoubleExtension.Steps(data.MinMultiplier, data.MaxMultiplier, data.MultiplierStep)) 
         {
-            double i = data.MinMultiplier + stepIndex * data.MultiplierStep;
             addedModifiers.Add(new DrawableModifier(CreateCoinsLoseModifierData(i), (float)chanceForEachElement));
         }
         return addedModifiers;

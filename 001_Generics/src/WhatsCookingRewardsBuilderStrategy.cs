@@ -30,12 +30,9 @@ public class WhatsCookingRewardsBuilderStrategy : IModifiersBuilderStrategy
         double chanceForEachElement = CalculateChanceForEachElement(data.MinMultiplier, data.MaxMultiplier, data.MultiplierStep, data.Chance);
 
         // Each generated value is cast to int, so fractional steps are truncated. For example,
-        // step 0.5 from 1 gives 1, 1, 2, 2. Each value is computed from an integer step index, so
-        // floating-point error cannot build up and skip the last value.
-        int lastStepIndex = (int)System.Math.Floor((data.MaxMultiplier - data.MinMultiplier) / data.MultiplierStep + 1e-9);
-        for(int stepIndex = 0; stepIndex <= lastStepIndex; stepIndex++) 
+        // step 0.5 from 1 gives 1, 1, 2, 2.
+        foreach(double i in DoubleExtension.Steps(data.MinMultiplier, data.MaxMultiplier, data.MultiplierStep)) 
         {
-            double i = data.MinMultiplier + stepIndex * data.MultiplierStep;
             addedModifiers.Add(new DrawableModifier(CreateBoilingCoinsModifierData((int)i), (float)chanceForEachElement));
         }
         return addedModifiers;
