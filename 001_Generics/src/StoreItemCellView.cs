@@ -23,7 +23,7 @@ public class StoreItemCellView : SectionElementView
     private TextMeshProUGUI costLabel;
 
     protected StoreItemCellViewModel storeItemCellViewModel;
-    private readonly SerialDisposable bonusSubscription = new SerialDisposable();
+    private System.IDisposable bonusSubscription;
 
     public override void SetViewModel(SectionElementViewModel viewModel)
     {
@@ -32,7 +32,9 @@ public class StoreItemCellView : SectionElementView
         // first with the uncast model.
         storeItemCellViewModel = (StoreItemCellViewModel)viewModel;
 
-        bonusSubscription.Disposable = storeItemCellViewModel.BonusObtainedStream.Subscribe(SetBonusInfo).AddTo(this);
+        if (bonusSubscription != null)
+            bonusSubscription.Dispose();
+        bonusSubscription = storeItemCellViewModel.BonusObtainedStream.Subscribe(SetBonusInfo).AddTo(this);
         purchaseButton.SetViewModel(storeItemCellViewModel.CreatePurchaseButtonViewModel());
 
         SetStoreItemInfo();

@@ -33,13 +33,6 @@ namespace UniRx
         public void Dispose() => d.Dispose();
     }
 
-    public sealed class SerialDisposable : IDisposable
-    {
-        readonly RxD.SerialDisposable d = new RxD.SerialDisposable();
-        public IDisposable Disposable { get => d.Disposable; set => d.Disposable = value; }
-        public void Dispose() => d.Dispose();
-    }
-
     public abstract class SubjectBase<T> : IObserver<T>, IObservable<T>, IDisposable
     {
         internal readonly RxS.SubjectBase<T> S;
