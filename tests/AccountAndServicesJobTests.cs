@@ -126,7 +126,7 @@ public class AccountAndServicesJobTests
 
         bank.AddStars(1);
         run.Resolve<IGameSaving>().Save();
-        Assert.Equal(bank.Stars, SaveLoadExtensions.LoadBinarySaveWithMigations<SharedGameSaveV1>("sharedGameSave", new System.Collections.Generic.List<MigrationData>()).BankSharedSaveLoadData.Stars);
+        Assert.Equal(bank.Stars, ProgressionJobTests.Saved<SharedGameSaveV1>("sharedGameSave").BankSharedSaveLoadData.Stars);
     });
 
     // ResetPasswordPopupViewModel, opened from the log-in popup's "forgot": the reset mail is asked for and the confirmation shows.

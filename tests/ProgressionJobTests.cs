@@ -19,7 +19,7 @@ public class ProgressionJobTests
 
     static SectionElementViewModel Cell(DiContainer c) => new SectionElementViewModel(0, c.Resolve<FocusingCenter>(), c.Resolve<IAudioManager>());
 
-    static T Saved<T>(string file) => SaveLoadExtensions.LoadBinarySaveWithMigations<T>(file, new List<MigrationData>());
+    internal static T Saved<T>(string file) => SaveLoadExtensions.LoadBinarySaveWithMigations<T>(file, new List<MigrationData>());
 
     // The travel popup's select and travel buttons, then frames until the main scene is up again and the travel scene gone.
     static DiContainer Travel(GameRun run, DiContainer c, Country country)
