@@ -47,6 +47,17 @@ public static class GameStart
             var settings = Get<GameObject>(installer, "settingsPrefab").AddComponent<ChefRoyaleSettings>();
             Set(settings, "settingsOptions", new[] { "MusicOptions", "SoundOptions", "NotificationsOptions" }.Select(Option).ToArray());
         });
+        // The time manager's timers: what's cooking's, the cloche's and the phone's count down under their own pause rules.
+        Engine.RegisterPrefab("Singletons/TimeManager", go =>
+        {
+            var holder = Get<TimersHolder>(go.AddComponent<TimeManager>(), "timersHolder");
+            foreach (var (field, type) in new[] { ("whatsCookingTimer", typeof(WhatsCookingTimer)), ("servingPlatterTimer", typeof(ServingPlatter.ServingPlatterTimer)), ("phoneTimer", typeof(PhoneTimer)) })
+            {
+                var timer = new GameObject(type.Name, type);
+                timer.transform.SetParent(holder.transform);
+                Set(holder, field, timer.GetComponent(type));
+            }
+        });
         Engine.RegisterPrefab("Tutorial/Tutorial", go => { go.AddComponent<GameObjectContext>(); go.AddComponent<TutorialFacadeInstaller>(); });
         Pets();
         Engine.RegisterScene("LoadingScene", () => SceneContextWith<LoadingSceneInstaller>());
