@@ -186,10 +186,12 @@ public class MiniGamesJobTests
         }
     }
 
-    // WhatsCookingManager and its view models: the pots revealed for 2 stars, the middle pot's dish (3 stars while the tutorial
-    // runs) doubled for 3 stars and collected from the doubled reward popup; the round ends and the next one is timed. Past the
-    // tutorial the pots hold rewards and penalties: rounds are played (the middle pot's dish taken, sleep mode woken) until a pot
-    // holds a bank statement, which reads as a share of the coins below 100% and, taken, removes that share and reports it.
+    // WhatsCookingManager and its view models: without stars the reveal offers a deal, and once it is cancelled the round still
+    // holds the cloche's and the phone's timers (ServingPlatterTimer, PhoneTimer); the pots revealed for 2 stars, the middle
+    // pot's dish (3 stars while the tutorial runs) doubled for 3 stars and collected from the doubled reward popup; the round
+    // ends and the next one is timed. Past the tutorial the pots hold rewards and penalties: rounds are played (the middle pot's
+    // dish taken, sleep mode woken) until a pot holds a bank statement, which reads as a share of the coins below 100% and,
+    // taken, removes that share and reports it.
     [Fact]
     public void WhatsCookingRevealingThePotsAndDoublingTheDishGrantsTwiceItAndABankStatementTakesItsShare()
     {
@@ -199,11 +201,18 @@ public class MiniGamesJobTests
             var bank = run.Resolve<IBank>();
             var added = Added(run);
             Assert.True(run.RunUntil(() => whatsCooking.IsActive, 2400), "no round of what's cooking");
-            bank.AddStars(5);
-            int stars = bank.Stars;
-
             var pots = Get<object>(Get<object>(whatsCooking, "whatsCookingView"), "potsView");
             Assert.True(run.RunUntil(() => ((Component)pots).gameObject.activeInHierarchy, 300), "the pots did not show");
+            Tap(Get<object>(pots, "revealButtonsView"), "purchaseRevealButton");
+            var deal = run.Resolve<IPopupsManager>().BestDealPopupViewModel;
+            Assert.True(deal.IsActive);
+            deal.CreateViewModelForCancelButton().OnTap();
+            Assert.False(deal.IsActive);
+            var timers = run.Resolve<TimeManager>().TimersHolder;
+            Assert.Equal(new[] { true, true }, new[] { Get<bool>(timers.ServingPlatterTimer, "isPaused"), Get<bool>(timers.PhoneTimer, "isPaused") });
+
+            bank.AddStars(5);
+            int stars = bank.Stars;
             Tap(Get<object>(pots, "revealButtonsView"), "purchaseRevealButton");
             Assert.Equal(stars - 2, bank.Stars);
             Tap(OpenPot(run, whatsCooking, "potMiddle"), "starsButtonView");

@@ -65,8 +65,10 @@ public class PhoneTimer : PauseCountingTimer
     private void SubscribeTimerPausingEvents()
     {
         // Each stream below drives SetPaused directly, so the paused flag follows whichever event
-        // fired last; one source ending can unpause while another is still active.
-        disposeBag.AddDisposable(popupsManager.ActivePopupsStackPopulatedStream.Subscribe(SetPaused));
+        // fired last; one source ending can unpause while another is still active, except that a
+        // popup closing, a cut-value modifier ending or customization hiding keeps the timer
+        // paused while What's Cooking or the breakfast is still on.
+        disposeBag.AddDisposable(popupsManager.ActivePopupsStackPopulatedStream.Subscribe(populated => SetPaused(populated || ShouldPauseOnStart())));
         
         // Only CutValueModifier and SliceAndDice pause the timer; other modifiers are filtered out
         // in both directions.
@@ -77,7 +79,7 @@ public class PhoneTimer : PauseCountingTimer
         
         disposeBag.AddDisposable(modifiersManager.ModifierRemoveStream
             .Where(x => x is CutValueModifier || x is SliceAndDice)
-            .Subscribe(_ => SetPaused(false))
+            .Subscribe(_ => SetPaused(ShouldPauseOnStart()))
         );
 
         
@@ -86,7 +88,7 @@ public class PhoneTimer : PauseCountingTimer
         );
         
         disposeBag.AddDisposable(guiController.CustomizationCanvasViewModel.HideCustomizationStream
-            .Subscribe(_ => SetPaused(false))
+            .Subscribe(_ => SetPaused(ShouldPauseOnStart()))
         );
         
         disposeBag.AddDisposable(whatsCookingManager.WhatsCookingActiveStream.Subscribe(SetPaused));

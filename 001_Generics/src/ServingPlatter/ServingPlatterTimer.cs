@@ -57,20 +57,21 @@ namespace ServingPlatter
         void SubscribeTimerPausingEvents()
         {
             // Every source sets the pause flag directly, so when two sources overlap, whichever
-            // changes last decides, e.g. a popup closing resumes the timer even while What's
-            // Cooking is still open.
+            // changes last decides; but a popup closing, a cut-value modifier ending or
+            // customization hiding leaves the timer paused while What's Cooking or the breakfast
+            // is still on.
             disposeBag.AddDisposable(popupsManager.ActivePopupsStackPopulatedStream
-                                     .Subscribe(SetPaused));
+                                     .Subscribe(populated => SetPaused(populated || ShouldPauseOnStart())));
             disposeBag.AddDisposable(modifiersManager.ModifierAddStream
                                      .Where(x => x is CutValueModifier || x is SliceAndDice)
                                      .Subscribe(_ => SetPaused(true)));
             disposeBag.AddDisposable(modifiersManager.ModifierRemoveStream
                                      .Where(x => x is CutValueModifier || x is SliceAndDice)
-                                     .Subscribe(_ => SetPaused(false)));
+                                     .Subscribe(_ => SetPaused(ShouldPauseOnStart())));
             disposeBag.AddDisposable(guiController.CustomizationCanvasViewModel.ShowCustomizationStream.Subscribe(
                 _ => SetPaused(true)));
             disposeBag.AddDisposable(guiController.CustomizationCanvasViewModel.HideCustomizationStream.Subscribe(
-                _ => SetPaused(false)));
+                _ => SetPaused(ShouldPauseOnStart())));
             disposeBag.AddDisposable(whatsCookingManager.WhatsCookingActiveStream.Subscribe(SetPaused));
             disposeBag.AddDisposable(servingPlatterManager.VipBreakfastActiveStream.Subscribe(SetPaused));
             disposeBag.AddDisposable(cofManager.CookiesOfFortunePopupActiveStream.Subscribe(SetPaused));
