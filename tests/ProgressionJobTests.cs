@@ -122,7 +122,8 @@ public class ProgressionJobTests
         }
     }
 
-    // AchievementUnlockedPopupController: of achievements unlocked together, tapping the first banner brings the next one.
+    // AchievementUnlockedPopupController: of achievements unlocked together, tapping the first banner brings the next one; a
+    // blocker that comes while a banner is up holds that banner back until it ends.
     [Fact]
     public void TappingAnAchievementBannerShowsTheNextOne()
     {
@@ -144,6 +145,13 @@ public class ProgressionJobTests
             var banner = c.Resolve<PopupsManager>().AchievementUnlockedPopupController;
             var name = GameStart.Get<TMPro.TextMeshProUGUI>(banner, "achievementNameText");
             Assert.True(banner.gameObject.activeSelf);
+            Assert.Equal(espresso.Names[0], name.text);
+            // The restaurant view (as a gear cell's "show" opens it) hides the banner; once it closes the same banner is back.
+            var view = c.Resolve<PopupsManager>().RestaurantViewPopupViewModel;
+            view.ShowRestaurantView();
+            Assert.False(banner.gameObject.activeSelf);
+            view.CreateViewModelForDeclineButton().OnTap();
+            Assert.True(banner.gameObject.activeSelf, "the banner did not come back");
             Assert.Equal(espresso.Names[0], name.text);
 
             var pan = GameStart.Get<UnityEngine.UI.Button>(banner, "buttonPan");

@@ -155,6 +155,10 @@ public class AchievementUnlockedPopupController : MonoBehaviour
     {
         if (isBlocked)
         {
+            // A banner on screen goes back to the head of the queue, so it shows again once the
+            // blockers are released.
+            if (popupBlockersCount == 0 && !canShowPopup)
+                achievementsToShow.Insert(0, new Tuple<int, string>(currentAchievementIdentifier, achievementNameText.text));
             popupBlockersCount++;
         }
         else if (popupBlockersCount > 0)
