@@ -207,10 +207,24 @@ public class CoreLoopJobTests
             TapHud();
             Assert.True(popups.MissionCompletedPopupViewModel.IsActive);
             run.RunFrames(30);
+            var bar = GameStart.Get<TabBarShowView>(Object.FindObjectOfType<MenuView>(), "tabBarShowView").GetComponent<RectTransform>();
+            float shown = bar.anchoredPosition.y;
             run.Tap(popups.MissionCompletedPopupViewModel.CreateViewModelForCollectButton());
             popups.CoffeeTimePopupViewModel.CreateViewModelForAcceptButton().OnTap();
             Assert.Equal(30, run.Resolve<CheferyManager>().CoinsPerTapWithAllMultipliers);
             Assert.Equal(new object[] { 1, 0d, 0, missions.MissionInfoHud }, new object[] { started, missions.MissionProgress, missions.AvailableMissionSkips, line.text });
+
+            // The boost hides the tab bar. Another boost accepted just as this one ends, while the bar is showing, hides it
+            // from where it stands when shown, and the bar comes back there when that boost ends too.
+            var modifiers = run.Resolve<ModifiersManager>();
+            Assert.True(run.RunUntil(() => !modifiers.IsCutValueModifierActive, 900), "the boost did not end");
+            run.RunFrames(3);
+            modifiers.AddModifier(run.Resolve<ModifiersFactory>().CreateCutValueModifier(new PeriodicalModifierSaveLoadData("", "", "", "", 2, 1,
+                ModifierType.CutValue, false, 1f, 1f, MultiplicationSource.Mission)), InGameEvent.None);
+            popups.CoffeeTimePopupViewModel.CreateViewModelForAcceptButton().OnTap();
+            Assert.True(run.RunUntil(() => !modifiers.IsCutValueModifierActive, 90), "the second boost did not end");
+            run.RunFrames(10);
+            Assert.Equal(shown, bar.anchoredPosition.y);
 
             // Skips come with a restoration (as its popup restores): MissionsManager.ResetProgress skips and grants 4.
             run.Resolve<RestorationManager>().Restore();

@@ -9,6 +9,8 @@ public class TabBarShowView : MonoBehaviour
     private RectTransform rectTransform;
     
     private AnimationCurve curve;
+
+    private float endPosition;
     
     public TabBarShowViewModel ViewModel { get; private set; }
     
@@ -19,6 +21,7 @@ public class TabBarShowView : MonoBehaviour
         ViewModel = viewModel;
         IsHidden = false;
         rectTransform = GetComponent<RectTransform>();
+        endPosition = rectTransform.anchoredPosition.y;
         ViewModel.ModifierChangeStream.Subscribe(HideTabBar);
         // The curve runs from 0 to the bar height plus the bottom safe-area padding over 0.3 s,
         // enough to push the bar fully off screen.
@@ -28,14 +31,16 @@ public class TabBarShowView : MonoBehaviour
     public void HideTabBar(bool shouldHide)
     {
         IsHidden = shouldHide;
-        // Each call moves relative to the current position, so two hides in a row move the bar
-        // twice as far.
+        StopAllCoroutines();
+        // Each call moves relative to where the previous move ends, so two hides in a row move the
+        // bar twice as far and it shows again only after two shows.
         StartCoroutine(Animate(shouldHide ? -1 : 1));
     }
 
     private IEnumerator Animate(float sign)
     {
-        float startPosition = rectTransform.anchoredPosition.y;
+        float startPosition = endPosition;
+        endPosition = startPosition + sign * curve.Evaluate(AnimationDuration);
 
         float time = 0;
         
