@@ -24,7 +24,7 @@ public class SequenceAnimationPlayer: IAnimationPlayer
     /// </summary>
     private int currentAnimationIndex = -1;
     private bool isRepeating;
-    public int animationToRepeatFromIndex = -1;
+    public int animationToRepeatFromIndex = 0;
 
     public SequenceAnimationPlayer(SkeletonGraphic skeletonGraphic)
     {
